@@ -1,0 +1,45 @@
+using System;
+using System.Xml;
+
+namespace ServerCommunication
+{
+    public class Parse_WB1005 : IParse
+    {
+        object pr;
+        public object ParseResult
+        {
+            get
+            {
+                return pr;
+            }
+            set
+            {
+                pr = value;
+            }
+        }
+
+        public bool ParseXml(string backinfo)
+        {
+            XmlDocument xmlBack = new XmlDocument();
+            xmlBack.XmlResolver = null;
+            xmlBack.LoadXml(backinfo);
+            XmlElement root = xmlBack.DocumentElement;
+            XmlNode businessRerurn = root.SelectSingleNode("body/data/business_content/business_rerurn");
+            if (businessRerurn == null)
+                return false;
+            String CODE = ParseHelper.GetElementValue(businessRerurn, "CODE");
+            String MSG = ParseHelper.GetElementValue(businessRerurn, "MSG");
+            if (CODE == "1" || CODE == "00000000")
+            {
+                //WB1005返回结果
+                pr = ParseHelper.GetElementValue(businessRerurn, "QUESTION_ORDER"); ;
+                return true;
+            }
+            else
+            {
+                pr = MSG;
+                return false;
+            }
+        }
+    }
+}
