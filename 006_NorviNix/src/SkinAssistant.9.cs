@@ -5,13 +5,12 @@ using Obrabex.Library.Control;
 
 namespace NorviNix
 {
-    public class SkinAssistant
+    public partial class SkinAssistant
     {
 
 
 
         //属性
-        public string SkinName { get; set; }
 
         private System.Drawing.Image x_b;
         public System.Drawing.Image X_B

@@ -402,141 +402,73 @@ namespace NorviNix
             }
         }
 
-        private System.Drawing.Image clientll_c = null;
 
-        private System.Drawing.Image clientqd_a = null;
 
-        private System.Drawing.Image clientqd_b = null;
 
-        private System.Drawing.Image clientqd_c = null;
 
-        private System.Drawing.Image clientqx_a = null;
 
-        private System.Drawing.Image clientqx_b = null;
 
-        private System.Drawing.Image clientqx_c = null;
 
-        private System.Drawing.Image clientsrk = null;
 
-        private System.Drawing.Image clienttj_a = null;
 
-        private System.Drawing.Image clienttj_b = null;
 
-        private System.Drawing.Image clienttj_c = null;
 
-        private System.Drawing.Image xzml = null;
 
-        private System.Drawing.Image cksc_a = null;
 
-        private System.Drawing.Image cksc_b = null;
 
-        private System.Drawing.Image cksc_c = null;
 
-        private System.Drawing.Image fh2_a = null;
 
-        private System.Drawing.Image fh2_b = null;
 
-        private System.Drawing.Image fh2_c = null;
 
-        private System.Drawing.Image ss_a = null;
 
-        private System.Drawing.Image ss_b = null;
 
-        private System.Drawing.Image ss_c = null;
 
-        private System.Drawing.Image rl_a = null;
 
-        private System.Drawing.Image rl_b = null;
 
-        private System.Drawing.Image rl_c = null;
 
-        private System.Drawing.Image srk = null;
 
-        private System.Drawing.Image cxsm_a = null;
 
-        private System.Drawing.Image cxsm_b = null;
 
-        private System.Drawing.Image cxsm_c = null;
 
-        private System.Drawing.Image qxsm_a = null;
 
-        private System.Drawing.Image qxsm_b = null;
 
-        private System.Drawing.Image qxsm_c = null;
 
-        private System.Drawing.Image nowscan_a = null;
 
-        private System.Drawing.Image nowscan_b = null;
 
-        private System.Drawing.Image nowscan_c = null;
 
-        private System.Drawing.Image risktitle = null;
 
-        private System.Drawing.Image restartscanpic = null;
 
-        private System.Drawing.Image nowscanpic = null;
 
-        private System.Drawing.Image riskclose_a = null;
 
-        private System.Drawing.Image riskclose_b = null;
 
-        private System.Drawing.Image riskclose_c = null;
 
-        private System.Drawing.Image riskmin_a = null;
 
-        private System.Drawing.Image riskmin_b = null;
 
-        private System.Drawing.Image riskmin_c = null;
 
-        private System.Drawing.Image riskscanlogo = null;
 
-        private System.Drawing.Image cancelscan = null;
 
-        private System.Drawing.Image nowscan = null;
 
-        private System.Drawing.Image scanbackup = null;
 
-        private System.Drawing.Image scanclose = null;
 
-        private System.Drawing.Image scanopen = null;
 
-        private System.Drawing.Image scanvalue = null;
 
-        private System.Drawing.Image changecancel_a = null;
 
-        private System.Drawing.Image changecancel_b = null;
 
-        private System.Drawing.Image changecancel_c = null;
 
-        private System.Drawing.Image changeclose_a = null;
 
-        private System.Drawing.Image changeclose_b = null;
 
-        private System.Drawing.Image changeclose_c = null;
 
-        private System.Drawing.Image changeok_a = null;
 
-        private System.Drawing.Image changeok_b = null;
 
-        private System.Drawing.Image changeok_c = null;
 
-        private System.Drawing.Image ygztz_a = null;
 
-        private System.Drawing.Image ygztz_b = null;
 
-        private System.Drawing.Image ygztz_c = null;
 
-        private System.Drawing.Image cjwt_a = null;
 
-        private System.Drawing.Image cjwt_b = null;
 
-        private System.Drawing.Image cjwt_c = null;
 
-        private System.Drawing.Image hyzx_a = null;
 
-        private System.Drawing.Image hyzx_b = null;
 
-        private System.Drawing.Image hyzx_c = null;
 
         private System.Drawing.Image smfw_a = null;
 
@@ -672,141 +604,73 @@ namespace NorviNix
 
         private System.Drawing.Image xxpxydcx_b = null;
 
-        private System.Drawing.Image xxpxydcx_c = null;
 
-        private System.Drawing.Image yjcs_a = null;
 
-        private System.Drawing.Image yjcs_b = null;
 
-        private System.Drawing.Image yjcs_c = null;
 
-        private System.Drawing.Image zxzbydcx_a = null;
 
-        private System.Drawing.Image zxzbydcx_b = null;
 
-        private System.Drawing.Image zxzbydcx_c = null;
 
-        private System.Drawing.Image csgj_a = null;
 
-        private System.Drawing.Image csgj_b = null;
 
-        private System.Drawing.Image csgj_c = null;
 
-        private System.Drawing.Image pgj_a = null;
 
-        private System.Drawing.Image pgj_b = null;
 
-        private System.Drawing.Image pgj_c = null;
 
-        private System.Drawing.Image jsq_a = null;
 
-        private System.Drawing.Image jsq_b = null;
 
-        private System.Drawing.Image jsq_c = null;
 
-        private System.Drawing.Image fpcy_a = null;
 
-        private System.Drawing.Image fpcy_b = null;
 
-        private System.Drawing.Image fpcy_c = null;
 
-        private System.Drawing.Image spbmjc_a = null;
 
-        private System.Drawing.Image spbmjc_b = null;
 
-        private System.Drawing.Image spbmjc_c = null;
 
-        private System.Drawing.Image ybs_a = null;
 
-        private System.Drawing.Image ybs_b = null;
 
-        private System.Drawing.Image ybs_c = null;
 
-        private System.Drawing.Image btnlocal_a = null;
 
-        private System.Drawing.Image btnlocal_b = null;
 
-        private System.Drawing.Image btnlocal_c = null;
 
-        private System.Drawing.Image btnukey_a = null;
 
-        private System.Drawing.Image btnukey_b = null;
 
-        private System.Drawing.Image btnukey_c = null;
 
-        private System.Drawing.Image brwdir_a = null;
 
-        private System.Drawing.Image brwdir_b = null;
 
-        private System.Drawing.Image brwdir_c = null;
 
-        private System.Drawing.Image cancelsetup_a = null;
 
-        private System.Drawing.Image cancelsetup_b = null;
 
-        private System.Drawing.Image cancelsetup_c = null;
 
-        private System.Drawing.Image endback = null;
 
-        private System.Drawing.Image nowrun_a = null;
 
-        private System.Drawing.Image nowrun_b = null;
 
-        private System.Drawing.Image nowrun_c = null;
 
-        private System.Drawing.Image nowsetup_a = null;
 
-        private System.Drawing.Image nowsetup_b = null;
 
-        private System.Drawing.Image nowsetup_c = null;
 
-        private System.Drawing.Image pathback = null;
 
-        private System.Drawing.Image dnlj = null;
 
-        private System.Drawing.Image ljdn = null;
 
-        private System.Drawing.Image remote_a = null;
 
-        private System.Drawing.Image remote_b = null;
 
-        private System.Drawing.Image remote_c = null;
 
-        private System.Drawing.Image dk_a = null;
 
-        private System.Drawing.Image dk_b = null;
 
-        private System.Drawing.Image dk_c = null;
 
-        private System.Drawing.Image jj_a = null;
 
-        private System.Drawing.Image jj_b = null;
 
-        private System.Drawing.Image jj_c = null;
 
-        private System.Drawing.Image js_a = null;
 
-        private System.Drawing.Image js_b = null;
 
-        private System.Drawing.Image js_c = null;
 
-        private System.Drawing.Image qx_a = null;
 
-        private System.Drawing.Image qx_b = null;
 
-        private System.Drawing.Image qx_c = null;
 
-        private System.Drawing.Image popupclose_a = null;
 
-        private System.Drawing.Image popupclose_b = null;
 
-        private System.Drawing.Image popupclose_c = null;
 
-        private System.Drawing.Image vipcodea = null;
 
-        private System.Drawing.Image vipcodeb = null;
 
-        private System.Drawing.Image vipcodec = null;
 
         private System.Drawing.Image cskt = null;
 
@@ -1362,30 +1226,17 @@ namespace NorviNix
 
         private System.Drawing.Image x_a_reg = null;
 
-        private System.Drawing.Image x_b = null;
 
-        private System.Drawing.Image x_b_reg = null;
 
-        private System.Drawing.Image x_c = null;
 
-        private System.Drawing.Image x_c_reg = null;
 
-        private System.Drawing.Image yy = null;
 
-        private System.Drawing.Image zczh = null;
 
-        private System.Drawing.Image zc_a = null;
 
-        private System.Drawing.Image zc_b = null;
 
-        private System.Drawing.Image zc_c = null;
 
-        private System.Drawing.Image zi = null;
 
-        private System.Drawing.Image zx = null;
 
-        private System.Drawing.Image zxh_down = null;
 
-        private System.Drawing.Image zxh_move = null;
     }
 }
