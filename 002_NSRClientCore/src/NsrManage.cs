@@ -53,7 +53,7 @@ namespace NSRClientCore
             if (ClientConstant.Nsrlist == null)
             {
                 ClientConstant.Nsrlist = new System.Data.DataTable();
-                ClientConstant.Nsrlist.Columns.Add("sbh"); ClientConstant.Nsrlist.Columns.Add("mc");
+                ClientConstant.Nsrlist.Columns.Add(ClientConstant.nsrsbhcol); ClientConstant.Nsrlist.Columns.Add(ClientConstant.nsrmccol);
             }
             if (!File.Exists(ClientConstant.NsrRegFile))
             {
@@ -74,7 +74,7 @@ namespace NSRClientCore
 
             //将信息添加到纳税人清单中
             DataRow newRow = ClientConstant.Nsrlist.NewRow();
-            newRow["sbh"] = nsrsbh; newRow["mc"] = nsrmc;
+            newRow[ClientConstant.nsrsbhcol] = nsrsbh; newRow[ClientConstant.nsrmccol] = nsrmc;
             ClientConstant.Nsrlist.Rows.Add(newRow);
 
             //先把文件解压到交换文件NsrRegTemp.XML里面
@@ -134,11 +134,11 @@ namespace NSRClientCore
                 }
 
                 //使用Select方法查找符合条件的行，每个匹配的行都返回一个DataRow对象，然后用索引0再提取出这个DataRow，然后调用DataRow的Remove方法删除该行
-                DataRow[] drs = ClientConstant.Nsrlist.Select("Sbh='" + nsrsbh + "'");
+                DataRow[] drs = ClientConstant.Nsrlist.Select(ClientConstant.nsrsbhcol + "='" + nsrsbh + "'");
                 string nsrmc = string.Empty;
                 if (drs != null && drs.Length > 0)
                 {
-                    nsrmc = drs[0]["sbh"].ToString();
+                    nsrmc = drs[0][ClientConstant.nsrsbhcol].ToString();
                     ClientConstant.Nsrlist.Rows.Remove(drs[0]);
                 }
 
@@ -434,12 +434,12 @@ namespace NSRClientCore
                 }
                 //添加列表
                 DataTable dt = new DataTable();
-                dt.Columns.Add("sbh"); dt.Columns.Add("mc");
+                dt.Columns.Add(ClientConstant.nsrsbhcol); dt.Columns.Add(ClientConstant.nsrmccol);
                 for (int i = 0; i < NsrInfoNode.ChildNodes.Count; i++)
                 {
                     DataRow dr = dt.NewRow();
-                    dr["sbh"] = this.GetNodeText(NsrInfoNode.ChildNodes[i], "Sbh");
-                    dr["mc"] = this.GetNodeText(NsrInfoNode.ChildNodes[i], "Mc");
+                    dr[ClientConstant.nsrsbhcol] = this.GetNodeText(NsrInfoNode.ChildNodes[i], "Sbh");
+                    dr[ClientConstant.nsrmccol] = this.GetNodeText(NsrInfoNode.ChildNodes[i], "Mc");
                     dt.Rows.Add(dr);
                 }
                 File.Delete(ClientConstant.NsrRegFileTemp);

@@ -445,7 +445,7 @@ namespace NSRClientUCForm
             }
             else
             {
-                start(filename, ClientConstant.NSRSBH, drClientInfo["nsrmc"].ToString(), drClientInfo["username"].ToString(), drClientInfo["password"].ToString());
+                start(filename, ClientConstant.NSRSBH, drClientInfo["mc"].ToString(), drClientInfo["username"].ToString(), drClientInfo["password"].ToString());
             }
         }
 

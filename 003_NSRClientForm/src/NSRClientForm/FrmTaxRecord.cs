@@ -67,7 +67,7 @@ namespace NSRClientForm
                 Obrabex.Library.Control.FrmTip.Show("提示", "纳税人识别号不能填写超过" + 20 + "个字符！", TipType.Warning);
                 return;
             }
-            if (ClientConstant.Nsrlist != null && ClientConstant.Nsrlist.Select("纳税人识别号='" + txtNsrsbh.Text.Replace("'", "''") + "'").Length > 0)
+            if (ClientConstant.Nsrlist != null && ClientConstant.Nsrlist.Select(ClientConstant.nsrsbhcol + "='" + txtNsrsbh.Text.Replace("'", "''") + "'").Length > 0)
             {
                 Obrabex.Library.Control.FrmTip.Show("提示", "本地已存在该纳税人识别号，请重新确认！", TipType.Warning);
                 return;
