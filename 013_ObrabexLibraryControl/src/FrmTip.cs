@@ -31,14 +31,25 @@ namespace Obrabex.Library.Control
         protected FrmTip(string title, string msg, string detail, TipType type)
         {
             this.Text = title;
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
             this.ShowInTaskbar = false;
             this.TopMost = true;
+            this.BackColor = Color.White;
+            this.Padding = new Padding(1);
             this.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.ClientSize = new Size(380, 150);
+            this.ClientSize = new Size(380, 180);
+
+            Label lblTitle = new Label();
+            lblTitle.Name = "lblTitle";
+            lblTitle.Text = title;
+            lblTitle.Dock = DockStyle.Top;
+            lblTitle.Height = 30;
+            lblTitle.Padding = new Padding(8, 0, 0, 0);
+            lblTitle.TextAlign = ContentAlignment.MiddleLeft;
+            lblTitle.ForeColor = Color.White;
+            lblTitle.BackColor = Color.FromArgb(53, 131, 193);
+            lblTitle.MouseMove += new MouseEventHandler(lblTitle_MouseMove);
 
             Label lblMsg = new Label();
             lblMsg.Name = "lblMsg";
@@ -70,7 +81,8 @@ namespace Obrabex.Library.Control
                 txtDetail.Dock = DockStyle.Bottom;
                 txtDetail.Height = 120;
                 this.Controls.Add(txtDetail);
-                this.ClientSize = new Size(480, 270);
+                txtDetail.SelectionStart = 0;
+                this.ClientSize = new Size(480, 300);
             }
 
             panButtons = new FlowLayoutPanel();
@@ -78,6 +90,7 @@ namespace Obrabex.Library.Control
             panButtons.Dock = DockStyle.Bottom;
             panButtons.Height = 40;
             this.Controls.Add(panButtons);
+            this.Controls.Add(lblTitle);
         }
         #endregion
 
@@ -154,6 +167,23 @@ namespace Obrabex.Library.Control
         #endregion
 
         #region 私有方法
+        /// <summary>
+        /// 拖动标题栏移动提示框
+        /// </summary>
+        private void lblTitle_MouseMove(object sender, MouseEventArgs e)
+        {
+            FormMethod.MoveForm(this.Handle);
+        }
+
+        /// <summary>
+        /// 画边框
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, Color.FromArgb(144, 208, 255), ButtonBorderStyle.Solid);
+        }
+
         /// <summary>
         /// 添加按钮，点击后以给定结果关闭提示框
         /// </summary>

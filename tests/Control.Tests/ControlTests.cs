@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Obrabex.Library.Control;
 using Xunit;
 
-namespace ControlLibrary.Tests
+namespace Control.Tests
 {
     /// <summary>
     /// 控件库：用 Xvfb 上的真实鼠标事件（XTest）驱动按钮和窗体拖动，提示框由自身按钮关闭
