@@ -75,7 +75,7 @@ namespace NSRClientUCForm
             string nsrztmc = string.Empty;
             string nsrztdm = string.Empty;
             string LastDate = string.Empty, FwkssjZxdm = string.Empty;
-            ServerCommunication.ServiceHelper.GetTAXPAYEREXPIREService(NSRClientGlobal.ClientConstant.NSRSBH, out dt, out nsrztmc, out nsrztdm, out LastDate, out FwkssjZxdm);
+            ServerCommunication.ServiceHelper.GetTAXPAYEREXPIREService(NSRClientGlobal.ClientConstant.NSRSBH, ref dt, ref nsrztmc, ref nsrztdm, ref LastDate, ref FwkssjZxdm);
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -157,7 +157,7 @@ namespace NSRClientUCForm
 
             DataTable dt = null;
             string errmsg = string.Empty;
-            bool flag = ServerCommunication.ServiceHelper.GetUkeyNsrService(strVolLable, out dt, out errmsg);
+            bool flag = ServerCommunication.ServiceHelper.GetUkeyNsrService(strVolLable, ref dt, ref errmsg);
             if (!flag)
             {
                 FrmTip.Show(TipConstant.TipTitle, errmsg, TipType.Warning);
@@ -175,7 +175,7 @@ namespace NSRClientUCForm
                 return;
             }
 
-            flag = ServerCommunication.ServiceHelper.GetUkeyBindService(NSRClientGlobal.ClientConstant.UkeySerialNumber, strVolLable, out errmsg);
+            flag = ServerCommunication.ServiceHelper.GetUkeyBindService(NSRClientGlobal.ClientConstant.UkeySerialNumber, strVolLable, ref errmsg);
             if (!flag)
             {
                 FrmTip.Show(TipConstant.TipTitle, errmsg, TipType.Warning);
@@ -183,7 +183,7 @@ namespace NSRClientUCForm
             }
 
             DataTable dtNewNsr = new DataTable();
-            ServerCommunication.ServiceHelper.GetUkeyNsrService(NSRClientGlobal.ClientConstant.UkeySerialNumber, out dtNewNsr, out errmsg);
+            ServerCommunication.ServiceHelper.GetUkeyNsrService(NSRClientGlobal.ClientConstant.UkeySerialNumber, ref dtNewNsr, ref errmsg);
             NSRClientGlobal.ClientConstant.Nsrlist = dtNewNsr;
 
             DataTable dtview = NSRClientGlobal.ClientConstant.Nsrlist.Copy();
@@ -216,7 +216,7 @@ namespace NSRClientUCForm
                 string errmsg=string.Empty;
                 for (int j = 0; j < ids.Count; j++)
                 {
-                    bool flag = ServerCommunication.ServiceHelper.GetUkeyUnBindService(ids[j], out errmsg);
+                    bool flag = ServerCommunication.ServiceHelper.GetUkeyUnBindService(ids[j], ref errmsg);
                     if (flag)
                     {
                         NSRClientGlobal.MessageProcess.NotifyRefreshNsrList();
@@ -254,7 +254,7 @@ namespace NSRClientUCForm
                     string newnsrsbh = change.newnsrsbh;
                     DataTable dtls = new DataTable();
                     string tags=string.Empty;
-                    Platform.PlatformHelper.Get0200Service(newnsrsbh, out dtls, out tags);
+                    Platform.PlatformHelper.Get0200Service(newnsrsbh, ref dtls, ref tags);
                    
                     if(dtls == null||dtls.Rows.Count == 0)
                     {
@@ -269,7 +269,7 @@ namespace NSRClientUCForm
                         return;
                     }
                     string exid = string.Empty;
-                    ServerCommunication.ServiceHelper.GetupdateTaxpayerIdService("1",  NSRClientGlobal.ClientConstant.NSRSBH, newnsrsbh, dtls.Rows[0]["ID"].ToString(), out exid, out tags);
+                    ServerCommunication.ServiceHelper.GetupdateTaxpayerIdService("1",  NSRClientGlobal.ClientConstant.NSRSBH, newnsrsbh, dtls.Rows[0]["ID"].ToString(), ref exid, ref tags);
 
 
                     if (InvokeRequired)
@@ -322,7 +322,7 @@ namespace NSRClientUCForm
         {
             DataTable dt = new DataTable();
             string strerror = string.Empty;
-            bool flag = ServerCommunication.ServiceHelper.GetselectFW_TAXPAYER_CONFIRMService(NSRClientGlobal.ClientConstant.NSRSBH, out dt, out strerror);
+            bool flag = ServerCommunication.ServiceHelper.GetselectFW_TAXPAYER_CONFIRMService(NSRClientGlobal.ClientConstant.NSRSBH, ref dt, ref strerror);
             if (!flag)
             {
                 FrmTip.Show(TipConstant.TipTitle, strerror, TipType.Warning);

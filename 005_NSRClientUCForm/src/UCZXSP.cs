@@ -77,7 +77,7 @@ namespace NSRClientUCForm
             {
                 List<VideoInfo> videolist = new List<NSRClientCore.VideoInfo>();
                 string error = "";
-                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", "1", string.Empty, out myVideo1, out videolist, out error))
+                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo1, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelHulianwangzixun);
                 }
@@ -88,7 +88,7 @@ namespace NSRClientUCForm
                     return;
                 }
 
-                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", "1", string.Empty, out myVideo2, out videolist, out error))
+                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo2, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelshuishoujigui);
                     buttonExt2_Click(null, null);
@@ -100,7 +100,7 @@ namespace NSRClientUCForm
                     return;
                 }
 
-                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", "1", string.Empty, out myVideo3, out videolist, out error))
+                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo3, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelzeshouguanli);
                     buttonExt3_Click(null, null);
@@ -111,7 +111,7 @@ namespace NSRClientUCForm
                     MessageBox.Show("网络错误，无法显示视频！");
                     return;
                 }
-                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "1", "1", string.Empty, out myVideo4, out videolist, out error))
+                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo4, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelanquankechengzuo);
                     buttonExt4_Click(null, null);
@@ -296,7 +296,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, out myVideo1, out video, out Err))
+                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo1, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelHulianwangzixun);
 
@@ -370,7 +370,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, out myVideo2, out video, out Err))
+                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo2, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelshuishoujigui);
 
@@ -444,7 +444,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, out myVideo3, out video, out Err))
+                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo3, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelzeshouguanli);
 
@@ -518,7 +518,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo(@"安全知识", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, out myVideo4, out video, out Err))
+                if (VideoOnline.GetVideoInfo(@"安全知识", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo4, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelanquankechengzuo);
 
@@ -553,7 +553,7 @@ namespace NSRClientUCForm
                 totalheight = 0;
                 List<VideoInfo> totalcountvc = new List<VideoInfo>();
                 string error = "";
-                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", "1", sername, out myVideo1, out totalcountvc, out error))
+                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", "1", sername, ref myVideo1, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelHulianwangzixun, myVideo1.ToString());
                     buttonExt1_Click(null, null);
@@ -564,7 +564,7 @@ namespace NSRClientUCForm
                     MessageBox.Show("网络错误，无法显示视频！");
                     return;
                 }
-                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", "1", sername, out myVideo2, out totalcountvc, out error))
+                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", "1", sername, ref myVideo2, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelshuishoujigui, myVideo2.ToString());
                     buttonExt2_Click(null, null);
@@ -576,7 +576,7 @@ namespace NSRClientUCForm
                     return;
                 }
 
-                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", "1", sername, out myVideo3, out totalcountvc, out error))
+                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", "1", sername, ref myVideo3, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelzeshouguanli, myVideo3.ToString());
                     buttonExt3_Click(null, null);
@@ -587,7 +587,7 @@ namespace NSRClientUCForm
                     MessageBox.Show("网络错误，无法显示视频！");
                     return;
                 }
-                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "1", "1", sername, out myVideo4, out totalcountvc, out error))
+                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "1", "1", sername, ref myVideo4, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelanquankechengzuo, myVideo4.ToString());
                     buttonExt4_Click(null, null);

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Security;
 using System.Xml;
-using NetBase;
-using NetBase.Compress;
 
 namespace ServerCommunication
 {
@@ -180,6 +178,7 @@ namespace ServerCommunication
                 row["NSRMC"] = ParseHelper.GetElementValue(businessContent, "TAXPAYER_NAME");
                 row["MANAGER_STATE"] = ParseHelper.GetElementValue(businessContent, "MANAGER_STATE");
                 row["UKEYID"] = ParseHelper.GetElementValue(businessContent, "UKEYID");
+                row["USBSERIALCODE"] = ParseHelper.GetElementValue(businessContent, "UKEYID");
                 dt.Rows.Add(row);
             }
 
@@ -193,6 +192,7 @@ namespace ServerCommunication
                     row["NSRMC"] = ParseHelper.GetElementValue(nodeList[i], "TAXPAYER_NAME");
                     row["MANAGER_STATE"] = ParseHelper.GetElementValue(nodeList[i], "MANAGER_STATE");
                     row["UKEYID"] = ParseHelper.GetElementValue(nodeList[i], "UKEYID");
+                    row["USBSERIALCODE"] = ParseHelper.GetElementValue(businessContent, "UKEYID");
                     dt.Rows.Add(row);
                 }
             }
@@ -208,6 +208,10 @@ namespace ServerCommunication
             dt.Columns.Add("NSRMC");
             dt.Columns.Add("MANAGER_STATE");
             dt.Columns.Add("UKEYID");
+            //会员中心读取的列名：主从标志、管理UKEY序列号、UKEY编号
+            dt.Columns.Add("USBSFZCF", typeof(string), "MANAGER_STATE");
+            dt.Columns.Add("USBSERIALCODE");
+            dt.Columns.Add("ID", typeof(string), "UKEYID");
             return dt;
         }
     }
@@ -572,7 +576,7 @@ namespace ServerCommunication
                         mainrow["msgtime"] = GetElementValue(ret[i], "CREATE_DATE");
                         mainrow["content"] = GetElementValue(ret[i], "CONTENT");
                         mainrow["sendname"] = GetElementValue(ret[i], "SEND_NAME");
-                        mainrow["ROWNO"] = GetElementValue(ret[i], "CONTENT");
+                        mainrow["ROWNO"] = GetElementValue(ret[i], "ROWNO");
                         mainrow["UKEYID"] = GetElementValue(ret[i], "UKEYID");
                         maindt.Rows.Add(mainrow);
 
@@ -585,6 +589,7 @@ namespace ServerCommunication
                             picrow["postion"] = GetElementValue(piclist[j], "POSTION");
                             picrow["value"] = GetElementValue(piclist[j], "VALUE");
                             picrow["main_id"] = GetElementValue(piclist[j], "MAIN_ID");
+                            picrow["filesize"] = GetElementValue(piclist[j], "FILESIZE");
                             picdt.Rows.Add(picrow);
                         }
                     }
@@ -612,6 +617,13 @@ namespace ServerCommunication
             maindt.Columns.Add("sendname");
             maindt.Columns.Add("ROWNO");
             maindt.Columns.Add("UKEYID");
+            //消息记录（MessageLog）读取的列名
+            maindt.Columns.Add("WZXLH", typeof(string), "id");
+            maindt.Columns.Add("FWID", typeof(string), "sessionid");
+            maindt.Columns.Add("NSRSBH", typeof(string), "TAXPAYER_ID");
+            maindt.Columns.Add("FROMUSER", typeof(string), "sendname");
+            maindt.Columns.Add("TOUSER", typeof(string), "SERVICENAME");
+            maindt.Columns.Add("SENDTIME", typeof(string), "msgtime");
             return maindt;
         }
 
@@ -623,6 +635,11 @@ namespace ServerCommunication
             picdt.Columns.Add("postion");
             picdt.Columns.Add("value");
             picdt.Columns.Add("main_id");
+            picdt.Columns.Add("filesize");
+            //消息记录（MessageLog）读取的列名
+            picdt.Columns.Add("WZXLH", typeof(string), "main_id");
+            picdt.Columns.Add("FWID", typeof(string), "sessionid");
+            picdt.Columns.Add("FILEID", typeof(string), "value");
             return picdt;
         }
     }

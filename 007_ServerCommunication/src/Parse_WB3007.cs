@@ -41,7 +41,7 @@ namespace ServerCommunication
                 {
                     QueueList.Add(localhostlist[i].InnerText) ;
                 }
-                pr = localhostlist;
+                pr = QueueList;
                 return true;
             }
             else

@@ -44,7 +44,13 @@ namespace ServerCommunication
                 {
                     for (int i = 0; i < pkgList.Count; i++)
                     {
+                        //调用方读取的其它列（NSRSBH、CYBZ、isvalid、pkglevel、Level、LastDate、ZTMC、ZTDM、HP_*等）按PKG_LIST的子节点名带回
+                        foreach (XmlNode node in pkgList[i].SelectNodes("*"))
+                            if (!dt.Columns.Contains(node.Name))
+                                dt.Columns.Add(node.Name);
                         DataRow dr = dt.NewRow();
+                        foreach (XmlNode node in pkgList[i].SelectNodes("*"))
+                            dr[node.Name] = node.InnerText;
                         dr["EXPIRE_FLAG"] = ParseHelper.GetElementValue(pkgList[i], "EXPIRE_FLAG");
                         dr["ID"] = ParseHelper.GetElementValue(pkgList[i], "ID");
                         dr["PKG_CREATE_DATE"] = ParseHelper.GetElementValue(pkgList[i], "PKG_CREATE_DATE");

@@ -460,7 +460,7 @@ namespace ServerCommunication
                 //先对底层交换平台返回的结果代码进行解析
                 if (ParseHelper.GetElementValue(doc, "service/body/data/return_jk/rerurn_code") != "00000000")
                 {
-                    message = ParseHelper.GetElementValue(doc, "service/body/data/return_jk/rerurn_msg");
+                    parseResult = message = ParseHelper.GetElementValue(doc, "service/body/data/return_jk/rerurn_msg");
                     return false;
                 }
                 else
@@ -468,7 +468,7 @@ namespace ServerCommunication
                     //对业务请求的结果进行解析
                     bool success = parse.ParseXml(backinfo);
                     if (!success)
-                        message = parse.ParseResult as string;
+                        parseResult = message = parse.ParseResult as string;
                     else
                         parseResult = parse.ParseResult;
 

@@ -14,7 +14,6 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 using IniHelper;
-using NetBase;
 namespace ServerCommunication
 {
     /// <summary>

@@ -20,6 +20,11 @@ namespace Obrabex.Library.Control
         private Timer timer;
         private DockSide dockSide = DockSide.None;
         private bool isHidden;
+
+        /// <summary>
+        /// 停止停靠后，等鼠标进入过窗体再恢复停靠
+        /// </summary>
+        private bool isStopped;
         #endregion
 
         #region 构造函数
@@ -65,13 +70,14 @@ namespace Obrabex.Library.Control
 
         #region 公共方法
         /// <summary>
-        /// 停止停靠：隐藏着的窗体移回屏幕内
+        /// 停止停靠：隐藏着的窗体移回屏幕内，鼠标进入过窗体后才再次停靠
         /// </summary>
         public void StopDock()
         {
             if (isHidden)
                 ShowDock();
             dockSide = DockSide.None;
+            isStopped = true;
         }
         #endregion
 
@@ -81,6 +87,11 @@ namespace Obrabex.Library.Control
             if (dockForm == null || !dockForm.Visible || dockForm.WindowState == FormWindowState.Minimized)
                 return;
             bool mouseIn = dockForm.Bounds.Contains(Cursor.Position);
+            if (isStopped)
+            {
+                isStopped = !mouseIn;
+                return;
+            }
             if (isHidden)
             {
                 if (mouseIn)

@@ -65,7 +65,7 @@ namespace NSRClientForm
                 this.SetPeopleInfo();
                 this._nsrDiff = new List<string>();
                 string errorInfo = string.Empty;
-                ServiceHelper.GetWB3007Service(ClientConstant.NSRSBH, out this._nsrDiff, out errorInfo);
+                ServiceHelper.GetWB3007Service(ClientConstant.NSRSBH, ref this._nsrDiff, ref errorInfo);
                 this.LoadList(this._nsrDiff);
             }
             catch (Exception)

@@ -937,7 +937,7 @@ namespace NSRClientMainPro
             byte[] buffer = System.Text.Encoding.UTF8.GetBytes(data);
             //指定等待 ICMP 回显应答消息的毫秒数：500毫秒
             int timeout = 500;
-            string list = "1" + IniHelper.NetOptionIni.ServerAddress;
+            string list = new Uri(IniHelper.NetOptionIni.ServerAddress).Host;
             string[] nlist = list.Split(';');
             bool pingbo = false;
             for (int i = 0; i < nlist.Length; ++i)
