@@ -52,7 +52,6 @@ namespace Launcher {
                 }
                 finally
                 {
-                    updater.Kill();
                     updater.Close();
                 }
             }
