@@ -154,10 +154,10 @@ namespace NSRClientCore
                     {
                         RegistryKey rgkey = Registry.CurrentUser.OpenSubKey("Software\\" + list[i]);
                         string regPath = rgkey.GetValue("InstallFile") as string;
-                        string[] arrpath = Path.GetDirectoryName(regPath).Split('\\');
+                        string[] arrpath = Path.GetDirectoryName(regPath).Split('\\', '/');
                         string temppath = string.Empty;
                         if (arrpath.Length > 1)
-                            temppath = arrpath[1] + '\\';
+                            temppath = arrpath[1] + '/';
                         string aimpath = Path.GetPathRoot(regPath) + temppath + "Data.ini";
                         if (File.Exists(aimpath))
                             strlist.Add(Path.GetDirectoryName(aimpath));
@@ -182,15 +182,15 @@ namespace NSRClientCore
             DataTable dt = getTable();
             if (!string.IsNullOrEmpty(softpath))
             {
-                string winppath = softpath + "\\";
+                string winppath = softpath + "/";
                 string resultMsg = string.Empty;
                 string itemFilePath =  "Data//NsrdjItem";
                 //删除源纳税人文件
-                File.Delete("data\\NsrdjItem");
-                int result = DESDecryptFileExtern(winppath + itemFilePath, "data\\NsrdjItem", ref resultMsg);
+                File.Delete("data/NsrdjItem");
+                int result = DESDecryptFileExtern(winppath + itemFilePath, "data/NsrdjItem", ref resultMsg);
                 if (result == 0)
                 {
-                    FileStream fs1 = new FileStream("data\\NsrdjItem", FileMode.OpenOrCreate);
+                    FileStream fs1 = new FileStream("data/NsrdjItem", FileMode.OpenOrCreate);
                     StreamReader streamread = new StreamReader(fs1, Encoding.Default);
                     string keyValue = string.Empty;
                     keyValue = streamread.ReadLine();
@@ -233,7 +233,7 @@ namespace NSRClientCore
                     fs1.Close();
                 }
             }            
-            File.Delete("data\\NsrdjItem");
+            File.Delete("data/NsrdjItem");
             return dt;
            
         }
@@ -249,20 +249,20 @@ namespace NSRClientCore
         {
             if (!string.IsNullOrEmpty(softpath))
             {
-                string winppath = softpath + "\\";
+                string winppath = softpath + "/";
                 string resultMsg = string.Empty;
                 string itemFilePath = "Data//NsrdjItem";
                 int result = 0;
                 //解密本地存储文件到统一工作空间
                 if(File.Exists(winppath+itemFilePath))
-                    result = DESDecryptFileExtern(winppath + itemFilePath, "data\\NsrdjItem", ref resultMsg);
+                    result = DESDecryptFileExtern(winppath + itemFilePath, "data/NsrdjItem", ref resultMsg);
                 if (result == 0)
                 {
                     //加密添加后的内容并复制到winp路径下
-                    FileStream fs1 = new FileStream("data\\NsrdjItem", FileMode.OpenOrCreate);
+                    FileStream fs1 = new FileStream("data/NsrdjItem", FileMode.OpenOrCreate);
                     fs1.Seek(0, SeekOrigin.End);
 
-                    string addItem = nsrsbh + "*" + nsrinfo["nsrsbh"].ToString() + "*" + "0001*" + SplicString(nsrinfo);
+                    string addItem = nsrsbh + "*" + nsrinfo["nsrsbh"].ToString() + "*" + nsrmc + "*" + "0001*" + SplicString(nsrinfo);
 
                     if (File.Exists(winppath + itemFilePath) && fs1.Length > 0)
                         addItem = "\r" + addItem;
@@ -271,7 +271,7 @@ namespace NSRClientCore
                     fs1.Write(data, 0, data.Length);
                     fs1.Flush();
                     fs1.Close();
-                    DESEncryptFileExtern("data\\NsrdjItem", winppath + itemFilePath, ref resultMsg);
+                    DESEncryptFileExtern("data/NsrdjItem", winppath + itemFilePath, ref resultMsg);
                 }
             }
         }
@@ -368,11 +368,11 @@ namespace NSRClientCore
             {
                 string winppath = GetObrabexDataPath(keyvalue);
                 string resultMsg = string.Empty;
-                string itemFilePath = "Data//NsrdjItem";
-                int result = DESDecryptFileExtern(winppath + itemFilePath, "data\\NsrdjItem", ref resultMsg);
+                string itemFilePath = "/Data//NsrdjItem";
+                int result = DESDecryptFileExtern(winppath + itemFilePath, "data/NsrdjItem", ref resultMsg);
                 if (result == 0)
                 {
-                    FileStream fs = new FileStream("data\\NsrdjItem", FileMode.OpenOrCreate);
+                    FileStream fs = new FileStream("data/NsrdjItem", FileMode.OpenOrCreate);
                     StreamReader myreader = new StreamReader(fs, Encoding.Default);                 
                     string keyvalue1 = string.Empty;
                     DataTable dt = new DataTable();
@@ -413,15 +413,15 @@ namespace NSRClientCore
             dt.Columns.Add("pzzl");
             if (!string.IsNullOrEmpty(softpath))
             {
-                string vpath = softpath + "\\vInvoice\\" + nsrsbh;
-                string aimpath = vpath + "\\" + nsrsbh + @"\version.ini";               
+                string vpath = softpath + "/vInvoice/" + nsrsbh;
+                string aimpath = vpath + "/" + nsrsbh + @"/version.ini";               
                 string resultMsg = string.Empty;
                 int result = -1;
                 if(File.Exists(aimpath))
-                     result = DESDecryptFileExtern(aimpath, @"\version.ini", ref resultMsg);
+                     result = DESDecryptFileExtern(aimpath, @"/version.ini", ref resultMsg);
                 if (result == 0)
                 {
-                    FileStream fs = new FileStream(@"\version.ini", FileMode.OpenOrCreate);
+                    FileStream fs = new FileStream(@"/version.ini", FileMode.OpenOrCreate);
                     StreamReader reader = new StreamReader(fs);
                     string readstr = reader.ReadLine();
                     while (!string.IsNullOrEmpty(readstr))
@@ -432,7 +432,7 @@ namespace NSRClientCore
                         dt.Rows.Add(dr);
                         readstr = reader.ReadLine();
                     }
-
+                    reader.Close();
                 }
             }
             return dt;
@@ -450,7 +450,7 @@ namespace NSRClientCore
             {
                 string winppath = GetObrabexDataPath(keyvalue);
                 string pwindpath = Path.GetDirectoryName(winppath);
-                return pwindpath + "Program\\";
+                return Path.Combine(pwindpath, "Program") + "/";
             }
             else
                 return string.Empty;
