@@ -100,7 +100,7 @@ namespace Obrabex.Library.IO
             // D:\b\data. A source path ending in a separator gives an empty name, and the contents
             // go straight into destDirectory.
             string folderName = Path.GetFileName( sourceDirectory );
-            CopyDirectoryContent( sourceDirectory, destDirectory + "\\" + folderName, overwrite );
+            CopyDirectoryContent( sourceDirectory, destDirectory + "/" + folderName, overwrite );
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Obrabex.Library.IO
             // This level's files are copied first, then the method descends into each subfolder.
             foreach ( string folderName in folders )
             {
-                string destSubDirectory = destDirectory + "\\" + Path.GetFileNameWithoutExtension( folderName );
+                string destSubDirectory = destDirectory + "/" + Path.GetFileName( folderName );
                 CopyDirectoryContent( folderName, destSubDirectory, overwrite );
             }
         }
@@ -141,7 +141,7 @@ namespace Obrabex.Library.IO
             }
             foreach ( string filePath in files )
             {
-                string destFilePath = destDirectory + "\\" + Path.GetFileName( filePath );
+                string destFilePath = destDirectory + "/" + Path.GetFileName( filePath );
                 // An existing target is replaced only when overwrite is true. Otherwise the target
                 // is left untouched and no error is raised.
                 if ( File.Exists( destFilePath ) && overwrite )

@@ -1,7 +1,7 @@
 /*
  * Thin wrappers over Microsoft.Win32.RegistryKey that take a root key and a subkey path relative
  * to it. Reads return a string or an array of names, and an absent value comes back as an empty
- * string. Writes create any missing keys along the path. Existence checks compare exact names
+ * string. Writes create any missing keys along the path. Existence checks compare names, ignoring case,
  * within one level of subkeys. Apart from the write and create helpers, the methods expect the
  * subkey path to exist already.
  */
@@ -109,7 +109,7 @@ namespace Obrabex.Library.IO
 
             foreach ( string s in arr )
             {
-                if ( s == name )
+                if ( string.Equals( s, name, System.StringComparison.OrdinalIgnoreCase ) )
                     myKey.DeleteSubKeyTree( name );
             }
         }
@@ -121,14 +121,14 @@ namespace Obrabex.Library.IO
         {
             bool isFind = false;
             string[] arr;
-            // Names are compared with ==, so the case must match exactly. The key is opened with
-            // write access, so the caller needs write rights on subkey.
+            // Names are compared without regard to case, as the registry treats them. The key is
+            // opened with write access, so the caller needs write rights on subkey.
             RegistryKey myKey = root.OpenSubKey( subkey, true );
             arr = myKey.GetSubKeyNames();
 
             foreach ( string s in arr )
             {
-                if ( s == name )
+                if ( string.Equals( s, name, System.StringComparison.OrdinalIgnoreCase ) )
                 {
                     isFind = true;
                     return isFind;

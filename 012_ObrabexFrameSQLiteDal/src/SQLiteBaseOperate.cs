@@ -200,7 +200,8 @@ namespace Obrabex.Frame.SQLiteDal
                 password = string.Empty;
             SQLiteConnectionStringBuilder builder = new SQLiteConnectionStringBuilder();
             builder.Add("data source", dbFile);
-            builder.Add("password", password);
+            if (!string.IsNullOrEmpty(password))
+                builder.Add("password", password);
             return builder.ConnectionString;
         }
         #endregion

@@ -474,7 +474,7 @@ namespace Obrabex.Frame.SQLDal.BaseOperate
                 string result = string.Empty;
                 foreach (KeyValuePair<string, string> item in whereField)
                 {
-                    result += string.Format("{0} = :{0} and ", item.Key);
+                    result += string.Format("{0} = ? and ", item.Key);
                 }
                 return result.Substring(0, result.Length - 4);
             }
@@ -488,7 +488,7 @@ namespace Obrabex.Frame.SQLDal.BaseOperate
                 string result = string.Empty;
                 foreach (KeyValuePair<string, string> item in whereField)
                 {
-                    result += string.Format(" {0} = :{0},", item.Key);
+                    result += string.Format(" {0} = ?,", item.Key);
                 }
                 return result.Substring(0, result.Length - 1);
             }
@@ -503,7 +503,7 @@ namespace Obrabex.Frame.SQLDal.BaseOperate
                 foreach (KeyValuePair<string, string> item in whereField)
                 {
                     result1 += string.Format(" {0} ,", item.Key);
-                    result2 += string.Format(" :{0} ,", item.Key);
+                    result2 += " ? ,";
                 }
                 result1 = result1.Substring(0, result1.Length - 1);
                 result2 = result2.Substring(0, result2.Length - 1);
