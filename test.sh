@@ -5,16 +5,17 @@ cd "$(dirname "$0")"
 dotnet build NSRClient.sln -v q -nologo || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
-xvfb-run -a mono "$runner" bin/*.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
+# -noappdomain: Mono crashes (SIGSEGV) when the runner opens a second test assembly in a new AppDomain
+xvfb-run -a mono "$runner" bin/*.Tests.dll -noshadow -noappdomain -parallel none 2>&1 | tee "$out"
 rc=$?
 total=$(grep -E "^\s+Total:" "$out" | tail -1)
-[ -z "$total" ] && total=$(grep -E "Total: [0-9]+" "$out" | tail -1)
+[ -z "$total" ] && total=$(grep -E "Total: +[0-9]+" "$out" | tail -1)
 passed=0; failed=0
 while read -r line; do
-  t=$(sed -nE 's/.*Total: ([0-9]+).*/\1/p' <<<"$line"); e=$(sed -nE 's/.*Errors: ([0-9]+).*/\1/p' <<<"$line")
-  f=$(sed -nE 's/.*Failed: ([0-9]+).*/\1/p' <<<"$line"); s=$(sed -nE 's/.*Skipped: ([0-9]+).*/\1/p' <<<"$line")
+  t=$(sed -nE 's/.*Total: +([0-9]+).*/\1/p' <<<"$line"); e=$(sed -nE 's/.*Errors: +([0-9]+).*/\1/p' <<<"$line")
+  f=$(sed -nE 's/.*Failed: +([0-9]+).*/\1/p' <<<"$line"); s=$(sed -nE 's/.*Skipped: +([0-9]+).*/\1/p' <<<"$line")
   passed=$((passed + t - f - s)); failed=$((failed + f + e))
-done < <(grep -E "^\s+[A-Za-z.]+\s+Total: [0-9]+" "$out")
+done < <(grep -E "^\s+[A-Za-z.]+\s+Total: +[0-9]+" "$out")
 rm -f "$out"
 echo "$passed passed, $failed failed"
 [ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
