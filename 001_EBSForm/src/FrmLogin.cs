@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Obrabex.Library.Control;
 using EBSCommon;
 using EBSCore;
-using EBSSkin;
+using NorviNix;
 
 namespace EBSForm
 {

@@ -307,6 +307,50 @@ namespace NorviNix
 
 
 
+        private System.Drawing.Image dlbt;
+        public System.Drawing.Image DLBT
+        {
+            get
+            {
+                if (this.dlbt == null)
+                {
+                    string uri = AppDomain.CurrentDomain.BaseDirectory + "PIC\\" + this.SkinName + "\\DLBT.png";
+                    if (File.Exists(uri))
+                        this.dlbt = new System.Drawing.Bitmap(uri);
+
+                }
+
+                return this.dlbt;
+            }
+            set
+            {
+                this.dlbt = value;
+            }
+
+        }
+
+        private System.Drawing.Image hqyzm;
+        public System.Drawing.Image HQYZM
+        {
+            get
+            {
+                if (this.hqyzm == null)
+                {
+                    string uri = AppDomain.CurrentDomain.BaseDirectory + "PIC\\" + this.SkinName + "\\HQYZM.png";
+                    if (File.Exists(uri))
+                        this.hqyzm = new System.Drawing.Bitmap(uri);
+
+                }
+
+                return this.hqyzm;
+            }
+            set
+            {
+                this.hqyzm = value;
+            }
+
+        }
+
         private static SkinAssistant skinhelper = new SkinAssistant();
         public void Init()
         {
