@@ -5,6 +5,7 @@ using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
 using System;
+using Obrabex.Library.Control;
 
 namespace NSRClientForm
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System;
 using NSRClientCore;
+using Obrabex.Library.Control;
 namespace NSRClientForm
 {
 	public partial class FrmDownloaderProcess : FrmBase
@@ -69,13 +70,9 @@ namespace NSRClientForm
 				base.Invoke(new FrmDownloaderProcess.UpdateProgressHandler(this.UpdateProgress), parameters);
 			}
 			Thread.Sleep(500);
-			if (this.downloadThread.ThreadState == System.Threading.ThreadState.Running)
-			{
-				this.downloadThread.Abort();
-			}
 			this.downloader.Dispose();
 			Thread.Sleep(100);
-			base.DialogResult = DialogResult.OK;
+			base.Invoke(new MethodInvoker(delegate { this.DialogResult = DialogResult.OK; }));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -95,14 +95,14 @@ namespace NSRClientForm
         private void yesButton_Click(object sender, EventArgs e)
         {
             string path = RegistrySet.GetLocalPath();
-            if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path + "\\" + ClientConstant.MainFileName))
+            if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path + "/" + ClientConstant.MainFileName))
             {
                 FrmSoftSetup form = new FrmSoftSetup(run_checkbox.Checked);    //安装程序
                 form.ShowDialog(this);
             }
             else
             {
-                System.Diagnostics.Process.Start(path + "\\" + ClientConstant.MainFileName, "auto");
+                System.Diagnostics.Process.Start(path + "/" + ClientConstant.MainFileName, "auto");
 
                 if (run_checkbox.Checked)
                 {

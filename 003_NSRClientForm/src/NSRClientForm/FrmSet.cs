@@ -676,7 +676,7 @@ namespace NSRClientForm
         private void btnSearchSoft_Click(object sender, EventArgs e)
         {
             List<string> allObrabexPath = ScanTaxSoft.GetAllObrabexPath();
-            if (allObrabexPath.Count > 1)
+            if (allObrabexPath.Count > 0)
             {
                 FrmTaxSoftSelect frmTaxSoftSelect = new FrmTaxSoftSelect(allObrabexPath, false);
                 frmTaxSoftSelect.ShowDialog(this);

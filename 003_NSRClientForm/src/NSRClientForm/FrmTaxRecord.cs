@@ -39,9 +39,9 @@ namespace NSRClientForm
         {
             InitializeComponent();
 
-            btnClose.NormalImage = Image.FromFile(SysConstant.ImgDirectory + @"\标头关闭按钮一.png");
-            btnClose.MoveImage = Image.FromFile(SysConstant.ImgDirectory + @"\标头关闭按钮二.png");
-            btnClose.DownImage = Image.FromFile(SysConstant.ImgDirectory + @"\标头关闭按钮三.png");            
+            btnClose.NormalImage = Image.FromFile(SysConstant.ImgDirectory + "/标头关闭按钮一.png");
+            btnClose.MoveImage = Image.FromFile(SysConstant.ImgDirectory + "/标头关闭按钮二.png");
+            btnClose.DownImage = Image.FromFile(SysConstant.ImgDirectory + "/标头关闭按钮三.png");            
          }
 
         #endregion 
@@ -88,6 +88,8 @@ namespace NSRClientForm
             ServiceHelper.GetselectFW_SYSTEM_BASEService(ref lsh, ref starttime);
             manage.UpdateTime(System.DateTime.Now, lsh);
 
+            nsrsbh = txtNsrsbh.Text;
+            nsrmc = txtNsrmc.Text;
             this.DialogResult = DialogResult.OK;
         }
         /// <summary>

@@ -262,8 +262,8 @@ namespace NSRClientForm
 
        void selectlist_SelectContent(string selectValue, DataRow SelectRow)
         {
-            nsrsbhText.InnerText = SelectRow["NSRSBH"].ToString();
-            nsrmc = SelectRow["NSRMC"].ToString();
+            nsrsbhText.InnerText = SelectRow[ClientConstant.nsrsbhcol].ToString();
+            nsrmc = SelectRow[ClientConstant.nsrmccol].ToString();
         }
 
         #region 登陆控制
