@@ -155,11 +155,11 @@ namespace NSRClientGlobal
         }
 
         /// <summary>
-        /// 程序所在目录下的文件路径
+        /// 程序所在目录（与各程序集同在一处）下的文件路径
         /// </summary>
         private static string InProgramFolder(string fileName)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+            return Path.Combine(Path.GetDirectoryName(typeof(ClientConstant).Assembly.Location), fileName);
         }
         #endregion
     }

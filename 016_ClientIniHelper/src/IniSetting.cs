@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Obrabex.Library.IO;
 
@@ -14,10 +13,10 @@ namespace ClientIniHelper
         #endregion
 
         #region 构造函数
-        /// <param name="fileName">程序目录下的文件名</param>
+        /// <param name="fileName">程序目录（与各程序集同在一处）下的文件名</param>
         public IniSetting(string fileName)
         {
-            _FilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);
+            _FilePath = Path.Combine(Path.GetDirectoryName(typeof(IniSetting).Assembly.Location), fileName);
         }
         #endregion
 

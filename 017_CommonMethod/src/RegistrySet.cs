@@ -1,4 +1,4 @@
-using System;
+using System.IO;
 using Microsoft.Win32;
 using Obrabex.Library.IO;
 
@@ -47,7 +47,7 @@ namespace CommonMethod
         /// </summary>
         public static void SetClientInfo()
         {
-            RegistryHelper.SetRegistryData(Registry.CurrentUser, ClientKey, LocalPathName, AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            RegistryHelper.SetRegistryData(Registry.CurrentUser, ClientKey, LocalPathName, Path.GetDirectoryName(typeof(RegistrySet).Assembly.Location));
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace Global.Tests
         [Fact]
         public void SettingWrittenIsReadBackFromIniFile()
         {
-            string netFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetOption.ini");
+            string netFile = Path.Combine(Path.GetDirectoryName(typeof(NetOptionIni).Assembly.Location), "NetOption.ini");
             string oldAddress = NetOptionIni.ServerAddress;
             bool oldFirst = SysInfoIni.IsFirst;
             try
