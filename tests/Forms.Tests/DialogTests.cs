@@ -56,6 +56,26 @@ namespace Forms.Tests
             }
         }
 
+        [Fact]
+        public void SetServerTestReportsConnectionOnTheFormThread()
+        {
+            TcpListenerProbe probe = new TcpListenerProbe();
+            using (FrmSet form = new FrmSet())
+            using (TipCloser tips = new TipCloser())
+            {
+                form.Show();
+                FormHelper.Get<TextBox>(form, "txtServerAddress").Text = "127.0.0.1:" + probe.Port;
+                FormHelper.Click(form, "btnServerTest_Click");
+                for (int i = 0; i < 100 && tips.Messages.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Assert.Equal(new[] { "连接成功" }, tips.Messages.ToArray());
+            }
+            probe.Stop();
+        }
+
         private static object RunValue()
         {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
@@ -100,7 +120,7 @@ namespace Forms.Tests
             new Random(7).NextBytes(content);
             string dir = Path.Combine(Path.GetTempPath(), "formstest-" + Guid.NewGuid().ToString("N"));
             HttpListener listener = new HttpListener();
-            int port = new Random().Next(20000, 40000);
+            int port = new TcpListenerProbe().Stop();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             ThreadPool.QueueUserWorkItem(delegate

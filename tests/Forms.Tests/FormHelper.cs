@@ -68,10 +68,7 @@ namespace Forms.Tests
 
         public ServerFixture()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = new TcpListenerProbe().Stop();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             _server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "TaxServer.exe") + "\" " + port)
             { UseShellExecute = false, WorkingDirectory = dir });
@@ -90,6 +87,25 @@ namespace Forms.Tests
             if (!_server.HasExited)
                 _server.Kill();
             _server.WaitForExit();
+        }
+    }
+
+    /// <summary>在空闲端口上监听的TCP端口</summary>
+    internal sealed class TcpListenerProbe
+    {
+        private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly int Port;
+
+        public TcpListenerProbe()
+        {
+            _listener.Start();
+            Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
+        }
+
+        public int Stop()
+        {
+            _listener.Stop();
+            return Port;
         }
     }
 }

@@ -636,11 +636,11 @@ namespace NSRClientForm
                 };
                 if (this.ConnectionTest(ip, text2.Split(separator)[1]))
                 {
-                    FrmTip.Show("提示", "连接成功", TipType.None);
+                    base.Invoke(new MethodInvoker(() => FrmTip.Show("提示", "连接成功", TipType.None)));
                 }
                 else
                 {
-                    FrmTip.Show("提示", "连接失败", TipType.None);
+                    base.Invoke(new MethodInvoker(() => FrmTip.Show("提示", "连接失败", TipType.None)));
                 }
             };
             methodInvoker.BeginInvoke(null, null);
@@ -663,11 +663,11 @@ namespace NSRClientForm
                 };
                 if (this.ConnectionTest(ip, text2.Split(separator)[1]))
                 {
-                    FrmTip.Show("提示", "连接成功", TipType.None);
+                    base.Invoke(new MethodInvoker(() => FrmTip.Show("提示", "连接成功", TipType.None)));
                 }
                 else
                 {
-                    FrmTip.Show("提示", "连接失败", TipType.None);
+                    base.Invoke(new MethodInvoker(() => FrmTip.Show("提示", "连接失败", TipType.None)));
                 }
             };
             methodInvoker.BeginInvoke(null, null);
