@@ -268,13 +268,13 @@ namespace NSRClientUCForm
                     {
                         if (FrmTipForYesNo.Show(SysConstant.ProTitle, "系统未探测到申报客户端，是否安装？", TipType.Warning) == DialogResult.Yes)
                         {
-                            string filePath = AppDomain.CurrentDomain.BaseDirectory + @"dat\安e企山东导税征服务系统.zip";
+                            string filePath = AppDomain.CurrentDomain.BaseDirectory + "dat/安e企山东导税征服务系统.zip";
                             bool down = true;
                             if (File.Exists(filePath))
                             {
                                 string md5 = Obrabex.Library.Common.MD5File.GetFileMD5(filePath);
 
-                                if (md5 == "7E8EE67F7421B033C18A6E952C8C3BC7")
+                                if (md5 == "7e8ee67f7421b033c18a6e952c8c3bc7")
                                 {
                                     down = false;
                                 }
@@ -289,12 +289,12 @@ namespace NSRClientUCForm
                                 {
                                     using (Downloader download = new Downloader())
                                     {
-                                        download.Init("http://203.0.113.10/down/安e企山东导税征服务系统.zip", System.AppDomain.CurrentDomain.BaseDirectory);
+                                        download.Init("down/安e企山东导税征服务系统.zip", System.AppDomain.CurrentDomain.BaseDirectory + "dat/");
                                         download.Step = 1024 * 100;
                                         FrmDownloaderProcess d = new FrmDownloaderProcess(download);
                                         d.ShowDialog();
                                     }
-                                    if (!File.Exists(filePath) || Obrabex.Library.Common.MD5File.GetFileMD5(filePath) != "7E8EE67F7421B033C18A6E952C8C3BC7")
+                                    if (!File.Exists(filePath) || Obrabex.Library.Common.MD5File.GetFileMD5(filePath) != "7e8ee67f7421b033c18a6e952c8c3bc7")
                                     {
                                         if (File.Exists(filePath))
                                         {
@@ -351,7 +351,7 @@ namespace NSRClientUCForm
         /// </summary>
         private static void CheckDeclInfo()
         {
-            string exefile = ClientConstant.TaxSoftPath + "安e企山东导税征服务系统.exe";
+            string exefile = ClientConstant.TaxSoftPath + SoftArg.ClientName;
             //读取Ini文件流
             string temp = SysConstant.DirectoryCurrent + "decl.ini";
             CompanyDLL.DESDecryptFile(exefile, temp);
@@ -367,7 +367,7 @@ namespace NSRClientUCForm
             if (double.Parse(data) < 2.20001803121628)
             {
                 FrmTip.Show(SysConstant.ProTitle, "深化申报客户端有更新，我们将立即为您更新！", TipType.Warning);
-                string newClient = AppDomain.CurrentDomain.BaseDirectory + @"dat\山东导税征服务系统.zip";
+                string newClient = AppDomain.CurrentDomain.BaseDirectory + "dat/山东导税征服务系统.zip";
                 bool down = true;
                 if (File.Exists(newClient))
                 {
@@ -386,7 +386,7 @@ namespace NSRClientUCForm
                 {
                     using (Downloader download = new Downloader())
                     {
-                        download.Init("http://203.0.113.10/down/山东导税征服务系统.zip", System.AppDomain.CurrentDomain.BaseDirectory);
+                        download.Init("down/山东导税征服务系统.zip", System.AppDomain.CurrentDomain.BaseDirectory + "dat/");
                         download.Step = 1024 * 100;
                         FrmDownloaderProcess d = new FrmDownloaderProcess(download);
                         d.ShowDialog();
@@ -406,23 +406,23 @@ namespace NSRClientUCForm
                 {
                     Directory.CreateDirectory(destPath);
                 }
-                File.Copy(newClient, destPath + "\\"+Path.GetFileName(newClient), true);
+                File.Copy(newClient, destPath + "/" + Path.GetFileName(newClient), true);
 
-                string tempPath = destPath + @"\update.date";
+                string tempPath = destPath + "/update.date";
                 if (!File.Exists(tempPath))
                     File.Create(tempPath).Close();
             }
-            if (!File.Exists(ClientConstant.TaxSoftPath + @"Microsoft.Threading.Tasks.Extensions.dll"))
-                File.Copy(SysConstant.DirectoryCurrent + @"Microsoft.Threading.Tasks.Extensions.dll", ClientConstant.TaxSoftPath + @"Microsoft.Threading.Tasks.Extensions.dll", true);
+            if (!File.Exists(ClientConstant.TaxSoftPath + @"/Microsoft.Threading.Tasks.Extensions.dll"))
+                File.Copy(SysConstant.DirectoryCurrent + @"Microsoft.Threading.Tasks.Extensions.dll", ClientConstant.TaxSoftPath + @"/Microsoft.Threading.Tasks.Extensions.dll", true);
 
-            if (!File.Exists(ClientConstant.TaxSoftPath + @"Microsoft.Threading.Tasks.Extensions.Desktop.dll"))
-                File.Copy(SysConstant.DirectoryCurrent + @"Microsoft.Threading.Tasks.Extensions.Desktop.dll", ClientConstant.TaxSoftPath + @"Microsoft.Threading.Tasks.Extensions.Desktop.dll", true);
+            if (!File.Exists(ClientConstant.TaxSoftPath + @"/Microsoft.Threading.Tasks.Extensions.Desktop.dll"))
+                File.Copy(SysConstant.DirectoryCurrent + @"Microsoft.Threading.Tasks.Extensions.Desktop.dll", ClientConstant.TaxSoftPath + @"/Microsoft.Threading.Tasks.Extensions.Desktop.dll", true);
 
         }
 
         public void RunClient()
         {
-            string filename = ClientConstant.TaxSoftPath + @"安e企山东导税征服务系统.exe";
+            string filename = ClientConstant.TaxSoftPath + SoftArg.ClientName;
             int result = 0;
             DataRow drClientInfo = null;
 
@@ -496,8 +496,8 @@ namespace NSRClientUCForm
 
                         frmNow.Close();
                         frmNow = null;
-                        ClientConstant.TaxSoftPath = outpath + @"\安e企山东导税征服务系统";
-                        ClientIniHelper.SysInfoIni.TaxSoftPath = outpath + @"\安e企山东导税征服务系统";
+                        ClientConstant.TaxSoftPath = outpath + "/安e企山东导税征服务系统";
+                        ClientIniHelper.SysInfoIni.TaxSoftPath = outpath + "/安e企山东导税征服务系统";
                         outpath = string.Empty;
                         FrmTip.Show(SysConstant.ProTitle, "安e企山东导税征服务系统已安装成功", TipType.Warning);
 

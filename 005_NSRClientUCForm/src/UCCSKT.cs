@@ -21,6 +21,7 @@ public UCCSKT(UCBase uplevel)
             InitializeComponent();
             pictureBox5.BackgroundImage = SkinAssistant.GetSkinInstance().ZXKT;
             pictureBox3.BackgroundImage = SkinAssistant.GetSkinInstance().XXBM;
+            pictureBox5.Click += delegate { NSRClientGlobal.MessageProcess.NotifyChangeWorkare(new UCZXKT(this)); };
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -145,7 +145,7 @@ namespace NSRClientUCForm
         /// <param name="e">事件参数</param>
         void pictureQSGG_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(SysConstant.DirectoryCurrent + @"\缺抄缺报公告.html");
+            System.Diagnostics.Process.Start(SysConstant.DirectoryCurrent + "缺抄缺报公告.html");
             MoveCurrentCtrl(btnQSGG);
         }
 
@@ -178,7 +178,7 @@ namespace NSRClientUCForm
         /// <param name="e">事件参数</param>
         void cscj_Click(object sender, EventArgs e)
         {
-            string path = ScanTaxSoft.GetPGJPath() + @"\FaxMachine\PFP_Win32_Client.exe";
+            string path = ScanTaxSoft.GetPGJPath() + "/FaxMachine/PFP_Win32_Client.exe";
             if (File.Exists(path))
             {
                 Process.Start(path, "-lobbyware");

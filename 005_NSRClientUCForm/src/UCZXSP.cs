@@ -23,7 +23,7 @@ namespace NSRClientUCForm
 
             SetButtonShow();
             Thread thread = new Thread(ShowVideoInfo);
-            thread.Start();
+            this.Load += delegate { thread.Start(); };
         }
 
 
@@ -77,9 +77,10 @@ namespace NSRClientUCForm
             {
                 List<VideoInfo> videolist = new List<NSRClientCore.VideoInfo>();
                 string error = "";
-                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo1, ref videolist, ref error))
+                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "6", "1", string.Empty, ref myVideo1, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelHulianwangzixun);
+                    buttonExt1_Click(null, null);
                 }
                 else
                 {
@@ -88,7 +89,7 @@ namespace NSRClientUCForm
                     return;
                 }
 
-                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo2, ref videolist, ref error))
+                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "6", "1", string.Empty, ref myVideo2, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelshuishoujigui);
                     buttonExt2_Click(null, null);
@@ -100,7 +101,7 @@ namespace NSRClientUCForm
                     return;
                 }
 
-                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo3, ref videolist, ref error))
+                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "6", "1", string.Empty, ref myVideo3, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelzeshouguanli);
                     buttonExt3_Click(null, null);
@@ -111,7 +112,7 @@ namespace NSRClientUCForm
                     MessageBox.Show("网络错误，无法显示视频！");
                     return;
                 }
-                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "1", "1", string.Empty, ref myVideo4, ref videolist, ref error))
+                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "6", "1", string.Empty, ref myVideo4, ref videolist, ref error))
                 {
                     SetPanelCon(videolist, flowPanelanquankechengzuo);
                     buttonExt4_Click(null, null);
@@ -173,7 +174,6 @@ namespace NSRClientUCForm
 
                 //先删除，分页控件
                 int total = Convert.ToInt32(args[0]);
-                if (total <= 6)
                 {
                     if (pnl.Controls[pnl.Controls.Count - 1] is LittlePageBar)
                     {
@@ -296,7 +296,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo1, ref video, ref Err))
+                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "6", page.CurPage.ToString(), sername, ref myVideo1, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelHulianwangzixun);
 
@@ -370,7 +370,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo2, ref video, ref Err))
+                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "6", page.CurPage.ToString(), sername, ref myVideo2, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelshuishoujigui);
 
@@ -444,7 +444,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo3, ref video, ref Err))
+                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "6", page.CurPage.ToString(), sername, ref myVideo3, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelzeshouguanli);
 
@@ -518,7 +518,7 @@ namespace NSRClientUCForm
                 {
                     sername = textBoxExt1.Text.Trim();
                 }
-                if (VideoOnline.GetVideoInfo(@"安全知识", string.Empty, string.Empty, "1", page.CurPage.ToString(), sername, ref myVideo4, ref video, ref Err))
+                if (VideoOnline.GetVideoInfo(@"安全知识", string.Empty, string.Empty, "6", page.CurPage.ToString(), sername, ref myVideo4, ref video, ref Err))
                 {
                     SetPanelCon(video, flowPanelanquankechengzuo);
 
@@ -553,7 +553,7 @@ namespace NSRClientUCForm
                 totalheight = 0;
                 List<VideoInfo> totalcountvc = new List<VideoInfo>();
                 string error = "";
-                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "1", "1", sername, ref myVideo1, ref totalcountvc, ref error))
+                if (VideoOnline.GetVideoInfo("", string.Empty, string.Empty, "6", "1", sername, ref myVideo1, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelHulianwangzixun, myVideo1.ToString());
                     buttonExt1_Click(null, null);
@@ -564,7 +564,7 @@ namespace NSRClientUCForm
                     MessageBox.Show("网络错误，无法显示视频！");
                     return;
                 }
-                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "1", "1", sername, ref myVideo2, ref totalcountvc, ref error))
+                if (VideoOnline.GetVideoInfo("1", string.Empty, string.Empty, "6", "1", sername, ref myVideo2, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelshuishoujigui, myVideo2.ToString());
                     buttonExt2_Click(null, null);
@@ -576,7 +576,7 @@ namespace NSRClientUCForm
                     return;
                 }
 
-                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "1", "1", sername, ref myVideo3, ref totalcountvc, ref error))
+                if (VideoOnline.GetVideoInfo("财务管理", string.Empty, string.Empty, "6", "1", sername, ref myVideo3, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelzeshouguanli, myVideo3.ToString());
                     buttonExt3_Click(null, null);
@@ -587,7 +587,7 @@ namespace NSRClientUCForm
                     MessageBox.Show("网络错误，无法显示视频！");
                     return;
                 }
-                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "1", "1", sername, ref myVideo4, ref totalcountvc, ref error))
+                if (VideoOnline.GetVideoInfo("安全知识", string.Empty, string.Empty, "6", "1", sername, ref myVideo4, ref totalcountvc, ref error))
                 {
                     SetPanelCon(totalcountvc, flowPanelanquankechengzuo, myVideo4.ToString());
                     buttonExt4_Click(null, null);
@@ -1007,6 +1007,7 @@ namespace NSRClientUCForm
         #region 自动生成的
         private FlowLayoutPanel flowPanelzixunjingyan;
         private Panel panel2;
+        private Panel panel1;
         private ButtonExt buttonExt5;
         private ButtonExt buttonExt1;
         private Label label1;
