@@ -69,7 +69,7 @@ namespace Forms.Tests
         public ServerFixture()
         {
             int port = new TcpListenerProbe().Stop();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
             _server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "TaxServer.exe") + "\" " + port)
             { UseShellExecute = false, WorkingDirectory = dir });
             for (int i = 0; i < 100; i++)
