@@ -3,10 +3,11 @@
 set -o pipefail
 cd "$(dirname "$0")"
 dotnet build NSRClient.sln -v q -nologo || exit 1
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+# 运行器放进 bin/：-noappdomain 下 AppDomain 的 BaseDirectory 即运行器所在目录，须与程序目录相同
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* bin/
 out=$(mktemp)
 # -noappdomain: Mono crashes (SIGSEGV) when the runner opens a second test assembly in a new AppDomain
-xvfb-run -a mono "$runner" bin/*.Tests.dll -noshadow -noappdomain -parallel none 2>&1 | tee "$out"
+xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none 2>&1 | tee "$out"
 rc=$?
 total=$(grep -E "^\s+Total:" "$out" | tail -1)
 [ -z "$total" ] && total=$(grep -E "Total: +[0-9]+" "$out" | tail -1)
