@@ -53,7 +53,7 @@ namespace TaxServer
             { "serviceFW_TAXPAYER_EXPIRE.updateTaxpayerId", UpdateTaxpayerId },
             { "serviceFW_TAXPAYER_CONFIRM.selectFW_TAXPAYER_CONFIRM", SelectTaxpayerConfirm },
             { "serviceFW_TAXPAYER_VIPCODE.updateVipCode", UpdateVipCode },
-            { "serviceFW_NOTIFY.selectFW_NOTIFY_SWJGDM_UKID_COUNT", p => Esc(Attr("ukey", "UKEYID", V(p, "UKEYID"), "NOTIFY", "0")) },
+            { "serviceFW_NOTIFY.selectFW_NOTIFY_SWJGDM_UKID_COUNT", p => Br(Esc(Attr("ukey", "UKEYID", V(p, "UKEYID"), "NOTIFY", "0"))) },
             { "serviceFW_TCJK_AZJH.azjh_TCJK", p => Ok("") },
             { "serviceUP_PKG.selectUP_PKG", p => Ok("") },
             // 系统参数、提示、视频
@@ -255,7 +255,7 @@ namespace TaxServer
         private static string V(XmlNode p, string name)
         {
             XmlNode n = p == null ? null : p.SelectSingleNode(name);
-            return n == null ? string.Empty : n.InnerText.Trim();
+            return n == null ? string.Empty : n.InnerText;
         }
 
         private static IEnumerable<XmlElement> All(string kind)
@@ -428,6 +428,8 @@ namespace TaxServer
                 return Br(El("CODE", "1") + El("MSG", "登记序号不符，按默认申请处理"));
             foreach (XmlElement u in All("ukey").Where(u => u.GetAttribute("TAXPAYER_ID") == old.GetAttribute("TAXPAYER_ID")).ToList())
             {
+                if (All("ukey").Any(e => e.GetAttribute("UKEYID") == u.GetAttribute("UKEYID") && e.GetAttribute("TAXPAYER_ID") == neu.GetAttribute("TAXPAYER_ID")))
+                    u.ParentNode.RemoveChild(u);
                 u.SetAttribute("TAXPAYER_ID", neu.GetAttribute("TAXPAYER_ID"));
                 u.SetAttribute("TAXPAYER_NAME", neu.GetAttribute("TAXPAYER_NAME"));
             }
