@@ -1,0 +1,158 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClientIniHelper;
+using MessageCenter;
+using Microsoft.Win32;
+using NSRClientCore;
+using NSRClientGlobal;
+using NSRClientUCForm;
+using Obrabex.Library.Company;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace UCForm.Tests
+{
+    /// <summary>
+    /// 不经服务器的页面：申报客户端的启动、我的工具、财税工具的等级门槛、VIP 信息
+    /// </summary>
+    public class LocalPageTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "ucform-" + Guid.NewGuid().ToString("N"));
+
+        public LocalPageTests()
+        {
+            Directory.CreateDirectory(dir);
+            ClientConstant.NSRSBH = "370100000000001";
+            ClientConstant.Nsrmc = "甲商贸有限公司";
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+            File.Delete(ClientConstant.NsrClientFile);
+            File.Delete(ClientConstant.NsrClientFileTemp);
+        }
+
+        /// <summary>可执行的脚本：运行时把参数写到 marker</summary>
+        private static void Script(string path, string marker)
+        {
+            File.WriteAllText(path, "#!/bin/sh\necho \"$@\" > '" + marker + "'\n");
+            Process.Start("chmod", "+x '" + path + "'").WaitForExit();
+        }
+
+        [Fact]
+        public void FwChecksTheClientVersionCopiesItsLibrariesAndStartsItWithTheStoredLogin()
+        {
+            string plain = Path.Combine(dir, "version.txt");
+            File.WriteAllText(plain, "[VERSION]\r\n3.0");
+            CompanyDLL.DESEncryptFile(plain, dir + SoftArg.ClientName);
+            Process.Start("chmod", "+x '" + dir + SoftArg.ClientName + "'").WaitForExit();
+            NsrManage.AddNsrClientInfo(ClientConstant.NSRSBH, ClientConstant.Nsrmc, "user1", "pw1");
+            string oldPath = SysInfoIni.TaxSoftPath, cwd = Environment.CurrentDirectory;
+            SysInfoIni.TaxSoftPath = dir;
+            try
+            {
+                using (UCApp page = new UCApp())
+                using (Form host = Page.Host(page))
+                using (Dialogs dialogs = new Dialogs(host))
+                {
+                    Page.Click(page, "btnFw_Click");
+                    // start() 进入客户端目录后以加密的登录串启动客户端
+                    Assert.True(Page.Until(() => Environment.CurrentDirectory == dir), dialogs.All);
+                }
+                Assert.Equal(dir, ClientConstant.TaxSoftPath);
+                Assert.True(File.Exists(dir + "/Microsoft.Threading.Tasks.Extensions.dll"));
+                Assert.True(File.Exists(dir + "/Microsoft.Threading.Tasks.Extensions.Desktop.dll"));
+            }
+            finally
+            {
+                SysInfoIni.TaxSoftPath = oldPath;
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
+        public void ToolTilesOpenTheToolLauncherAndReportMissingTools()
+        {
+            using (UCWDGJ page = new UCWDGJ())
+            using (Form host = Page.Host(page))
+            using (Workarea workarea = new Workarea())
+            using (Dialogs dialogs = new Dialogs(host))
+            {
+                Page.Click(page, "picCSGJ_Click");
+                UCCSGJ launcher = Assert.IsType<UCCSGJ>(workarea.Pages.Single());
+                Assert.Same(page, launcher.Back());
+
+                Page.Click(page, "picSJGJ_Click");
+                Page.Click(page, "cscj_Click");
+                Assert.Contains("文件不存在！", dialogs.Shown[0]);
+                Assert.StartsWith("FrmTipPGJ", dialogs.Shown[1]);
+            }
+        }
+
+        [Fact]
+        public void GatedToolNeedsTheLevelThenStartsFromTheToolFolder()
+        {
+            const string key = @"Software\NSR2010\CSGJ\CSGJ\GCB";
+            string marker = Path.Combine(dir, "started");
+            Script(Path.Combine(dir, "用户账号维护.exe"), marker);
+            object oldFolder = Registry.LocalMachine.CreateSubKey(key).GetValue("FilePath");
+            Registry.LocalMachine.CreateSubKey(key).SetValue("FilePath", dir + "/");
+            ClientConstant.Expireflag = true;
+            ClientConstant.UserLevel = "0";
+            try
+            {
+                using (UCCSGJ page = new UCCSGJ(null))
+                using (Form host = Page.Host(page))
+                using (Dialogs dialogs = new Dialogs(host))
+                {
+                    Page.Click(page, "btnCLJC_Click");
+                    Assert.Contains("当前按钮需要咨询开通", dialogs.Shown.Single());
+                    Assert.False(File.Exists(marker));
+
+                    ClientConstant.UserLevel = "2";
+                    Page.Click(page, "btnCLJC_Click");
+                    Assert.True(Page.Until(() => File.Exists(marker)));
+
+                    // 没有的工具：问是否下载，答“否”则什么也不做
+                    Page.Click(page, "btnCSJC_Click");
+                    Assert.Contains("数据库连接文件", dialogs.Shown.Last());
+                    Assert.Equal(2, dialogs.Shown.Count);
+                }
+            }
+            finally
+            {
+                if (oldFolder == null) Registry.LocalMachine.CreateSubKey(key).DeleteValue("FilePath");
+                else Registry.LocalMachine.CreateSubKey(key).SetValue("FilePath", oldFolder);
+                ClientConstant.Expireflag = false;
+                ClientConstant.UserLevel = string.Empty;
+            }
+        }
+
+        [Fact]
+        public void VipInfoRefusesToOpenVipForTheTrial()
+        {
+            string runType = Blackboard.RunType;
+            Blackboard.RunType = ClientConstant.SoftArg;
+            ClientConstant.Expireflag = false;
+            try
+            {
+                using (UCVIPInfo page = new UCVIPInfo(null))
+                using (Form host = Page.Host(page))
+                using (Dialogs dialogs = new Dialogs(host))
+                {
+                    Page.Click(page, "tbLink_Click");
+                    Assert.Contains("试用版无法开通VIP", dialogs.Shown.Single());
+                }
+            }
+            finally
+            {
+                Blackboard.RunType = runType;
+            }
+        }
+    }
+}
