@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Security;
 using System.Text;
+using System.Threading;
 using System.Web;
 using System.Xml;
 using Obrabex.Library.Common;
@@ -101,24 +102,30 @@ namespace TaxServer
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             Console.WriteLine("TaxServer listening on http://127.0.0.1:" + port + "/");
+            // 每个请求一个线程池线程（下载慢读时不挡住别的请求），数据访问在 lock(Db) 内
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
-                try
-                {
-                    if (ctx.Request.HttpMethod == "POST")
-                        Answer(ctx);
-                    else
-                        ServeFile(ctx);
-                }
-                catch (Exception ex)
-                {
-                    Console.WriteLine(ex);
-                }
-                finally
-                {
-                    ctx.Response.Close();
-                }
+                ThreadPool.QueueUserWorkItem(state => Handle(ctx));
+            }
+        }
+
+        private static void Handle(HttpListenerContext ctx)
+        {
+            try
+            {
+                if (ctx.Request.HttpMethod == "POST")
+                    Answer(ctx);
+                else
+                    ServeFile(ctx);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
+            finally
+            {
+                ctx.Response.Close();
             }
         }
 
