@@ -63,7 +63,7 @@ namespace NSRClientCore
             string msg = string.Empty;
             // Asks the service to add one play to this video's count.
             bool success = ServiceHelper.GetupdateFW_VIDEO_PlayCountService(videoID, ref msg);
-            return true;
+            return success;
         }
 
         #endregion
