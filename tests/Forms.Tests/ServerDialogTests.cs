@@ -18,7 +18,7 @@ namespace Forms.Tests
     public class ServerDialogTests : IClassFixture<ServerFixture>, IDisposable
     {
         // 替代服务器种子数据中的纳税人
-        private const string SeedTaxpayer = "SEED_TAXPAYER";
+        private const string SeedTaxpayer = "91110000000000001X";
 
         public ServerDialogTests(ServerFixture server)
         {
