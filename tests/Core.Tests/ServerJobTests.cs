@@ -23,12 +23,14 @@ namespace Core.Tests
         public ServerJobTests(ServerFixture server)
         {
             _Server = server;
-            File.Delete(ClientConstant.NsrSerialNumberFile);
+            Dispose();
         }
 
         public void Dispose()
         {
             File.Delete(ClientConstant.NsrSerialNumberFile);
+            File.Delete(ClientConstant.NsrRegFile);
+            ClientConstant.Nsrlist = null;
             ClientConstant.NsrSerialNumber = _OldSerials;
         }
 
@@ -39,6 +41,11 @@ namespace Core.Tests
             DataTable pkg = null;
             Assert.True(new NsrManage().CheckNsrInfo(SeedTaxpayer, ref message, ref act, ref creat, ref commit, ref pkg));
             Assert.Equal(2, pkg.Rows.Count);
+            // 主窗体联网时把服务器的套餐存入本地清单，离线时读出
+            NsrManage manage = new NsrManage();
+            manage.AddNsr(SeedTaxpayer, "示例科技有限公司");
+            manage.UpdateNsrPkgInfo(SeedTaxpayer, act, creat, commit, pkg);
+            Assert.Equal(new[] { "基础服务包", "VIP服务包" }, manage.ReadNsrPkgInfo(SeedTaxpayer).Rows.Cast<DataRow>().Select(r => r["HP_PKGMC"]));
             Assert.False(new NsrManage().CheckNsrInfo("370100000000009", ref message, ref act, ref creat, ref commit, ref pkg));
         }
 
