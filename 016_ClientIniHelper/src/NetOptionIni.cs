@@ -32,7 +32,7 @@ namespace IniHelper
         }
 
         /// <summary>
-        /// 图片地址，去掉末尾6个字符后接图片名
+        /// 图片地址，去掉末尾6个字符为图片目录，其后接图片名
         /// </summary>
         public static string PicUrl
         {
