@@ -56,24 +56,24 @@ namespace NSRClientForm
 
             this.lab_companyError.ForeColor = clugerTipColor;
 
-            this._closeNormalImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\closeNormal.png");
-            this._closeActiveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\closeActive.png");
-            this._closeLeaveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\closeLeave.png");
-            this._minNormalImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\minNormal.png");
-            this._minActiveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\minActive.png");
-            this._minLeaveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\minLeave.png");
+            this._closeNormalImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/closeNormal.png");
+            this._closeActiveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/closeActive.png");
+            this._closeLeaveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/closeLeave.png");
+            this._minNormalImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/minNormal.png");
+            this._minActiveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/minActive.png");
+            this._minLeaveImg = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/minLeave.png");
 
             this.pic_min.Image = this._minNormalImg;
             this.pic_close.Image = this._closeNormalImg;
 
-            this.account_InputPanel .BackgroundImage= Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
-            this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
-            this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
-            this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
-            this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
-            this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+            this.account_InputPanel .BackgroundImage= Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
+            this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
+            this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
+            this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
+            this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
+            this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
 
-            this.cptcha_Panel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\panelBack.png");
+            this.cptcha_Panel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/panelBack.png");
 
             this.pnl_Captcha.Visible = false;
 
@@ -87,18 +87,18 @@ namespace NSRClientForm
 
             this.lab_phoneStar.Visible = false;
             
-            btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnReg.png");
+            btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnReg.png");
 
-            this.btn_verification.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnVerification.png");
+            this.btn_verification.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnVerification.png");
 
-            this.pic_pwdTip.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\pswTip.png");
+            this.pic_pwdTip.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/pswTip.png");
             this.pic_pwdTip.Visible = false;
 
-            this.pic_regError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\errorIcon.png");
-            this.pic_comError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\errorIcon.png");
-            this.pic_passwordVerificationError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\errorIcon.png");
-            this.pic_emailError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\errorIcon.png");
-            this.picMobileError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\errorIcon.png");
+            this.pic_regError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/errorIcon.png");
+            this.pic_comError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/errorIcon.png");
+            this.pic_passwordVerificationError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/errorIcon.png");
+            this.pic_emailError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/errorIcon.png");
+            this.picMobileError.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/errorIcon.png");
 
             this.pic_regError.Visible = false;
             this.pic_comError.Visible = false;
@@ -138,7 +138,7 @@ namespace NSRClientForm
             this.pic_regError.Visible = false;
             this.tb_account.BackColor = Color.White;
 
-            this.account_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackHover.png");
+            this.account_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackHover.png");
         }
 
         //账号输入框失去光标时的验证
@@ -169,7 +169,7 @@ namespace NSRClientForm
                 this.pic_regError.Visible = true;
 
                 this.tb_account.BackColor = errorColor;
-                this.account_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.account_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
 
                 this.validateAccount = false;
             }
@@ -179,7 +179,7 @@ namespace NSRClientForm
 
                 this.lab_AccountError.Visible = false;
                 this.tb_account.BackColor = normalColor;
-                this.account_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+                this.account_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
 
                 this.validateAccount = true;
             }
@@ -191,7 +191,7 @@ namespace NSRClientForm
         {
             this.tb_pwd.BackColor = Color.White;
 
-            this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackHover.png");
+            this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackHover.png");
 
             this.pic_pwdTip.Visible = true;
         }
@@ -215,7 +215,7 @@ namespace NSRClientForm
             {
                 this.pic_pwdTip.Visible = true;
                 this.tb_pwd.BackColor = errorColor;
-                this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
 
                 this.validatePass = false;
 
@@ -226,7 +226,7 @@ namespace NSRClientForm
 
                 this.pic_pwdTip.Visible = false;
                 this.tb_pwd.BackColor = normalColor;
-                this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+                this.psw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
 
                 this.validatePass = true;
 
@@ -237,7 +237,7 @@ namespace NSRClientForm
         private void PassVerification_Enter(Object e, EventArgs o)
         {
             this.tb_passwordVerification.BackColor = Color.White;
-            this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackHover.png");
+            this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackHover.png");
 
             this.lab_passwordVerification.Visible = true;
         }
@@ -248,7 +248,7 @@ namespace NSRClientForm
             if (this.tb_passwordVerification.Text != this.tb_pwd.Text
                     || this.tb_passwordVerification.Text == "")
             {
-                this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
                 this.tb_passwordVerification.BackColor = errorColor;
                 this.pic_passwordVerificationError.Visible = true;
                 this.lab_passwordVerification.ForeColor = Color.Red;
@@ -257,7 +257,7 @@ namespace NSRClientForm
             }
             else
             {
-                this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+                this.enterpsw_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
                 this.tb_passwordVerification.BackColor = normalColor;
                 this.pic_passwordVerificationError.Visible = false;
                 this.lab_passwordVerification.ForeColor = clugerTipColor;
@@ -275,7 +275,7 @@ namespace NSRClientForm
             this.lab_EmailError.Visible = false;
 
             this.tb_email.BackColor = Color.White;
-            this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackHover.png");
+            this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackHover.png");
         }
         //电子邮件输入框失去光标时的更改
         private void OnTxtbEmailLeave(Object e, EventArgs o)
@@ -290,7 +290,7 @@ namespace NSRClientForm
             if (this.tb_email.Text.Trim() != ""
                 && !Obrabex.Library.Common.ValidationRegex.ValidateEmail(this.tb_email.Text.Trim()))
             {
-                this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
                 this.tb_email.BackColor = errorColor;
                 this.pic_emailError.Visible = true;
                 this.lab_EmailError.Visible = true;
@@ -299,7 +299,7 @@ namespace NSRClientForm
             else
             {
 
-                this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+                this.email_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
                 this.tb_email.BackColor = normalColor;
                 this.validateEmail = true;
             }
@@ -312,7 +312,7 @@ namespace NSRClientForm
             this.picMobileError.Visible = false;
             this.tb_phoneNum.BackColor = Color.White;
 
-            this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackHover.png");
+            this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackHover.png");
 
             this.pnl_Captcha.Visible = true;
         }
@@ -333,14 +333,14 @@ namespace NSRClientForm
                 || (this.tb_phoneNum.Text.Trim().Length == 11
                 && regexp.IsMatch(this.tb_phoneNum.Text.Trim())))
             {
-                this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+                this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
                 this.tb_phoneNum.BackColor = normalColor;
 
                 this.validatePhone = true;
             }
             else
             {
-                this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
                 this.tb_phoneNum.BackColor = errorColor;
                 this.lab_mobileError.Visible = true;
 
@@ -358,7 +358,7 @@ namespace NSRClientForm
             this.pic_comError.Visible = false;
 
             this.tb_companyNO.BackColor = Color.White;
-            this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackHover.png");
+            this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackHover.png");
         }
         //公司输入框失去光标时候的更改
         private void OnTxtCompanyLeave(Object e, EventArgs o)
@@ -374,7 +374,7 @@ namespace NSRClientForm
 
 
                 this.tb_companyNO.BackColor = errorColor;
-                this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
 
                 this.validateCompany = false;
             }
@@ -384,7 +384,7 @@ namespace NSRClientForm
                 this.lab_companyError.Visible = false;
 
                 this.tb_companyNO.BackColor = normalColor;
-                this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackImg.png");
+                this.company_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackImg.png");
 
                 this.validateCompany = true;
             }
@@ -411,7 +411,7 @@ namespace NSRClientForm
 
                 if (!this.cb_RemeberAccount.Checked)
                 {
-                    this.pnl_Agreement.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                    this.pnl_Agreement.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
                 }
 
                 if (this.validateAccount
@@ -483,27 +483,27 @@ namespace NSRClientForm
 
         private void btn_register_MouseLeave(object sender, EventArgs e)
         {
-            this.btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnReg.png");
+            this.btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnReg.png");
         }
 
         private void btn_register_MouseMove(object sender, MouseEventArgs e)
         {
-            this.btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnRegHover.png");
+            this.btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnRegHover.png");
         }
 
         private void btn_register_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnRegDown.png");
+            this.btn_register.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnRegDown.png");
         }
 
         private void btn_verification_MouseLeave(object sender, EventArgs e)
         {
-            this.btn_verification.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnVerification.png");
+            this.btn_verification.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnVerification.png");
         }
 
         private void btn_verification_MouseDown(object sender, MouseEventArgs e)
         {
-            this.btn_verification.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\BtnVerificationDown.png");
+            this.btn_verification.Image = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/BtnVerificationDown.png");
         }
 
         private void apTitlePanel_MouseMove(object sender, MouseEventArgs e)
@@ -518,7 +518,7 @@ namespace NSRClientForm
         {
             if (this.tb_phoneNum.Text.Trim() == "")
             {
-                this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content\\RegisterWin\\InputBackError.png");
+                this.phoneNum_InputPanel.BackgroundImage = Image.FromFile(System.AppDomain.CurrentDomain.BaseDirectory + "Content/RegisterWin/InputBackError.png");
                 this.tb_phoneNum.BackColor = errorColor;
                 this.lab_mobileError.Visible = true;
                 this.picMobileError.Visible = true;

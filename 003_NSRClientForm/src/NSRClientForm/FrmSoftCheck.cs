@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 namespace NSRClientForm
 {
 	public class FrmSoftCheck : Form
@@ -71,8 +72,8 @@ namespace NSRClientForm
 			};
 			base.Invoke(new FrmSoftCheck.ShowProgressHandler(this.ShowProgress), parameters);
 			string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-			string driveLetter = baseDirectory.Substring(0, baseDirectory.IndexOf(":"));
-			DriveInfo dr = new DriveInfo(driveLetter);
+			// 程序目录所在的盘（Windows 为盘符，Linux 为最长匹配的挂载点）
+			DriveInfo dr = DriveInfo.GetDrives().Where(d => baseDirectory.StartsWith(d.RootDirectory.FullName, StringComparison.OrdinalIgnoreCase)).OrderByDescending(d => d.RootDirectory.FullName.Length).First();
 			bool flag = false;
 			flag = this.CheckDrive(dr);
 			if (flag)
@@ -318,6 +319,7 @@ namespace NSRClientForm
 			base.FormBorderStyle = FormBorderStyle.None;
 			base.Name = "FrmSoftCheck";
 			this.Text = "FrmSoftCheck";
+			base.Load += new EventHandler(this.frmSoftCheck_Load);
 			this.panelTitle.ResumeLayout(false);
 			this.panelTitle.PerformLayout();
 			this.groupBoxResult.ResumeLayout(false);

@@ -148,19 +148,19 @@ namespace NSRClientForm
         private void SetImages()
         {
             // 上方容器填充图片
-            this.panel6.BackgroundImage = Image.FromFile(SysConstant.ImgDirectory + "htlbxzdi");
+            this.panel6.BackgroundImage = Image.FromFile(SysConstant.ImgDirectory + "/htlbxzdi");
             // 加载关闭按钮的各种图片
-            this.btnClose.NormalImage = Image.FromFile(SysConstant.ImgDirectory + "mezxwiTO");
-            this.btnClose.MoveImage = Image.FromFile(SysConstant.ImgDirectory + "o7UxtTXh");
-            this.btnClose.DownImage = Image.FromFile(SysConstant.ImgDirectory + "JdnhdIIV");
+            this.btnClose.NormalImage = Image.FromFile(SysConstant.ImgDirectory + "/mezxwiTO");
+            this.btnClose.MoveImage = Image.FromFile(SysConstant.ImgDirectory + "/o7UxtTXh");
+            this.btnClose.DownImage = Image.FromFile(SysConstant.ImgDirectory + "/JdnhdIIV");
             // 左侧邮件ICON
-            this.imgEmailIcon.Image = Image.FromFile(SysConstant.ImgDirectory + "wYAy85iA");
-            this.lblCellPhone.Image = Image.FromFile(SysConstant.ImgDirectory + "dQZMIIyl");
+            this.imgEmailIcon.Image = Image.FromFile(SysConstant.ImgDirectory + "/wYAy85iA");
+            this.lblCellPhone.Image = Image.FromFile(SysConstant.ImgDirectory + "/dQZMIIyl");
             // 左侧电话ICON
-            this.imgPhoneIcon.Image = Image.FromFile(SysConstant.ImgDirectory + "ztobi8UL");
+            this.imgPhoneIcon.Image = Image.FromFile(SysConstant.ImgDirectory + "/ztobi8UL");
             // 头像ICON
-            this.imgHead.Image = Image.FromFile(SysConstant.ImgDirectory + "FiCLVQz3");
-            this.pictureBox3.Image = Image.FromFile(SysConstant.ImgDirectory + "nQDyLrQ7");
+            this.imgHead.Image = Image.FromFile(SysConstant.ImgDirectory + "/FiCLVQz3");
+            this.pictureBox3.Image = Image.FromFile(SysConstant.ImgDirectory + "/nQDyLrQ7");
         }
 
 
