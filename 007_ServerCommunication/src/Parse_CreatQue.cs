@@ -8,6 +8,10 @@ namespace ServerCommunication
     /// </summary>
     public class Parse_CreatQue : IParse
     {
+        /// <summary>
+        /// 成功时取值的元素名
+        /// </summary>
+        protected string valueName = "QUEUENAME";
         object pr;
         public object ParseResult
         {
@@ -27,7 +31,7 @@ namespace ServerCommunication
             String CODE = ParseHelper.GetElementValue(businessRerurn, "CODE");
             if (CODE == "1" || CODE == "00000000")
             {
-                pr = ParseHelper.GetElementValue(businessRerurn, "QUEUENAME");
+                pr = ParseHelper.GetElementValue(businessRerurn, valueName);
                 return true;
             }
             else

@@ -1,40 +1,13 @@
-using System;
-using System.Xml;
-
 namespace ServerCommunication
 {
     /// <summary>
     /// 取文件：成功返回文件内容VALUE（base64），失败返回MSG
     /// </summary>
-    public class Parse_GetFile : IParse
+    public class Parse_GetFile : Parse_CreatQue
     {
-        object pr;
-        public object ParseResult
+        public Parse_GetFile()
         {
-            get { return pr; }
-            set { pr = value; }
-        }
-
-        public bool ParseXml(string backinfo)
-        {
-            XmlDocument xmlBack = new XmlDocument();
-            xmlBack.XmlResolver = null;
-            xmlBack.LoadXml(backinfo);
-            XmlElement root = xmlBack.DocumentElement;
-            XmlNode businessRerurn = root.SelectSingleNode("body/data/business_content/business_rerurn");
-            if (businessRerurn == null)
-                return false;
-            String CODE = ParseHelper.GetElementValue(businessRerurn, "CODE");
-            if (CODE == "1" || CODE == "00000000")
-            {
-                pr = ParseHelper.GetElementValue(businessRerurn, "VALUE");
-                return true;
-            }
-            else
-            {
-                pr = ParseHelper.GetElementValue(businessRerurn, "MSG");
-                return false;
-            }
+            valueName = "VALUE";
         }
     }
 }
