@@ -1,3 +1,4 @@
+using Obrabex.Library.Common;
 using ServerCommunication;
 
 namespace EBSCore
@@ -13,6 +14,11 @@ namespace EBSCore
         private string vcodeId = string.Empty;
 
         /// <summary>
+        /// 验证码发往的手机号
+        /// </summary>
+        private string vcodePhone = string.Empty;
+
+        /// <summary>
         /// 获取短信验证码
         /// </summary>
         /// <param name="phone">手机号</param>
@@ -20,6 +26,7 @@ namespace EBSCore
         public bool GetVcode(string phone)
         {
             string message = string.Empty;
+            vcodePhone = phone;
             return ServiceHelper.GetWB5003Service(phone, ref vcodeId, ref message);
         }
 
@@ -32,7 +39,7 @@ namespace EBSCore
         /// <returns>true=登录成功 false=登录失败</returns>
         public bool PhonenumLogin(string phone, string vcode, ref string message)
         {
-            if (string.IsNullOrEmpty(vcodeId))
+            if (string.IsNullOrEmpty(vcodeId) || phone != vcodePhone)
             {
                 message = "请先获取短信验证码";
                 return false;
@@ -50,7 +57,8 @@ namespace EBSCore
         public bool UsernameLogin(string username, string password, ref string message)
         {
             string userid = string.Empty, name = string.Empty, cellphone = string.Empty, email = string.Empty;
-            return ServiceHelper.GetWB3002Service(username, password, ref userid, ref name, ref cellphone, ref email, ref message);
+            // 注册时（ClientRegisterWin）送的是密码的 MD5，登录送同样的值
+            return ServiceHelper.GetWB3002Service(username, MD5String.GetStringMD5Low(password), ref userid, ref name, ref cellphone, ref email, ref message);
         }
     }
 }
