@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using NorviNix;
 using NSRClientCore;
@@ -38,7 +40,15 @@ namespace NSRClientUCForm
             Uri picUrl;
             if (!string.IsNullOrEmpty(video.VideoPicUrl) && Uri.TryCreate(new Uri(IniHelper.NetOptionIni.ServerAddress), video.VideoPicUrl, out picUrl))
             {
-                this.picVideo.ImageLocation = picUrl.ToString();
+                try
+                {
+                    using (WebClient client = new WebClient())
+                        this.picVideo.Image = Image.FromStream(new MemoryStream(client.DownloadData(picUrl)));
+                }
+                catch (WebException)
+                {
+                    // 取不到视频图片时保留默认图片
+                }
             }
         }
         #endregion

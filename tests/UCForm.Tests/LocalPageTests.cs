@@ -58,7 +58,7 @@ namespace UCForm.Tests
             {
                 using (UCApp page = new UCApp())
                 using (Form host = Page.Host(page))
-                using (Dialogs dialogs = new Dialogs(host))
+                using (Dialogs dialogs = new Dialogs())
                 {
                     Page.Click(page, "btnFw_Click");
                     // start() 进入客户端目录后以加密的登录串启动客户端
@@ -81,7 +81,7 @@ namespace UCForm.Tests
             using (UCWDGJ page = new UCWDGJ())
             using (Form host = Page.Host(page))
             using (Workarea workarea = new Workarea())
-            using (Dialogs dialogs = new Dialogs(host))
+            using (Dialogs dialogs = new Dialogs())
             {
                 Page.Click(page, "picCSGJ_Click");
                 UCCSGJ launcher = Assert.IsType<UCCSGJ>(workarea.Pages.Single());
@@ -108,7 +108,7 @@ namespace UCForm.Tests
             {
                 using (UCCSGJ page = new UCCSGJ(null))
                 using (Form host = Page.Host(page))
-                using (Dialogs dialogs = new Dialogs(host))
+                using (Dialogs dialogs = new Dialogs())
                 {
                     Page.Click(page, "btnCLJC_Click");
                     Assert.Contains("当前按钮需要咨询开通", dialogs.Shown.Single());
@@ -143,7 +143,7 @@ namespace UCForm.Tests
             {
                 using (UCVIPInfo page = new UCVIPInfo(null))
                 using (Form host = Page.Host(page))
-                using (Dialogs dialogs = new Dialogs(host))
+                using (Dialogs dialogs = new Dialogs())
                 {
                     Page.Click(page, "tbLink_Click");
                     Assert.Contains("试用版无法开通VIP", dialogs.Shown.Single());

@@ -62,8 +62,8 @@ namespace UCForm.Tests
     }
 
     /// <summary>
-    /// 在界面线程上定时应答弹出的窗体：记下类型与文字，是/否提示框按 Answer 回答，
-    /// 有 Act 的类型交给 Act，其余以 OK 关闭
+    /// 在界面线程上定时应答弹出的窗体（放页面的窗体与加载提示除外）：记下类型与文字，
+    /// 是/否提示框按 Answer 回答，有 Act 的类型交给 Act，其余以 OK 关闭
     /// </summary>
     internal sealed class Dialogs : IDisposable
     {
@@ -73,12 +73,11 @@ namespace UCForm.Tests
         private readonly HashSet<Form> _seen = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
 
-        public Dialogs(params Form[] ignore)
+        public Dialogs()
         {
-            foreach (Form f in ignore) _seen.Add(f);
             _timer.Tick += delegate
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !_seen.Contains(f)).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !_seen.Contains(f) && !(f is FormLoading) && f.GetType() != typeof(Form)).ToList())
                 {
                     _seen.Add(f);
                     Shown.Add(f.GetType().Name + ":" + Page.Texts(f));

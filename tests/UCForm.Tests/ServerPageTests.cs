@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClientIniHelper;
+using IniHelper;
+using NSRClientCore;
+using NSRClientForm;
+using NSRClientGlobal;
+using NSRClientUCForm;
+using Xunit;
+
+namespace UCForm.Tests
+{
+    /// <summary>
+    /// 经替代服务器的页面：网络质量检查、申报客户端安装包下载、会员中心、指导视频
+    /// </summary>
+    public class ServerPageTests : IClassFixture<ServerFixture>
+    {
+        // 替代服务器种子数据中的纳税人（两个服务包，最高等级 3）与另一个纳税人
+        private const string SeedTaxpayer = "91110000000000001X";
+        private const string OtherTaxpayer = "91110000000000002Y";
+        private readonly ServerFixture server;
+
+        public ServerPageTests(ServerFixture server)
+        {
+            this.server = server;
+            ClientConstant.NSRSBH = SeedTaxpayer;
+        }
+
+        [Fact]
+        public void NetworkCheckShowsGoodWhenThePlatformAnswersElsePoor()
+        {
+            string address = NetOptionIni.ServerAddress;
+            using (Dialogs dialogs = new Dialogs())
+            using (UCApp page = new UCApp())
+            using (Form host = Page.Host(page))
+            {
+                Page.Click(page, "btnFp_Click");
+                Assert.True(Page.Until(() => dialogs.Shown.Count == 1), dialogs.All);
+                Assert.True(Page.Until(() => !Page.Get<System.ComponentModel.BackgroundWorker>(page, "bgwNetCheck").IsBusy));
+                NetOptionIni.ServerAddress = "http://127.0.0.1:9/";
+                try
+                {
+                    Page.Click(page, "btnFp_Click");
+                    Assert.True(Page.Until(() => dialogs.Shown.Count == 2), dialogs.All);
+                }
+                finally
+                {
+                    NetOptionIni.ServerAddress = address;
+                }
+                Assert.Equal(new[] { "FrmNetTip:网络良好", "FrmNetTip:网络不佳" }, dialogs.Shown.Select(s => s.Replace("|网络质量检查", "")));
+            }
+        }
+
+        [Fact]
+        public void FwWithoutAClientDownloadsTheInstallerIntoDatAndRejectsAPackageFailingItsCheck()
+        {
+            const string zip = "安e企山东导税征服务系统.zip";
+            string served = Path.Combine(server.Files, "down", zip);
+            Directory.CreateDirectory(Path.GetDirectoryName(served));
+            File.WriteAllBytes(served, new byte[300 * 1024]);
+            string oldPath = SysInfoIni.TaxSoftPath;
+            SysInfoIni.TaxSoftPath = string.Empty;
+            try
+            {
+                using (Dialogs dialogs = new Dialogs { Answer = DialogResult.Yes })
+                using (UCApp page = new UCApp())
+                using (Form host = Page.Host(page))
+                {
+                    dialogs.Act[typeof(FrmDownloaderProcess)] = f => { };
+                    Page.Click(page, "btnFw_Click");
+                    Assert.True(dialogs.Shown.Count == 3, dialogs.All);
+                    Assert.Contains("系统未探测到申报客户端，是否安装？", dialogs.Shown[0]);
+                    Assert.StartsWith("FrmDownloaderProcess", dialogs.Shown[1]);
+                    Assert.Contains("安装包校验失败，请重新安装！", dialogs.Shown[2]);
+                }
+                Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + "dat/" + zip));
+                Assert.False(File.Exists(AppDomain.CurrentDomain.BaseDirectory + zip));
+            }
+            finally
+            {
+                File.Delete(served);
+                SysInfoIni.TaxSoftPath = oldPath;
+            }
+        }
+
+        [Fact]
+        public void MemberCentreShowsStatusOpensThePackagePageAndChangesTheTaxId()
+        {
+            using (Workarea workarea = new Workarea())
+            using (Dialogs dialogs = new Dialogs())
+            using (UCHYZX page = new UCHYZX(null))
+            using (Form host = Page.Host(page))
+            {
+                Assert.Equal("正常", Page.Get<Label>(page, "lbnsrzt").Text);
+                Assert.Equal("2099-12-31", Page.Get<Label>(page, "lbbjrq").Text);
+
+                Page.Click(page, "UCHYZX_ZSWZ_Click");
+                UCWeb web = Assert.IsType<UCWeb>(workarea.Pages.Single());
+                Assert.Equal(WebLink.Package + "?lx=2", web.url);
+                Assert.Same(page, web.Back());
+
+                dialogs.Act[typeof(FrmChangeTax)] = f =>
+                {
+                    Page.Get<TextBox>(f, "txtNew").Text = OtherTaxpayer;
+                    Page.Click(f, "btnOk_Click");
+                };
+                Page.Click(page, "UCHYZX_btnPasswordResetmima_Click");
+                Assert.True(Page.Until(() => dialogs.Shown.Count == 2), dialogs.All);
+                Assert.Contains("变更申请成功", dialogs.Shown[1]);
+            }
+            // 服务器把服务包移到了新识别号名下
+            System.Data.DataTable dt = new System.Data.DataTable();
+            string a = "", b = "", c = "", msg = "";
+            ServerCommunication.ServiceHelper.GetTAXPAYEREXPIREService(OtherTaxpayer, ref dt, ref a, ref b, ref c, ref msg);
+            Assert.Equal(2, dt.Rows.Count);
+        }
+
+        [Fact]
+        public void VideoBrowserListsSixAVideoSearchesAndCountsAPlay()
+        {
+            int total = 0;
+            List<VideoInfo> all = new List<VideoInfo>();
+            string msg = "";
+            Assert.True(VideoOnline.GetVideoInfo("", "", "", "100", "1", "", ref total, ref all, ref msg), msg);
+            using (Dialogs dialogs = new Dialogs())
+            using (UCZXSP page = new UCZXSP(null))
+            using (Form host = Page.Host(page))
+            {
+                FlowLayoutPanel latest = Page.Get<FlowLayoutPanel>(page, "flowPanelHulianwangzixun");
+                // 加载线程查完四类视频后设定页面高度
+                Assert.True(Page.Until(() => Page.Get<int>(page, "totalheight") > 0 && page.Height == 168 + Page.Get<int>(page, "totalheight")), dialogs.All);
+                Assert.Equal(Math.Min(6, total), latest.Controls.OfType<UCVideoInfo>().Count());
+
+                Page.Get<Control>(page, "textBoxExt1").Text = "财务";
+                Page.Click(page, "buttonExt5_Click");
+                Assert.True(latest.Controls.OfType<UCVideoInfo>().Count() == 1, dialogs.All + string.Join(",", latest.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Text)));
+                UCVideoInfo tile = latest.Controls.OfType<UCVideoInfo>().Single();
+                Assert.Contains("财务", Page.Texts(tile));
+
+                VideoInfo video = Page.Get<VideoInfo>(tile, "video");
+                int before = int.Parse(video.VideoNum);
+                Page.Click(tile, "Video_Click");
+                Assert.Equal((before + 1).ToString(), Page.Get<Label>(tile, "lbCount").Text);
+                List<VideoInfo> found = new List<VideoInfo>();
+                VideoOnline.GetVideoInfo("", "", "", "6", "1", "财务", ref total, ref found, ref msg);
+                Assert.Equal((before + 1).ToString(), found.Single().VideoNum);
+            }
+        }
+    }
+}
