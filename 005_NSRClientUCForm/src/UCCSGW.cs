@@ -75,7 +75,7 @@ namespace NSRClientUCForm
             SkinAssistant.GetSkinInstance().SetSpecialBtnStyle(btnZJRX);
             picFXPG.Visible = false;//发行评估暂时隐藏，待美化后使用
             btnFXPG.Visible = false;
-            picCSZX.Visible = false;//增加资金对应暂时隐藏，待美化后使用
+            picZJDY.Visible = false;//增加资金对应暂时隐藏，待美化后使用
             btnZJDY.Visible = false;
             picSSCH.Visible = false;//实时抄缴暂时隐藏，待美化后使用
             btnSSCH.Visible = false;

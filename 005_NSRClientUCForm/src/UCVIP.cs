@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using Obrabex.Library.Net;
 using Obrabex.Library.Common;
 using NSRClientGlobal;
 using Obrabex.Library.Control;
@@ -135,7 +134,7 @@ namespace NSRClientUCForm
 		{
 			if (ClientConstant.Nsrlist.Rows.Count == 1 && !ClientConstant.Expireflag)
 			{
-				FrmTip.Show(@"您尚未登录企业端，请登录企业端再操作！", "消息提示", TipType.Warning);
+				FrmTip.Show("消息提示", @"您尚未登录企业端，请登录企业端再操作！", TipType.Warning);
 				return;
 			}
 			NSRClientForm.FrmCPinfo frmCPinfo = new NSRClientForm.FrmCPinfo();
@@ -349,7 +348,7 @@ namespace NSRClientUCForm
 			// 
 			// btnTimer
 			// 
-			this.btnTimer.Interval = 1000;
+			this.btnTimer.Interval = 24 * 60 * 60 * 1000;
 			this.btnTimer.Tick += new System.EventHandler(this.btnTimer_Tick);
 			// 
 			// bgWork
