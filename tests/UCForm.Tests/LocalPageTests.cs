@@ -7,6 +7,7 @@ using ClientIniHelper;
 using MessageCenter;
 using Microsoft.Win32;
 using NSRClientCore;
+using NSRClientForm;
 using NSRClientGlobal;
 using NSRClientUCForm;
 using Obrabex.Library.Company;
@@ -45,24 +46,36 @@ namespace UCForm.Tests
         }
 
         [Fact]
-        public void FwChecksTheClientVersionCopiesItsLibrariesAndStartsItWithTheStoredLogin()
+        public void FwChecksTheClientVersionCopiesItsLibrariesAndStartsItAskingForTheLoginOnlyOnce()
         {
             string plain = Path.Combine(dir, "version.txt");
             File.WriteAllText(plain, "[VERSION]\r\n3.0");
             CompanyDLL.DESEncryptFile(plain, dir + SoftArg.ClientName);
             Process.Start("chmod", "+x '" + dir + SoftArg.ClientName + "'").WaitForExit();
-            NsrManage.AddNsrClientInfo(ClientConstant.NSRSBH, ClientConstant.Nsrmc, "user1", "pw1");
             string oldPath = SysInfoIni.TaxSoftPath, cwd = Environment.CurrentDirectory;
             SysInfoIni.TaxSoftPath = dir;
             try
             {
+                using (Dialogs dialogs = new Dialogs())
                 using (UCApp page = new UCApp())
                 using (Form host = Page.Host(page))
-                using (Dialogs dialogs = new Dialogs())
                 {
+                    dialogs.Act[typeof(FrmCSReg)] = f =>
+                    {
+                        Page.Get<TextBox>(f, "txtUserName").Text = "user1";
+                        Page.Get<TextBox>(f, "txtPsd").Text = "pw1";
+                        Page.Click(f, "btnOk_Click");
+                    };
+                    // 没有保存的登录信息：先问，存下，再进入客户端目录以加密的登录串启动客户端
                     Page.Click(page, "btnFw_Click");
-                    // start() 进入客户端目录后以加密的登录串启动客户端
                     Assert.True(Page.Until(() => Environment.CurrentDirectory == dir), dialogs.All);
+                    int result = 0;
+                    Assert.Equal("user1", NsrManage.LoadingNsrClientInfo(ref result, ClientConstant.NSRSBH)["username"]);
+
+                    Environment.CurrentDirectory = cwd;
+                    Page.Click(page, "btnFw_Click");
+                    Assert.True(Page.Until(() => Environment.CurrentDirectory == dir), dialogs.All);
+                    Assert.StartsWith("FrmCSReg", dialogs.Shown.Single());
                 }
                 Assert.Equal(dir, ClientConstant.TaxSoftPath);
                 Assert.True(File.Exists(dir + "/Microsoft.Threading.Tasks.Extensions.dll"));
