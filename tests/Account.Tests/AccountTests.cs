@@ -20,8 +20,12 @@ namespace Account.Tests
     /// </summary>
     public class AccountTests : IClassFixture<ServerFixture>, IDisposable
     {
+        private readonly string ukeySerialNumber = ClientConstant.UkeySerialNumber;
+
         public void Dispose()
         {
+            ClientConstant.UkeySerialNumber = ukeySerialNumber;
+            ClientConstant.Cellphone = ClientConstant.Email = string.Empty;
             File.Delete(ClientConstant.NsrRegFile);
             File.Delete(ClientConstant.NsrRegFileTemp);
             ClientConstant.Nsrlist = null;
@@ -136,7 +140,6 @@ namespace Account.Tests
         [Fact]
         public void FindPasswordChecksCaptchaAndFetchesTheAccountsPhoneAndEmail()
         {
-            ClientConstant.Cellphone = ClientConstant.Email = string.Empty;
             using (Form host = new Form())
             using (sureAccount step = new sureAccount())
             {
