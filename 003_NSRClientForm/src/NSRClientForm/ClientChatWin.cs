@@ -97,7 +97,7 @@ namespace NSRClientForm
                 //绑定客服类型 
                 btnremote.Visible = false;
 
-                picMiniLogo.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\huihua_ksfdh.png");
+                picMiniLogo.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/huihua_ksfdh.png");
 
                 chatpanel.Controls.Clear();
 
@@ -170,6 +170,8 @@ namespace NSRClientForm
             replytimer = new Timer();
 
             replytimer.Interval = 60000;      
+
+            replytimer.Tick += new EventHandler(replytimer_Tick);
 
             this.SetSkin();
 
@@ -679,8 +681,8 @@ namespace NSRClientForm
                     }
                     else
                     {
-                        File.Copy(outputfile, file.FileName + Path.GetExtension(outputfile));
-                        chatBSession.AppendRichText(file.FileName + Path.GetExtension(outputfile) + "已接收!", chatBSession.Font, Color.Red);
+                        File.Copy(outputfile, file.FileName, true);
+                        chatBSession.AppendRichText(file.FileName + "已接收!", chatBSession.Font, Color.Red);
 
                         chatBSession.AppendText(Environment.NewLine);
                     }                   
@@ -887,7 +889,7 @@ namespace NSRClientForm
                     {
                         chatBSession.AppendRichText("已为您接通等待人工应答，预计等候时间：" + (t - 1) + "秒，暂时无人接听的话，也可选择留言的方式告诉我们要帮您做什么的哈!", chatBSession.Font, MessageCenter.Blackboard.Tipcolor);
                         chatBSession.AppendRichText("稍阿星将继续为您排队……", chatBSession.Font, MessageCenter.Blackboard.Tipcolor);
-                        this.replytimer.Tick += new EventHandler(replytimer_Tick);
+                        this.replytimer.Start();
                     }                   
                 }
                 #endregion 
@@ -945,24 +947,24 @@ namespace NSRClientForm
 
         private void maxbtn_pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            maxbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_SX_B.png");
+            maxbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_SX_B.png");
         }
 
         private void maxbtn_pictureBox_MouseDown(object sender, MouseEventArgs e)
         {
-            maxbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_SX_C.png");
+            maxbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_SX_C.png");
 
             this.WindowState = FormWindowState.Minimized;
         }
 
         private void maxbtn_pictureBox_MouseLeave(object sender, EventArgs e)
         {
-            maxbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_SX_A.png");
+            maxbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_SX_A.png");
         }
 
         private void minbtn_pictureBox_MouseDown(object sender, MouseEventArgs e)
         {
-            minbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_FD_C.png");
+            minbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_FD_C.png");
 
 
             if (this.WindowState == FormWindowState.Normal)
@@ -977,12 +979,12 @@ namespace NSRClientForm
 
         private void minbtn_pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            minbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_FD_B.png");
+            minbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_FD_B.png");
         }
 
         private void minbtn_pictureBox_MouseLeave(object sender, EventArgs e)
         {
-            minbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_FD_A.png");
+            minbtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_FD_A.png");
         }
 
         private void closebtn_pictureBox_Click(object sender, EventArgs e)
@@ -992,7 +994,7 @@ namespace NSRClientForm
 
         private void closebtn_pictureBox_MouseDown(object sender, MouseEventArgs e)
         {
-            closebtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_X_C.png");
+            closebtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_X_C.png");
 
             this.Close();
 
@@ -1000,12 +1002,12 @@ namespace NSRClientForm
 
         private void closebtn_pictureBox_MouseEnter(object sender, EventArgs e)
         {
-            closebtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_X_B.png");
+            closebtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_X_B.png");
         }
 
         private void closebtn_pictureBox_MouseLeave(object sender, EventArgs e)
         {
-            closebtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "\\Skin\\ICON_X_A.png");
+            closebtn_pictureBox.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + "/Skin/ICON_X_A.png");
         }
         #endregion
 
@@ -1181,7 +1183,7 @@ namespace NSRClientForm
         {
             ResetSessionTimer();
             OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "*.jpg|*.jpeg|*.png|*.gif";
+            f.Filter = "图片|*.jpg;*.jpeg;*.png;*.gif";
             f.Title = "图片选择";
             f.Multiselect = false;
             if (f.ShowDialog() == DialogResult.OK)

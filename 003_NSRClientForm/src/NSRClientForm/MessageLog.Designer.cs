@@ -198,6 +198,7 @@ namespace NSRClientForm
             this.cb_date.Name = "cb_date";
             this.cb_date.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.cb_date.Size = new System.Drawing.Size(121, 24);
+            this.cb_date.SelectedIndexChanged += new System.EventHandler(this.cb_date2_SelectedIndexChanged);
             this.cb_date.TabIndex = 4;
             // 
             // lblChat
@@ -275,7 +276,7 @@ namespace NSRClientForm
             // 
             // LSH
             // 
-            this.LSH.DataPropertyName = "LSH";
+            this.LSH.DataPropertyName = "serviceid";
             this.LSH.HeaderText = "LSH";
             this.LSH.Name = "LSH";
             this.LSH.ReadOnly = true;
@@ -291,7 +292,7 @@ namespace NSRClientForm
             // 
             // colTitle
             // 
-            this.colTitle.DataPropertyName = "TITLE";
+            this.colTitle.DataPropertyName = "servicename";
             this.colTitle.HeaderText = "TITLE";
             this.colTitle.Name = "TITLE";
             this.colTitle.ReadOnly = true;

@@ -32,13 +32,13 @@ namespace NSRClientForm
 
         private void InitControl()
         {
-            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_tip.png");
-            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_max.png");
-            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory +@"Resources\survey_close.png");
-            picIcon.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory +@"Resources\survey_close.png");
-            picMove.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_move.gif");
-            panTitle.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_titlebg.gif");
-            searchButton.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\search_button.bmp");
+            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_tip.png");
+            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_max.png");
+            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory +@"Resources/survey_close.png");
+            picIcon.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory +@"Resources/survey_close.png");
+            picMove.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_move.gif");
+            panTitle.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_titlebg.gif");
+            searchButton.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/search_button.bmp");
             searchButton.BackColor = Color.White;
             panel5.BackColor = Color.FromArgb(157, 200, 231);
             pMsg.BackColor = Color.FromArgb(157, 200, 231); ;
@@ -47,10 +47,10 @@ namespace NSRClientForm
 
         private void InitData()
         {
-            cb_date.Items.Add(new ComboBoxEx.ItemEx("一周", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\ColorButton.bmp")));
-            cb_date.Items.Add(new ComboBoxEx.ItemEx("半个月", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\ColorButton.bmp")));
-            cb_date.Items.Add(new ComboBoxEx.ItemEx("一个月", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\ColorButton.bmp")));
-            cb_date.Items.Add(new ComboBoxEx.ItemEx("自定义...", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\ColorButton.bmp")));
+            cb_date.Items.Add(new ComboBoxEx.ItemEx("一周", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/ColorButton.bmp")));
+            cb_date.Items.Add(new ComboBoxEx.ItemEx("半个月", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/ColorButton.bmp")));
+            cb_date.Items.Add(new ComboBoxEx.ItemEx("一个月", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/ColorButton.bmp")));
+            cb_date.Items.Add(new ComboBoxEx.ItemEx("自定义...", Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/ColorButton.bmp")));
             cb_date.SelectedIndex = 0;
             GetHisSev();
             pageBar1.DataControl = txtChat;
@@ -109,7 +109,7 @@ namespace NSRClientForm
             {
                 string[] str = GetTime(); 
                 DataTable dt = mlm.GetServiceList(nsrsbh, str[0], str[1]);
-                if (dt != null || dt.Rows.Count > 0)
+                if (dt != null && dt.Rows.Count > 0)
                 {
                     dgHisSvr.DataSource = dt;
                 }
@@ -177,15 +177,15 @@ namespace NSRClientForm
 
                     for (int i = 0; i < dtService.Rows.Count; i++)
                     {
-                        mlm.dal.InsertChatLog(dtService.Rows[i]["WZXLH"].ToString(), dtService.Rows[i]["FWID"].ToString(), dtService.Rows[i]["CONTENT"].ToString(), dtService.Rows[i]["NSRSBH"].ToString(), dtService.Rows[i]["FROMUSER"].ToString(), dtService.Rows[i]["TOUSER"].ToString(), dtService.Rows[i]["SENDTIME"].ToString(), dtService.Rows[i]["FWID"].ToString(), dtService.Rows[i]["SENDTIME"].ToString());
+                        mlm.dal.InsertChatLog(dtService.Rows[i]["WZXLH"].ToString(), dtService.Rows[i]["FWID"].ToString(), dtService.Rows[i]["NSRSBH"].ToString(), dtService.Rows[i]["TAXPAYER_NAME"].ToString(), dtService.Rows[i]["SERVICEID"].ToString(), dtService.Rows[i]["TOUSER"].ToString(), dtService.Rows[i]["SENDTIME"].ToString(), dtService.Rows[i]["CONTENT"].ToString(), dtService.Rows[i]["FROMUSER"].ToString());
                     }
                     for (int i = 0; i < dtPic.Rows.Count; i++)
                     {
                             string savepath = "";
                             string err = "";
-                            if (ServiceHelper.GetGetFileService(dtPic.Rows[i]["FILEID"].ToString(), ref err, ref savepath))
+                            if (ServiceHelper.GetGetFileService(dtPic.Rows[i]["FILEID"].ToString(), ref savepath, ref err))
                             {
-                                mlm.dal.InserChatPic(dtPic.Rows[i]["WZXLH"].ToString(), dtPic.Rows[i]["fwid"].ToString(), dtPic.Rows[i]["fileid"].ToString(), savepath, dtPic.Rows[i]["filesize"].ToString());
+                                mlm.dal.InserChatPic(dtPic.Rows[i]["id"].ToString(), dtPic.Rows[i]["fwid"].ToString(), dtPic.Rows[i]["postion"].ToString(), savepath, dtPic.Rows[i]["WZXLH"].ToString());
                             }
                     }
                 
@@ -225,23 +225,23 @@ namespace NSRClientForm
 
         private void btnClose_MouseEnter(object sender, EventArgs e)
         {
-            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_tip.png");
+            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_tip.png");
         }
 
         private void btnClose_MouseDown(object sender, MouseEventArgs e)
         {
-            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_closed1.png");
+            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_closed1.png");
             this.ParentForm.WindowState = FormWindowState.Minimized;
         }
 
         private void btnClose_MouseLeave(object sender, EventArgs e)
         {
-            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_tip.png");
+            picTs.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_tip.png");
         }
 
         private void btnMax_MouseDown(object sender, MouseEventArgs e)
         {
-            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_max2.png");
+            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_max2.png");
             if (this.ParentForm.WindowState == FormWindowState.Normal)
                 this.ParentForm.WindowState = FormWindowState.Maximized;
             else
@@ -250,28 +250,28 @@ namespace NSRClientForm
 
         private void btnMax_MouseEnter(object sender, EventArgs e)
         {
-            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_max1.png");
+            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_max1.png");
         }
 
         private void btnMax_MouseLeave(object sender, EventArgs e)
         {
-            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_max.png");
+            picMax.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_max.png");
         }
 
         private void btnMin_MouseDown(object sender, MouseEventArgs e)
         {
-            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_close2.png");
+            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_close2.png");
             this.ParentForm.Close();
         }
 
         private void btnMin_MouseEnter(object sender, EventArgs e)
         {
-            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_close1.png");
+            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_close1.png");
         }
 
         private void btnMin_MouseLeave(object sender, EventArgs e)
         {
-            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\survey_close.png");
+            picClose.Image = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources/survey_close.png");
         }
 
         #endregion

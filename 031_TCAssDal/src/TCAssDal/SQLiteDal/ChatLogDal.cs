@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.IO;
 using Obrabex.Frame.SQLiteDal;
 using TCAssIDal;
 
@@ -16,7 +17,7 @@ namespace TCAssDal.SQLiteDal
         /// <summary>
         /// 数据库文件
         /// </summary>
-        public static string DbFile = AppDomain.CurrentDomain.BaseDirectory + "ChatLog.db";
+        public static string DbFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ChatLog.db");
 
         /// <summary>
         /// 时间比较用的纯数字形式（去掉-、空格、:），取前8位即日期

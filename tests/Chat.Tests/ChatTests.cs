@@ -1,0 +1,293 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ControlLibrary.Controls;
+using NSRClientForm;
+using NSRClientGlobal;
+using NSRClientIM;
+using Obrabex.Library.Control.DataGridView;
+using ServerCommunication;
+using SessionCall;
+using TCAssDal.SQLiteDal;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Chat.Tests
+{
+    /// <summary>
+    /// 在线咨询窗口：经替代服务器排队、经消息中间件与命令行顾问会话
+    /// </summary>
+    public class ChatTests : IClassFixture<ChatFixture>, IDisposable
+    {
+        // 替代服务器种子数据中的纳税人（专家咨询 5 次）与顾问
+        private const string Taxpayer = "91110000000000001X";
+        private readonly DialogAnswerer dialogs = new DialogAnswerer();
+        private ClientChatWin win;
+
+        public ChatTests(ChatFixture fixture)
+        {
+            ClientConstant.NSRSBH = Taxpayer;
+            ClientConstant.Nsrmc = "示例科技有限公司";
+            ClientConstant.Nsrlist = new DataTable();
+            GlobalVariable.ChatNsrsbh.Clear();
+        }
+
+        public void Dispose()
+        {
+            if (win != null && !win.IsDisposed)
+                win.Close();
+            dialogs.Dispose();
+        }
+
+        private ClientChatWin Open(ClientChatWin w)
+        {
+            win = w;
+            win.cpbh = 1;
+            win.Show();
+            Ui.Pump(() => Ui.Get<SessionTimer>(win, "timer") != null && Ui.Get<Label>(win, "labvalidfor").Text != "", "窗口启动");
+            Application.DoEvents();
+            return win;
+        }
+
+        private ChatBox Output { get { return Ui.Get<ChatBox>(win, "chatBSession"); } }
+        private ChatBox Input { get { return Ui.Get<ChatBox>(win, "chatwri"); } }
+        private NSRIMFunction Im { get { return Ui.Get<NSRIMFunction>(win, "clientFunctions"); } }
+
+        private void Send(string text)
+        {
+            Input.Text = text;
+            Ui.Click(win, "btnsend_Click");
+        }
+
+        /// <summary>开窗、提问排队、顾问接入</summary>
+        private AdviserProcess StartSession(string question)
+        {
+            Open(new ClientChatWin());
+            AdviserProcess adviser = new AdviserProcess("adviser1");
+            try
+            {
+                Send(question);
+                adviser.WaitLine("TAKEN");
+                Ui.Pump(() => Output.Text.Contains("李顾问已经上线"), "顾问上线");
+                Assert.StartsWith("CHAT " + question, adviser.WaitLine("CHAT"));
+                return adviser;
+            }
+            catch
+            {
+                adviser.Dispose();
+                throw;
+            }
+        }
+
+        private static string TempFile(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + name);
+        }
+
+        [Fact]
+        public void QueueShowsPositionAndPollsIt()
+        {
+            string s = "", l = "", id1 = "", id2 = "", st = "", cd = "", qo = "", qc = "", m = "";
+            ServiceHelper.GetWB1001Service("TEST00000000001", "甲", "", "1", "先到", ref s, ref l, ref id1, ref st, ref cd, ref qo, ref qc, ref m);
+            ServiceHelper.GetWB1001Service("TEST00000000002", "乙", "", "1", "后到", ref s, ref l, ref id2, ref st, ref cd, ref qo, ref qc, ref m);
+            try
+            {
+                Open(new ClientChatWin());
+                Send("请问发票怎么开");
+                Assert.Contains("预计等候时间：2秒", Output.Text);
+                Assert.True(Ui.Get<Timer>(win, "replytimer").Enabled);
+
+                ServiceHelper.GetWB1002Service("", "", "", "", id1, ref m);
+                ServiceHelper.GetWB1002Service("", "", "", "", id2, ref m);
+                Ui.Click(win, "replytimer_Tick");
+                Assert.Contains("预计等候时间：1秒", Output.Text);
+            }
+            finally
+            {
+                ServiceHelper.GetWB1002Service("", "", "", "", id1, ref m);
+                ServiceHelper.GetWB1002Service("", "", "", "", id2, ref m);
+            }
+        }
+
+        [Fact]
+        public void TextGoesToAdviserAndReplyIsShownAndLogged()
+        {
+            using (AdviserProcess adviser = StartSession("请问发票怎么开"))
+            {
+                adviser.Send("hello taxpayer");
+                Ui.Pump(() => Output.Text.Contains("hello taxpayer"), "顾问回复");
+                Send("谢谢");
+                Assert.Equal("CHAT 谢谢", adviser.WaitLine("CHAT"));
+
+                DataTable log = new ChatLogDal().SearchChatLog(ClientConstant.SessionId, Taxpayer, "", "", "", "", "", "");
+                Assert.Equal(new[] { "请问发票怎么开", "hello taxpayer", "谢谢" }, log.Rows.Cast<DataRow>().Select(r => r["content"].ToString()));
+                Assert.Equal("李顾问", log.Rows[1]["st_name"]);
+
+                win.Close();
+                adviser.WaitLine("CLOSE");
+            }
+        }
+
+        [Fact]
+        public void PictureAndFileAreSent()
+        {
+            string png = TempFile(".png"), txt = TempFile(".txt");
+            new Bitmap(8, 6).Save(png, ImageFormat.Png);
+            File.WriteAllText(txt, "申报表附件");
+            using (AdviserProcess adviser = StartSession("问题"))
+            {
+                dialogs.FilePath = png;
+                Ui.Click(win, "InserPic_Click");
+                Assert.Equal(new Size(8, 6), Input.GetContent().ForeignImageDictionary.Values.Single().Size);
+                Ui.Click(win, "btnsend_Click");
+                Assert.EndsWith("[1 张图片]", adviser.WaitLine("CHAT"));
+
+                dialogs.FilePath = txt;
+                Ui.Click(win, "InserF_Click");
+                string saved = adviser.WaitLine("FILE").Substring(5);
+                Assert.Equal("申报表附件", File.ReadAllText(saved));
+            }
+        }
+
+        [Fact]
+        public void ReceivedFileIsSavedWhereChosen()
+        {
+            string target = TempFile("-saved.txt");
+            using (AdviserProcess adviser = StartSession("问题"))
+            {
+                File.WriteAllText(Path.Combine(adviser.WorkDir, "guide.txt"), "填报说明");
+                dialogs.FilePath = target;
+                adviser.Send("/file " + Path.Combine(adviser.WorkDir, "guide.txt"));
+                Ui.Pump(() => Output.Text.Contains("已接收"), "文件接收");
+                Assert.Equal("填报说明", File.ReadAllText(target));
+                Assert.Contains(target + "已接收!", Output.Text);
+            }
+        }
+
+        [Fact]
+        public void EmotionAndScreenshotAreInsertedIntoInput()
+        {
+            Open(new ClientChatWin());
+            Ui.Click(win, "faceBtn_Click");
+            EmotionForm emotion = Ui.Get<EmotionForm>(win, "emotion");
+            Assert.True(emotion.Visible);
+            PictureBox face = emotion.Controls[0].Controls.OfType<PictureBox>().First();
+            Ui.Call(face, "OnClick", EventArgs.Empty);
+            Assert.False(emotion.Visible);
+            Assert.Same(face.Image, Input.GetContent().ForeignImageDictionary.Values.Single());
+
+            Ui.Click(win, "InserImgTool_Click");
+            Image shot = Input.GetContent().ForeignImageDictionary.Values.Last();
+            Assert.Equal(2, Input.GetContent().ForeignImageDictionary.Count);
+            Assert.Equal(new Size(50, 40), shot.Size);
+        }
+
+        [Fact]
+        public void RemoteAssistanceRequestIsAnsweredAndClosed()
+        {
+            using (AdviserProcess adviser = StartSession("问题"))
+            {
+                Ui.Click(win, "btnremoteshow_Click");
+                adviser.WaitLine("REMOTE");
+                Panel rightPanel = Ui.Get<Panel>(win, "rightPanel");
+                Label state = (Label)rightPanel.Controls.Find("lblState", true).Single();
+                adviser.Send("/remote yes");
+                Ui.Pump(() => state.Text.Contains("客服已接受"), "接受远程协助");
+                adviser.Send("/remoteclose");
+                Ui.Pump(() => rightPanel.Controls.Find("remotepanel", false).Length == 0, "关闭远程协助");
+            }
+        }
+
+        [Fact]
+        public void RatingIsSentForTheSession()
+        {
+            using (AdviserProcess adviser = StartSession("问题"))
+            {
+                Ui.Click(win, "picSat_Click");
+                RateForm rate = Ui.Get<RateForm>(win, "rate");
+                Assert.True(rate.Visible);
+                ((Button)rate.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                Assert.Equal("评价成功，感谢您的评价！", rate.Controls.Find("lblResult", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void AdviserEndsSessionAndTaxpayerLogsOff()
+        {
+            using (AdviserProcess adviser = StartSession("问题"))
+            {
+                adviser.Send("/close");
+                Ui.Pump(() => Output.Text.Contains("本次咨询已结束"), "顾问结束会话");
+                Assert.False(Im.isApply || Im.isStartSession);
+            }
+            using (AdviserProcess adviser = new AdviserProcess("adviser1"))
+            {
+                Send("再问一个");
+                adviser.WaitLine("TAKEN");
+                Ui.Pump(() => Im.isStartSession, "再次接入");
+                Ui.Click(win, "OutBtn_Click");
+                adviser.WaitLine("CLOSE");
+                Assert.False(Im.isApply);
+            }
+        }
+
+        [Fact]
+        public void HistoryShowsLoggedChatByPeriodAndKeyword()
+        {
+            ChatLogDal dal = new ChatLogDal();
+            string day = DateTime.Now.AddDays(-20).ToString("yyyyMMdd");
+            dal.InsertChatLog("H" + day, "S1", Taxpayer, "", "9", "赵顾问", day + "100000000", "二十天前的问题", "示例科技有限公司");
+            using (AdviserProcess adviser = StartSession("今天的发票问题"))
+            {
+                adviser.Send("ok invoice");
+                Ui.Pump(() => Output.Text.Contains("ok invoice"), "顾问回复");
+                Ui.Click(win, "btnmessagelog_Click");
+            }
+            ClientMessageLog log = Application.OpenForms.OfType<ClientMessageLog>().Single();
+            try
+            {
+                MessageLog ml = log.messageLog;
+                DataGridViewEx services = Ui.Get<DataGridViewEx>(ml, "dgHisSvr");
+                ChatBox chat = Ui.Get<ChatBox>(ml, "txtChat");
+                Assert.Equal(new[] { "李顾问" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TITLE"].Value));
+                Assert.Contains("今天的发票问题", chat.Text);
+                Assert.Contains("ok invoice", chat.Text);
+
+                Ui.Get<TextBox>(ml, "txtKey").Text = "invoice";
+                Ui.Click(ml, "searchButton_Click");
+                Assert.Contains("ok invoice", chat.Text);
+                Assert.DoesNotContain("今天的发票问题", chat.Text);
+
+                Ui.Get<ComboBox>(ml, "cb_date").SelectedIndex = 2;
+                Assert.Equal(new[] { "赵顾问", "李顾问" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TITLE"].Value));
+            }
+            finally
+            {
+                log.Close();
+            }
+        }
+
+        [Fact]
+        public void ExpertChoiceQueuesForThatExpertAndUsesOneConsultation()
+        {
+            string before = "", after = "", m = "";
+            ServiceHelper.GetselectUserZjCountService(Taxpayer, ref before, ref m);
+            Open(new ClientChatWin(1));
+            UCZjList list = Ui.Get<UCZjList>(win, "WylRoute1");
+            DataGridViewEx grid = (DataGridViewEx)list.Controls.Find("dgZj", true)[0];
+            int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "王专家").Index;
+            Ui.Call(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row));
+
+            Assert.True(win.isUpdateServiceNum);
+            Assert.True(Im.isApply);
+            ServiceHelper.GetselectUserZjCountService(Taxpayer, ref after, ref m);
+            Assert.Equal(int.Parse(before) - 1, int.Parse(after));
+            Assert.Contains("王专家", list.lbTip.Text);
+        }
+    }
+}
