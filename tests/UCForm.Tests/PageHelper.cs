@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using IniHelper;
 using NSRClientGlobal;
 using Obrabex.Library.Control;
@@ -120,23 +121,37 @@ namespace UCForm.Tests
     }
 
     /// <summary>
-    /// 在空闲端口启动替代服务器 bin/TaxServer.exe（stubs/server），NetOptionIni.ServerAddress 指向它
+    /// 在空闲端口启动替代服务器（stubs/server）的一份副本，NetOptionIni.ServerAddress 指向它；
+    /// 副本的种子数据多 6 个“安全知识”视频，这类视频便有 7 个，超过一页（6 个）
     /// </summary>
     public sealed class ServerFixture : IDisposable
     {
         private readonly Process _server;
         private readonly string _oldAddress;
-        public readonly string Files = Path.Combine(Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location), "TaxServerFiles");
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "ucform-server-" + Guid.NewGuid().ToString("N"));
+        public readonly string Files;
 
         public ServerFixture()
         {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            Directory.CreateDirectory(_dir);
+            Files = Path.Combine(_dir, "TaxServerFiles");
+            File.Copy(Path.Combine(bin, "TaxServer.exe"), Path.Combine(_dir, "TaxServer.exe"));
+            XDocument seed = XDocument.Load(Path.Combine(bin, "TaxServerData.xml"));
+            for (int i = 4; i <= 9; i++)
+                seed.Root.Add(new XElement("video", new XAttribute("S_VIDEOID", "V" + i), new XAttribute("S_VIDEONAME", "安全课程" + i),
+                    new XAttribute("I_VIDEOLEVEL", "1"), new XAttribute("VIDEONUM", "0"), new XAttribute("S_VIDEOPICURL", "images/video.png"),
+                    new XAttribute("D_UPDATETIME", "2026-01-0" + i), new XAttribute("TYPE", "安全知识")));
+            seed.Save(Path.Combine(_dir, "TaxServerData.xml"));
+
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            string dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
-            _server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "TaxServer.exe") + "\" " + port)
-            { UseShellExecute = false, WorkingDirectory = dir });
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(_dir, "TaxServer.exe") + "\" " + port)
+            { UseShellExecute = false, WorkingDirectory = _dir };
+            start.EnvironmentVariables["MONO_PATH"] = bin;
+            _server = Process.Start(start);
             for (int i = 0; i < 100; i++)
             {
                 try { using (new TcpClient("127.0.0.1", port)) break; }
@@ -152,6 +167,7 @@ namespace UCForm.Tests
             if (!_server.HasExited)
                 _server.Kill();
             _server.WaitForExit();
+            Directory.Delete(_dir, true);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ClientIniHelper;
+using ControlLibrary.Controls.Page;
 using IniHelper;
 using NSRClientCore;
 using NSRClientForm;
@@ -119,7 +120,7 @@ namespace UCForm.Tests
         }
 
         [Fact]
-        public void VideoBrowserListsSixAVideoSearchesAndCountsAPlay()
+        public void VideoBrowserListsSixAPageTurnsPagesSearchesAndCountsAPlay()
         {
             int total = 0;
             List<VideoInfo> all = new List<VideoInfo>();
@@ -133,6 +134,16 @@ namespace UCForm.Tests
                 // 加载线程查完四类视频后设定页面高度
                 Assert.True(Page.Until(() => Page.Get<int>(page, "totalheight") > 0 && page.Height == 168 + Page.Get<int>(page, "totalheight")), dialogs.All);
                 Assert.Equal(Math.Min(6, total), latest.Controls.OfType<UCVideoInfo>().Count());
+
+                // “安全知识”有 7 个：第一页 6 个和翻页条，翻到第二页是余下的 1 个
+                FlowLayoutPanel safety = Page.Get<FlowLayoutPanel>(page, "flowPanelanquankechengzuo");
+                Assert.Equal(6, safety.Controls.OfType<UCVideoInfo>().Count());
+                LittlePageBar pager = Assert.IsType<LittlePageBar>(safety.Controls[safety.Controls.Count - 1]);
+                List<string> first = safety.Controls.OfType<UCVideoInfo>().Select(t => Page.Get<VideoInfo>(t, "video").VideoID).ToList();
+                pager.Controls.OfType<Button>().Single(b => b.Text == ">").PerformClick();
+                Assert.DoesNotContain(Page.Get<VideoInfo>(safety.Controls.OfType<UCVideoInfo>().Single(), "video").VideoID, first);
+                Assert.Same(pager, safety.Controls[safety.Controls.Count - 1]);
+                Assert.Equal(2, pager.CurPage);
 
                 Page.Get<Control>(page, "textBoxExt1").Text = "财务";
                 Page.Click(page, "buttonExt5_Click");
