@@ -120,6 +120,38 @@ namespace UCForm.Tests
         }
 
         [Fact]
+        public void UkeyLoginNeedsASecondKeyAndRefusesAKeyBoundAsAChild()
+        {
+            const string main = "880000000001", child = "880000000077";
+            string plugged = Environment.GetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL");
+            ClientConstant.UkeySerialNumber = main;
+            string msg = "";
+            Assert.True(ServerCommunication.ServiceHelper.GetUkeyBindService(main, child, ref msg), msg);
+            try
+            {
+                using (Dialogs dialogs = new Dialogs())
+                using (UCHYZX page = new UCHYZX(null))
+                using (Form host = Page.Host(page))
+                {
+                    Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", main);
+                    Page.Click(page, "btnCheck_Click");
+                    Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", main + ";" + child);
+                    CommonMethod.UkeyMethod.OpenUsbDiskEx_DLL('L');
+                    Page.Click(page, "btnCheck_Click");
+                    Assert.Equal(2, dialogs.Shown.Count);
+                    Assert.Contains("没有找到UKey", dialogs.Shown[0]);
+                    Assert.Contains("该U盘不是指定U盘", dialogs.Shown[1]);
+                }
+            }
+            finally
+            {
+                CommonMethod.UkeyMethod.CloseUsbDisk_DLL();
+                Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", plugged);
+                ClientConstant.UkeySerialNumber = string.Empty;
+            }
+        }
+
+        [Fact]
         public void VideoBrowserListsSixAPageTurnsPagesSearchesAndCountsAPlay()
         {
             int total = 0;
