@@ -433,7 +433,9 @@ namespace NSRClientUCForm
             if (result < 0)
             {
                 FrmCSReg frmC = new FrmCSReg(ClientConstant.NSRSBH, ClientConstant.Nsrmc);
-                if (frmC.ShowDialog() == DialogResult.OK)
+                DialogResult dr = DialogResult.None;
+                this.Invoke((MethodInvoker)delegate { dr = frmC.ShowDialog(); });
+                if (dr == DialogResult.OK)
                 {
                     NsrManage.AddNsrClientInfo(ClientConstant.NSRSBH, frmC.nsrmc, frmC.username, frmC.psd);
                     start(filename, ClientConstant.NSRSBH, frmC.nsrmc, frmC.username, frmC.psd);
