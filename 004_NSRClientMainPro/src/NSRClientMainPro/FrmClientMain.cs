@@ -1011,7 +1011,7 @@ namespace NSRClientMainPro
                         {
                             DisconnectService();
                         }
-                        FrmTip.Show(ClientConstant.TiShiTitle, "网络未连接或系统正在维护!", TipType.Warn);
+                        this.Invoke(new MethodInvoker(delegate { FrmTip.Show(ClientConstant.TiShiTitle, "网络未连接或系统正在维护!", TipType.Warn); }));
                     }
                 }
                 else
