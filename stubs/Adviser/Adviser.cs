@@ -2,6 +2,7 @@
 // 坐席服务（登录 WB2001、取等待排队 WB2010、接入 WB2009、结束 WB2005）和消息中间件的队列，
 // 让人或测试应答正在排队的纳税人。消息格式见 notes/protocol.md。
 // 用法：mono bin/Adviser.exe <账号> <密码>   （服务器与中间件地址取自 bin/NetOption.ini）
+// 会话中每分钟发一次心跳（HEART）。
 // 输入：一行文字=发送聊天；/file 路径；/remote yes|no；/remoteclose；/heart；/close；/quit（输入结束也退出）
 // 输出：每行以 LOGIN、WAITING、TAKEN、CHAT、FILE、PAUSE、REMOTE、REMOTECLOSE、CLOSE、SENT、ERROR 开头
 using System;
@@ -41,10 +42,16 @@ namespace Adviser
             Thread input = new Thread(ReadInput);
             input.IsBackground = true;
             input.Start();
+            DateTime lastHeart = DateTime.Now;
             while (true)
             {
                 if (queueId == null)
                     TakeNext();
+                else if (DateTime.Now - lastHeart > TimeSpan.FromMinutes(1))
+                    lock (gate)
+                        if (queueId != null) Send("HEART");
+                if (DateTime.Now - lastHeart > TimeSpan.FromMinutes(1))
+                    lastHeart = DateTime.Now;
                 Thread.Sleep(500);
             }
         }
