@@ -165,6 +165,7 @@ namespace Chat.Tests
         {
             if (!process.HasExited) process.Kill();
             process.WaitForExit();
+            Directory.Delete(WorkDir, true);
         }
     }
 
