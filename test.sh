@@ -7,10 +7,10 @@ dotnet build NSRClient.sln -v q -nologo || exit 1
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* bin/
 out=$(mktemp)
 # -noappdomain: Mono crashes (SIGSEGV) when the runner opens a second test assembly in a new AppDomain
-xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none 2>&1 | tee "$out"
+# 输出先写文件（不经管道）：测试留下的子进程不会挡住脚本结束
+xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
 rc=$?
-total=$(grep -E "^\s+Total:" "$out" | tail -1)
-[ -z "$total" ] && total=$(grep -E "Total: +[0-9]+" "$out" | tail -1)
+cat "$out"
 passed=0; failed=0
 while read -r line; do
   t=$(sed -nE 's/.*Total: +([0-9]+).*/\1/p' <<<"$line"); e=$(sed -nE 's/.*Errors: +([0-9]+).*/\1/p' <<<"$line")
