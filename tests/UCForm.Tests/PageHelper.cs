@@ -76,6 +76,8 @@ namespace UCForm.Tests
 
         public Dialogs()
         {
+            // 之前已打开的窗体（别的测试留下的）不算
+            foreach (Form f in Application.OpenForms) _seen.Add(f);
             _timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !_seen.Contains(f) && !(f is FormLoading) && f.GetType() != typeof(Form)).ToList())
