@@ -381,8 +381,12 @@ namespace TaxServer
             XmlElement m = Find("ukey", "UKEYID", manage);
             if (m == null || m.GetAttribute("MANAGER_STATE") != "1")
                 return Fail("管理UKEY不存在");
-            if (child.Length == 0 || child == manage || Find("ukey", "UKEYID", child) != null)
+            XmlElement c = Find("ukey", "UKEYID", child);
+            if (child.Length == 0 || child == manage || (c != null && c.GetAttribute("TAXPAYER_ID").Length > 0))
                 return Fail("该UKEY已绑定");
+            // 已发放未绑定的 key（无纳税人）就地绑定，否则新增
+            if (c != null)
+                c.ParentNode.RemoveChild(c);
             Add(Db.DocumentElement, "ukey", "UKEYID", child, "TAXPAYER_ID", m.GetAttribute("TAXPAYER_ID"), "TAXPAYER_NAME", m.GetAttribute("TAXPAYER_NAME"),
                 "MANAGER_STATE", "0", "UKEY_STATE", "1", "MANAGE_UKEYID", manage);
             return Ok("");

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -120,7 +121,7 @@ namespace UCForm.Tests
         }
 
         [Fact]
-        public void UkeyLoginNeedsASecondKeyAndRefusesAKeyBoundAsAChild()
+        public void UkeyLoginNeedsASecondKeyRefusesAChildKeyAndBindsAnIssuedOne()
         {
             const string main = "880000000001", child = "880000000077";
             string plugged = Environment.GetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL");
@@ -141,6 +142,15 @@ namespace UCForm.Tests
                     Assert.Equal(2, dialogs.Shown.Count);
                     Assert.Contains("没有找到UKey", dialogs.Shown[0]);
                     Assert.Contains("该U盘不是指定U盘", dialogs.Shown[1]);
+
+                    // 已发放未绑定的 key：绑为当前 key 的子 key，登录成功
+                    Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", main + ";880000000009");
+                    CommonMethod.UkeyMethod.OpenUsbDiskEx_DLL('L');
+                    Page.Click(page, "btnCheck_Click");
+                    Assert.Contains("登录成功", dialogs.Shown[2]);
+                    DataTable keys = null;
+                    Assert.True(ServerCommunication.ServiceHelper.GetUkeyNsrService("880000000009", ref keys, ref msg), msg);
+                    Assert.Equal(ClientConstant.ChildKey, keys.Rows[0]["USBSFZCF"].ToString());
                 }
             }
             finally
