@@ -9,7 +9,7 @@ using NSRClientForm;
 using NSRClientGlobal;
 using NSRClientMainPro;
 using NSRClientUCForm;
-using Server.Tests;
+using TestSupport;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -47,7 +47,7 @@ namespace Main.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(FrmClientMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            return FormHelper.Get<T>(Form, field);
         }
 
         public void Call(string method, params object[] args)
@@ -60,6 +60,8 @@ namespace Main.Tests
 
         public void Dispose()
         {
+            // Shown 启动的通知线程是前台线程，程序里由关闭窗体时的 Environment.Exit 结束；测试中把它停掉，进程才能退出
+            Get<System.Threading.Thread>("myThread").Abort();
             Server.Dispose();
             File.Delete(ClientConstant.NsrRegFile);
         }
@@ -80,10 +82,9 @@ namespace Main.Tests
             Assert.Equal("甲科技有限公司", main.Get<Label>("lbNsrmc").Text);
 
             FrmNsrSelected selector = main.Get<FrmNsrSelected>("frmNsrSelected");
-            ListBox list = (ListBox)typeof(FrmNsrSelected).GetField("lstNsr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(selector);
+            ListBox list = FormHelper.Get<ListBox>(selector, "lstNsr");
             list.SelectedIndex = 1;
-            typeof(FrmNsrSelected).GetMethod("lstNsr_Click", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(selector, new object[] { list, EventArgs.Empty });
+            FormHelper.Call(selector, "lstNsr_Click", list, EventArgs.Empty);
 
             Assert.Equal(MainWindowFixture.Second, ClientConstant.NSRSBH);
             Assert.Equal("乙商贸有限公司", main.Get<Label>("lbNsrmc").Text);
