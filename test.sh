@@ -8,7 +8,7 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* bin/
 out=$(mktemp)
 # -noappdomain: Mono crashes (SIGSEGV) when the runner opens a second test assembly in a new AppDomain
 # 输出先写文件（不经管道）：测试留下的子进程不会挡住脚本结束
-xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
+timeout 2400 xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
 rc=$?
 cat "$out"
 passed=0; failed=0
