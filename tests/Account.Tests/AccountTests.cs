@@ -9,6 +9,7 @@ using NSRClientForm.FindPassword;
 using NSRClientGlobal;
 using RiskScan;
 using ServerCommunication;
+using TestSupport;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -39,13 +40,13 @@ namespace Account.Tests
 
         private static void Fill(ClientRegisterWin form, string user, string pwd, string pwd2, string email, string phone)
         {
-            UI.Get<TextBox>(form, "tb_account").Text = user;
-            UI.Get<TextBox>(form, "tb_pwd").Text = pwd;
-            UI.Get<TextBox>(form, "tb_passwordVerification").Text = pwd2;
-            UI.Get<TextBox>(form, "tb_email").Text = email;
-            UI.Get<TextBox>(form, "tb_companyNO").Text = "示例科技有限公司";
-            UI.Get<TextBox>(form, "tb_phoneNum").Text = phone;
-            UI.Click(form, "OnTxtbEmailLeave");
+            FormHelper.Get<TextBox>(form, "tb_account").Text = user;
+            FormHelper.Get<TextBox>(form, "tb_pwd").Text = pwd;
+            FormHelper.Get<TextBox>(form, "tb_passwordVerification").Text = pwd2;
+            FormHelper.Get<TextBox>(form, "tb_email").Text = email;
+            FormHelper.Get<TextBox>(form, "tb_companyNO").Text = "示例科技有限公司";
+            FormHelper.Get<TextBox>(form, "tb_phoneNum").Text = phone;
+            FormHelper.Click(form, "OnTxtbEmailLeave");
         }
 
         [Fact]
@@ -57,9 +58,9 @@ namespace Account.Tests
             {
                 form.Show();
                 Fill(form, user, "abc12345", "abc12345", user + "@example.com", phone);
-                UI.Click(form, "btn_verification_Click");
-                UI.Get<TextBox>(form, "tb_regCaptcha").Text = ServerFixture.SmsCode(phone);
-                UI.Click(form, "OnBtnRegisterClick");
+                FormHelper.Click(form, "btn_verification_Click");
+                FormHelper.Get<TextBox>(form, "tb_regCaptcha").Text = ServerFixture.SmsCode(phone);
+                FormHelper.Click(form, "OnBtnRegisterClick");
                 Assert.Equal(new[] { "注册成功" }, tips.Messages);
                 Assert.True(form.IsDisposed);
             }
@@ -76,22 +77,22 @@ namespace Account.Tests
             {
                 form.Show();
                 Fill(form, user, "abc12345", "abc12345", "no-mail", phone);
-                UI.Click(form, "OnBtnRegisterClick");
-                Assert.True(UI.Get<Label>(form, "lab_EmailError").Visible);
+                FormHelper.Click(form, "OnBtnRegisterClick");
+                Assert.True(FormHelper.Get<Label>(form, "lab_EmailError").Visible);
 
                 Fill(form, user, "abc12", "abc12", user + "@example.com", phone);
-                UI.Click(form, "OnBtnRegisterClick");
-                Assert.True(UI.Get<PictureBox>(form, "pic_pwdTip").Visible);
+                FormHelper.Click(form, "OnBtnRegisterClick");
+                Assert.True(FormHelper.Get<PictureBox>(form, "pic_pwdTip").Visible);
 
                 Fill(form, user, "abc12345", "abc12346", user + "@example.com", phone);
-                UI.Click(form, "OnBtnRegisterClick");
-                Assert.True(UI.Get<PictureBox>(form, "pic_passwordVerificationError").Visible);
+                FormHelper.Click(form, "OnBtnRegisterClick");
+                Assert.True(FormHelper.Get<PictureBox>(form, "pic_passwordVerificationError").Visible);
                 Assert.Empty(tips.Messages);
 
                 Fill(form, user, "abc12345", "abc12345", user + "@example.com", phone);
-                UI.Click(form, "btn_verification_Click");
-                UI.Get<TextBox>(form, "tb_regCaptcha").Text = "x" + ServerFixture.SmsCode(phone);
-                UI.Click(form, "OnBtnRegisterClick");
+                FormHelper.Click(form, "btn_verification_Click");
+                FormHelper.Get<TextBox>(form, "tb_regCaptcha").Text = "x" + ServerFixture.SmsCode(phone);
+                FormHelper.Click(form, "OnBtnRegisterClick");
                 Assert.Equal(new[] { "验证码错误" }, tips.Messages);
                 Assert.False(form.IsDisposed);
             }
@@ -104,13 +105,13 @@ namespace Account.Tests
             using (TipCloser tips = new TipCloser())
             {
                 form.Show();
-                UI.Click(form, "lblPasswordLogin_Click");
-                UI.Click(form, "btnLogin_Click");
-                UI.Get<TextBox>(form, "txtUsername").Text = "demo";
-                UI.Get<TextBox>(form, "txtPassword").Text = "654321";
-                UI.Click(form, "btnLogin_Click");
-                UI.Get<TextBox>(form, "txtPassword").Text = "123456";
-                UI.Click(form, "btnLogin_Click");
+                FormHelper.Click(form, "lblPasswordLogin_Click");
+                FormHelper.Click(form, "btnLogin_Click");
+                FormHelper.Get<TextBox>(form, "txtUsername").Text = "demo";
+                FormHelper.Get<TextBox>(form, "txtPassword").Text = "654321";
+                FormHelper.Click(form, "btnLogin_Click");
+                FormHelper.Get<TextBox>(form, "txtPassword").Text = "123456";
+                FormHelper.Click(form, "btnLogin_Click");
                 Assert.Equal(new[] { "用户名不能为空", "用户名或密码错误", "登陆成功" }, tips.Messages);
                 Assert.True(form.IsDisposed);
             }
@@ -123,15 +124,15 @@ namespace Account.Tests
             using (TipCloser tips = new TipCloser())
             {
                 form.Show();
-                UI.Get<TextBox>(form, "txtPhonenum").Text = "12345678901";
-                UI.Click(form, "lblGetVcode_Click");
-                UI.Get<TextBox>(form, "txtPhonenum").Text = "13800000001";
-                UI.Click(form, "btnLogin_Click");
-                UI.Click(form, "lblGetVcode_Click");
-                UI.Get<TextBox>(form, "txtVcode").Text = "x";
-                UI.Click(form, "btnLogin_Click");
-                UI.Get<TextBox>(form, "txtVcode").Text = ServerFixture.SmsCode("13800000001");
-                UI.Click(form, "btnLogin_Click");
+                FormHelper.Get<TextBox>(form, "txtPhonenum").Text = "12345678901";
+                FormHelper.Click(form, "lblGetVcode_Click");
+                FormHelper.Get<TextBox>(form, "txtPhonenum").Text = "13800000001";
+                FormHelper.Click(form, "btnLogin_Click");
+                FormHelper.Click(form, "lblGetVcode_Click");
+                FormHelper.Get<TextBox>(form, "txtVcode").Text = "x";
+                FormHelper.Click(form, "btnLogin_Click");
+                FormHelper.Get<TextBox>(form, "txtVcode").Text = ServerFixture.SmsCode("13800000001");
+                FormHelper.Click(form, "btnLogin_Click");
                 Assert.Equal(new[] { "请输入正确的手机号", "短信验证码不能为空", "短信验证码已发送", "验证码错误", "登陆成功" }, tips.Messages);
                 Assert.True(form.IsDisposed);
             }
@@ -148,11 +149,11 @@ namespace Account.Tests
                 host.Controls.Add(step);
                 host.Show();
                 step.txtUserName.Text = "demo";
-                UI.Get<TextBox>(step, "txtValidCode").Text = "?";
-                UI.Click(step, "btnNext_Click");
+                FormHelper.Get<TextBox>(step, "txtValidCode").Text = "?";
+                FormHelper.Click(step, "btnNext_Click");
                 Assert.Equal(0, next);
-                UI.Get<TextBox>(step, "txtValidCode").Text = UI.Get<CommonMethod.ValidCode>(step, "validCode").CheckCode.ToLower();
-                UI.Click(step, "btnNext_Click");
+                FormHelper.Get<TextBox>(step, "txtValidCode").Text = FormHelper.Get<CommonMethod.ValidCode>(step, "validCode").CheckCode.ToLower();
+                FormHelper.Click(step, "btnNext_Click");
                 Assert.Equal(1, next);
             }
             Assert.Equal("13800000001", ClientConstant.Cellphone);
@@ -173,19 +174,19 @@ namespace Account.Tests
             using (FrmUserCentre form = new FrmUserCentre())
             using (TipCloser tips = new TipCloser(f =>
             {
-                TextBox id = f is FrmTaxRecord ? UI.Get<TextBox>(f, "txtNsrsbh") : null;
+                TextBox id = f is FrmTaxRecord ? FormHelper.Get<TextBox>(f, "txtNsrsbh") : null;
                 if (id != null && id.Text.Length == 0)
                 {
                     id.Text = "370100000000003";
-                    UI.Get<TextBox>(f, "txtNsrmc").Text = "丙公司";
-                    f.BeginInvoke(new MethodInvoker(() => UI.Click(f, "btnSave_Click")));
+                    FormHelper.Get<TextBox>(f, "txtNsrmc").Text = "丙公司";
+                    f.BeginInvoke(new MethodInvoker(() => FormHelper.Click(f, "btnSave_Click")));
                 }
             }))
             {
                 form.Show();
-                FlowLayoutPanel list = UI.Get<FlowLayoutPanel>(form, "fldList");
+                FlowLayoutPanel list = FormHelper.Get<FlowLayoutPanel>(form, "fldList");
                 Assert.Equal(new[] { "已登录", "未登录" }, list.Controls.Cast<UCTaxState>().Select(r => r.lblState.Text));
-                UI.Click(form, "btnAdd_Click");
+                FormHelper.Click(form, "btnAdd_Click");
                 Assert.Equal(new[] { "370100000000001", "370100000000002", "370100000000003" }, list.Controls.Cast<UCTaxState>().Select(r => r.nsrsbh));
                 Assert.Equal("未登录", ((UCTaxState)list.Controls[2]).lblState.Text);
             }
@@ -200,16 +201,16 @@ namespace Account.Tests
             using (FrmRiskScan form = new FrmRiskScan())
             {
                 form.Show();
-                UCNowScan hall = UI.Get<UCNowScan>(form, "hallform");
-                UI.Click(hall, "pictureBoxStartScan_Click");
-                UCScanMain scan = UI.Get<Panel>(form, "panel_Body").Controls.OfType<UCScanMain>().Single();
+                UCNowScan hall = FormHelper.Get<UCNowScan>(form, "hallform");
+                FormHelper.Click(hall, "pictureBoxStartScan_Click");
+                UCScanMain scan = FormHelper.Get<Panel>(form, "panel_Body").Controls.OfType<UCScanMain>().Single();
                 Assert.False(hall.Visible);
-                Assert.True(UI.WaitFor(() => UI.Get<Button>(scan, "btnRestart").Visible));
-                string[] states = UI.Get<ListView>(scan, "lvResult").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                Assert.True(FormHelper.WaitFor(() => FormHelper.Get<Button>(scan, "btnRestart").Visible));
+                string[] states = FormHelper.Get<ListView>(scan, "lvResult").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
                 Assert.Equal(4, states.Length);
                 Assert.Equal("正常", states[0]);
                 Assert.Equal("正常", states[3]);
-                Assert.Equal((states.Count(s => s == "正常") * 25).ToString(), UI.Get<Label>(scan, "labelScore").Text);
+                Assert.Equal((states.Count(s => s == "正常") * 25).ToString(), FormHelper.Get<Label>(scan, "labelScore").Text);
             }
         }
 
@@ -222,8 +223,8 @@ namespace Account.Tests
             {
                 typeof(FrmSoftCheck).GetField("downloadLimitNumber", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, limitKb);
                 form.Show();
-                TextBox result = UI.Get<TextBox>(form, "textBoxResult");
-                Assert.True(UI.WaitFor(() => result.Lines.Count(l => l.Length > 0) == 2), result.Text);
+                TextBox result = FormHelper.Get<TextBox>(form, "textBoxResult");
+                Assert.True(FormHelper.WaitFor(() => result.Lines.Count(l => l.Length > 0) == 2), result.Text);
                 Assert.Equal(new[] { "正在检测软件", report }, result.Lines.Where(l => l.Length > 0));
             }
         }
@@ -238,12 +239,12 @@ namespace Account.Tests
             using (FrmDJXHSelect form = new FrmDJXHSelect(dt))
             {
                 form.Show();
-                UCDJXHInfo[] rows = UI.Get<Panel>(form, "panel_DJXH").Controls.Cast<UCDJXHInfo>().ToArray();
-                UI.Click(rows.Single(r => r.djxh == "10111100000000000002"), "Row_Click");
-                UI.Click(form, "btn_submit_Click");
+                UCDJXHInfo[] rows = FormHelper.Get<Panel>(form, "panel_DJXH").Controls.Cast<UCDJXHInfo>().ToArray();
+                FormHelper.Click(rows.Single(r => r.djxh == "10111100000000000002"), "Row_Click");
+                FormHelper.Click(form, "btn_submit_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("10111100000000000002", form.checkDjxh);
-                Assert.Equal(1, rows.Count(r => UI.Get<RadioButton>(r, "rbCheck").Checked));
+                Assert.Equal(1, rows.Count(r => FormHelper.Get<RadioButton>(r, "rbCheck").Checked));
             }
         }
     }

@@ -7,104 +7,32 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using CSharpWin_JD.CaptureImage;
 using IniHelper;
 using NSRClientForm;
 using NSRClientGlobal;
 using Obrabex.Library.Control;
-using Xunit;
+using TestSupport;
 
 namespace Chat.Tests
 {
-    internal static class Ui
-    {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        public static readonly string Dir = Path.GetDirectoryName(typeof(Ui).Assembly.Location);
-
-        /// <summary>调用窗体自己的事件处理方法</summary>
-        public static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
-        /// <summary>读私有字段</summary>
-        public static T Get<T>(object obj, string field)
-        {
-            return (T)obj.GetType().GetField(field, Any).GetValue(obj);
-        }
-
-        /// <summary>调用受保护的方法（如 OnClick、OnMouseDown）</summary>
-        public static void Call(object obj, string method, params object[] args)
-        {
-            obj.GetType().GetMethod(method, Any).Invoke(obj, args);
-        }
-
-        /// <summary>处理消息直到条件成立（最多15秒）</summary>
-        public static void Pump(Func<bool> done, string what)
-        {
-            DateTime end = DateTime.Now.AddSeconds(15);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "等待超时：" + what);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        public static int FreePort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        public static Process Start(string exe, string args, string workDir)
-        {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Dir, exe) + "\" " + args);
-            info.UseShellExecute = false;
-            info.WorkingDirectory = workDir;
-            info.RedirectStandardInput = true;
-            info.RedirectStandardOutput = true;
-            info.StandardOutputEncoding = Encoding.UTF8;
-            return Process.Start(info);
-        }
-
-        public static void WaitPort(int port)
-        {
-            for (int i = 0; i < 150; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
-        }
-    }
-
     /// <summary>
     /// 在空闲端口启动替代服务器与消息中间件，NetOption.ini 指向它们；app 设置中的媒体服务器指向本机
     /// </summary>
     public sealed class ChatFixture : IDisposable
     {
-        private readonly Process server, broker;
-        private readonly string oldServer, oldMq;
+        private readonly ServerFixture server = new ServerFixture();
+        private readonly Process broker;
+        private readonly string oldMq;
 
         public ChatFixture()
         {
-            int sp = Ui.FreePort(), mp = Ui.FreePort();
-            server = Ui.Start("TaxServer.exe", sp.ToString(), Ui.Dir);
-            broker = Ui.Start("MQBroker.exe", mp.ToString(), Ui.Dir);
-            Ui.WaitPort(sp);
-            Ui.WaitPort(mp);
-            oldServer = NetOptionIni.ServerAddress;
+            int mp = ServerFixture.FreePort();
+            broker = ServerFixture.StartProgram("MQBroker.exe", mp.ToString(), ServerFixture.Dir, true);
+            ServerFixture.WaitForListener(mp);
             oldMq = NetOptionIni.MQAddress;
-            NetOptionIni.ServerAddress = "http://127.0.0.1:" + sp + "/";
             NetOptionIni.MQAddress = "tcp://127.0.0.1:" + mp;
             // 运行器进程的配置里没有程序的 app 设置：补上媒体服务器（本机）
             NameValueCollection settings = ConfigurationManager.AppSettings;
@@ -117,13 +45,10 @@ namespace Chat.Tests
 
         public void Dispose()
         {
-            NetOptionIni.ServerAddress = oldServer;
             NetOptionIni.MQAddress = oldMq;
-            foreach (Process p in new[] { server, broker })
-            {
-                if (!p.HasExited) p.Kill();
-                p.WaitForExit();
-            }
+            if (!broker.HasExited) broker.Kill();
+            broker.WaitForExit();
+            server.Dispose();
         }
     }
 
@@ -140,7 +65,7 @@ namespace Chat.Tests
         {
             WorkDir = Path.Combine(Path.GetTempPath(), "adviser-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(WorkDir);
-            process = Ui.Start("Adviser.exe", account + " 123456", WorkDir);
+            process = ServerFixture.StartProgram("Adviser.exe", account + " 123456", WorkDir, true);
             process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             process.BeginOutputReadLine();
         }
@@ -155,7 +80,7 @@ namespace Chat.Tests
         public string WaitLine(string prefix)
         {
             string found = null;
-            Ui.Pump(() => { lock (lines) found = lines.FirstOrDefault(l => l.StartsWith(prefix)); return found != null; },
+            FormHelper.Pump(() => { lock (lines) found = lines.FirstOrDefault(l => l.StartsWith(prefix)); return found != null; },
                 "顾问输出 " + prefix);
             lock (lines) lines.Remove(found);
             return found;
@@ -207,9 +132,9 @@ namespace Chat.Tests
             }
             else if (f is CaptureImageTool)
             {
-                Ui.Call(f, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-                Ui.Call(f, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 60, 50, 0));
-                Ui.Call(f, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 60, 50, 0));
+                FormHelper.Call(f, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                FormHelper.Call(f, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 60, 50, 0));
+                FormHelper.Call(f, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 60, 50, 0));
             }
             else if (f.GetType().FullName.Contains("MessageBox"))
                 All<Button>(f).First(b => b.Text == "Yes").PerformClick();

@@ -13,6 +13,7 @@ using Obrabex.Library.Control.DataGridView;
 using ServerCommunication;
 using SessionCall;
 using TCAssDal.SQLiteDal;
+using TestSupport;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -49,19 +50,19 @@ namespace Chat.Tests
             win = w;
             win.cpbh = 1;
             win.Show();
-            Ui.Pump(() => Ui.Get<SessionTimer>(win, "timer") != null && Ui.Get<Label>(win, "labvalidfor").Text != "", "窗口启动");
+            FormHelper.Pump(() => FormHelper.Get<SessionTimer>(win, "timer") != null && FormHelper.Get<Label>(win, "labvalidfor").Text != "", "窗口启动");
             Application.DoEvents();
             return win;
         }
 
-        private ChatBox Output { get { return Ui.Get<ChatBox>(win, "chatBSession"); } }
-        private ChatBox Input { get { return Ui.Get<ChatBox>(win, "chatwri"); } }
-        private NSRIMFunction Im { get { return Ui.Get<NSRIMFunction>(win, "clientFunctions"); } }
+        private ChatBox Output { get { return FormHelper.Get<ChatBox>(win, "chatBSession"); } }
+        private ChatBox Input { get { return FormHelper.Get<ChatBox>(win, "chatwri"); } }
+        private NSRIMFunction Im { get { return FormHelper.Get<NSRIMFunction>(win, "clientFunctions"); } }
 
         private void Send(string text)
         {
             Input.Text = text;
-            Ui.Click(win, "btnsend_Click");
+            FormHelper.Click(win, "btnsend_Click");
         }
 
         /// <summary>开窗、提问排队、顾问接入</summary>
@@ -73,7 +74,7 @@ namespace Chat.Tests
             {
                 Send(question);
                 adviser.WaitLine("TAKEN");
-                Ui.Pump(() => Output.Text.Contains("李顾问已经上线"), "顾问上线");
+                FormHelper.Pump(() => Output.Text.Contains("李顾问已经上线"), "顾问上线");
                 Assert.StartsWith("CHAT " + question, adviser.WaitLine("CHAT"));
                 return adviser;
             }
@@ -100,11 +101,11 @@ namespace Chat.Tests
                 Open(new ClientChatWin());
                 Send("请问发票怎么开");
                 Assert.Contains("预计等候时间：2秒", Output.Text);
-                Assert.True(Ui.Get<Timer>(win, "replytimer").Enabled);
+                Assert.True(FormHelper.Get<Timer>(win, "replytimer").Enabled);
 
                 ServiceHelper.GetWB1002Service("", "", "", "", id1, ref m);
                 ServiceHelper.GetWB1002Service("", "", "", "", id2, ref m);
-                Ui.Click(win, "replytimer_Tick");
+                FormHelper.Click(win, "replytimer_Tick");
                 Assert.Contains("预计等候时间：1秒", Output.Text);
             }
             finally
@@ -120,7 +121,7 @@ namespace Chat.Tests
             using (AdviserProcess adviser = StartSession("请问发票怎么开"))
             {
                 adviser.Send("hello taxpayer");
-                Ui.Pump(() => Output.Text.Contains("hello taxpayer"), "顾问回复");
+                FormHelper.Pump(() => Output.Text.Contains("hello taxpayer"), "顾问回复");
                 Send("谢谢");
                 Assert.Equal("CHAT 谢谢", adviser.WaitLine("CHAT"));
 
@@ -142,13 +143,13 @@ namespace Chat.Tests
             using (AdviserProcess adviser = StartSession("问题"))
             {
                 dialogs.FilePath = png;
-                Ui.Click(win, "InserPic_Click");
+                FormHelper.Click(win, "InserPic_Click");
                 Assert.Equal(new Size(8, 6), Input.GetContent().ForeignImageDictionary.Values.Single().Size);
-                Ui.Click(win, "btnsend_Click");
+                FormHelper.Click(win, "btnsend_Click");
                 Assert.EndsWith("[1 张图片]", adviser.WaitLine("CHAT"));
 
                 dialogs.FilePath = txt;
-                Ui.Click(win, "InserF_Click");
+                FormHelper.Click(win, "InserF_Click");
                 string saved = adviser.WaitLine("FILE").Substring(5);
                 Assert.Equal("申报表附件", File.ReadAllText(saved));
             }
@@ -163,7 +164,7 @@ namespace Chat.Tests
                 File.WriteAllText(Path.Combine(adviser.WorkDir, "guide.txt"), "填报说明");
                 dialogs.FilePath = target;
                 adviser.Send("/file " + Path.Combine(adviser.WorkDir, "guide.txt"));
-                Ui.Pump(() => Output.Text.Contains("已接收"), "文件接收");
+                FormHelper.Pump(() => Output.Text.Contains("已接收"), "文件接收");
                 Assert.Equal("填报说明", File.ReadAllText(target));
                 Assert.Contains(target + "已接收!", Output.Text);
             }
@@ -173,15 +174,15 @@ namespace Chat.Tests
         public void EmotionAndScreenshotAreInsertedIntoInput()
         {
             Open(new ClientChatWin());
-            Ui.Click(win, "faceBtn_Click");
-            EmotionForm emotion = Ui.Get<EmotionForm>(win, "emotion");
+            FormHelper.Click(win, "faceBtn_Click");
+            EmotionForm emotion = FormHelper.Get<EmotionForm>(win, "emotion");
             Assert.True(emotion.Visible);
             PictureBox face = emotion.Controls[0].Controls.OfType<PictureBox>().First();
-            Ui.Call(face, "OnClick", EventArgs.Empty);
+            FormHelper.Call(face, "OnClick", EventArgs.Empty);
             Assert.False(emotion.Visible);
             Assert.Same(face.Image, Input.GetContent().ForeignImageDictionary.Values.Single());
 
-            Ui.Click(win, "InserImgTool_Click");
+            FormHelper.Click(win, "InserImgTool_Click");
             Image shot = Input.GetContent().ForeignImageDictionary.Values.Last();
             Assert.Equal(2, Input.GetContent().ForeignImageDictionary.Count);
             Assert.Equal(new Size(50, 40), shot.Size);
@@ -192,14 +193,14 @@ namespace Chat.Tests
         {
             using (AdviserProcess adviser = StartSession("问题"))
             {
-                Ui.Click(win, "btnremoteshow_Click");
+                FormHelper.Click(win, "btnremoteshow_Click");
                 adviser.WaitLine("REMOTE");
-                Panel rightPanel = Ui.Get<Panel>(win, "rightPanel");
+                Panel rightPanel = FormHelper.Get<Panel>(win, "rightPanel");
                 Label state = (Label)rightPanel.Controls.Find("lblState", true).Single();
                 adviser.Send("/remote yes");
-                Ui.Pump(() => state.Text.Contains("客服已接受"), "接受远程协助");
+                FormHelper.Pump(() => state.Text.Contains("客服已接受"), "接受远程协助");
                 adviser.Send("/remoteclose");
-                Ui.Pump(() => rightPanel.Controls.Find("remotepanel", false).Length == 0, "关闭远程协助");
+                FormHelper.Pump(() => rightPanel.Controls.Find("remotepanel", false).Length == 0, "关闭远程协助");
             }
         }
 
@@ -208,8 +209,8 @@ namespace Chat.Tests
         {
             using (AdviserProcess adviser = StartSession("问题"))
             {
-                Ui.Click(win, "picSat_Click");
-                RateForm rate = Ui.Get<RateForm>(win, "rate");
+                FormHelper.Click(win, "picSat_Click");
+                RateForm rate = FormHelper.Get<RateForm>(win, "rate");
                 Assert.True(rate.Visible);
                 ((Button)rate.Controls.Find("btnSubmit", true)[0]).PerformClick();
                 Assert.Equal("评价成功，感谢您的评价！", rate.Controls.Find("lblResult", true)[0].Text);
@@ -222,15 +223,15 @@ namespace Chat.Tests
             using (AdviserProcess adviser = StartSession("问题"))
             {
                 adviser.Send("/close");
-                Ui.Pump(() => Output.Text.Contains("本次咨询已结束"), "顾问结束会话");
+                FormHelper.Pump(() => Output.Text.Contains("本次咨询已结束"), "顾问结束会话");
                 Assert.False(Im.isApply || Im.isStartSession);
             }
             using (AdviserProcess adviser = new AdviserProcess("adviser1"))
             {
                 Send("再问一个");
                 adviser.WaitLine("TAKEN");
-                Ui.Pump(() => Im.isStartSession, "再次接入");
-                Ui.Click(win, "OutBtn_Click");
+                FormHelper.Pump(() => Im.isStartSession, "再次接入");
+                FormHelper.Click(win, "OutBtn_Click");
                 adviser.WaitLine("CLOSE");
                 Assert.False(Im.isApply);
             }
@@ -245,25 +246,25 @@ namespace Chat.Tests
             using (AdviserProcess adviser = StartSession("今天的发票问题"))
             {
                 adviser.Send("ok invoice");
-                Ui.Pump(() => Output.Text.Contains("ok invoice"), "顾问回复");
-                Ui.Click(win, "btnmessagelog_Click");
+                FormHelper.Pump(() => Output.Text.Contains("ok invoice"), "顾问回复");
+                FormHelper.Click(win, "btnmessagelog_Click");
             }
             ClientMessageLog log = Application.OpenForms.OfType<ClientMessageLog>().Single();
             try
             {
                 MessageLog ml = log.messageLog;
-                DataGridViewEx services = Ui.Get<DataGridViewEx>(ml, "dgHisSvr");
-                ChatBox chat = Ui.Get<ChatBox>(ml, "txtChat");
+                DataGridViewEx services = FormHelper.Get<DataGridViewEx>(ml, "dgHisSvr");
+                ChatBox chat = FormHelper.Get<ChatBox>(ml, "txtChat");
                 Assert.Equal(new[] { "李顾问" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TITLE"].Value));
                 Assert.Contains("今天的发票问题", chat.Text);
                 Assert.Contains("ok invoice", chat.Text);
 
-                Ui.Get<TextBox>(ml, "txtKey").Text = "invoice";
-                Ui.Click(ml, "searchButton_Click");
+                FormHelper.Get<TextBox>(ml, "txtKey").Text = "invoice";
+                FormHelper.Click(ml, "searchButton_Click");
                 Assert.Contains("ok invoice", chat.Text);
                 Assert.DoesNotContain("今天的发票问题", chat.Text);
 
-                Ui.Get<ComboBox>(ml, "cb_date").SelectedIndex = 2;
+                FormHelper.Get<ComboBox>(ml, "cb_date").SelectedIndex = 2;
                 Assert.Equal(new[] { "赵顾问", "李顾问" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TITLE"].Value));
             }
             finally
@@ -278,10 +279,10 @@ namespace Chat.Tests
             string before = "", after = "", m = "";
             ServiceHelper.GetselectUserZjCountService(Taxpayer, ref before, ref m);
             Open(new ClientChatWin(1));
-            UCZjList list = Ui.Get<UCZjList>(win, "WylRoute1");
+            UCZjList list = FormHelper.Get<UCZjList>(win, "WylRoute1");
             DataGridViewEx grid = (DataGridViewEx)list.Controls.Find("dgZj", true)[0];
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "王专家").Index;
-            Ui.Call(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row));
+            FormHelper.Call(grid, "OnCellClick", new DataGridViewCellEventArgs(0, row));
 
             Assert.True(win.isUpdateServiceNum);
             Assert.True(Im.isApply);

@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using NSRClientCore;
 using NSRClientGlobal;
-using Server.Tests;
+using TestSupport;
 using Xunit;
 
 namespace Core.Tests
@@ -17,12 +17,10 @@ namespace Core.Tests
     {
         // 替代服务器种子数据中有套餐的纳税人
         private const string SeedTaxpayer = "91110000000000001X";
-        private readonly ServerFixture _Server;
         private readonly DataTable _OldSerials = ClientConstant.NsrSerialNumber;
 
         public ServerJobTests(ServerFixture server)
         {
-            _Server = server;
             Dispose();
         }
 
@@ -90,7 +88,7 @@ namespace Core.Tests
         {
             byte[] content = new byte[250 * 1024 + 17];
             new Random(3).NextBytes(content);
-            string served = Path.Combine(_Server.Dir, "TaxServerFiles", "服务程序包", "测试包.zip");
+            string served = Path.Combine(ServerFixture.Dir, "TaxServerFiles", "服务程序包", "测试包.zip");
             string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.GetDirectoryName(served));
             File.WriteAllBytes(served, content);

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using ClientIniHelper;
@@ -10,6 +11,7 @@ using Microsoft.Win32;
 using NSRClientCore;
 using NSRClientForm;
 using NSRClientGlobal;
+using TestSupport;
 using Xunit;
 
 namespace Forms.Tests
@@ -59,12 +61,13 @@ namespace Forms.Tests
         [Fact]
         public void SetServerTestReportsConnectionOnTheFormThread()
         {
-            TcpListenerProbe probe = new TcpListenerProbe();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
             using (FrmSet form = new FrmSet())
             using (TipCloser tips = new TipCloser())
             {
                 form.Show();
-                FormHelper.Get<TextBox>(form, "txtServerAddress").Text = "127.0.0.1:" + probe.Port;
+                FormHelper.Get<TextBox>(form, "txtServerAddress").Text = "127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
                 FormHelper.Click(form, "btnServerTest_Click");
                 for (int i = 0; i < 100 && tips.Messages.Count == 0; i++)
                 {
@@ -73,7 +76,7 @@ namespace Forms.Tests
                 }
                 Assert.Equal(new[] { "连接成功" }, tips.Messages.ToArray());
             }
-            probe.Stop();
+            listener.Stop();
         }
 
         private static object RunValue()
@@ -120,7 +123,7 @@ namespace Forms.Tests
             new Random(7).NextBytes(content);
             string dir = Path.Combine(Path.GetTempPath(), "formstest-" + Guid.NewGuid().ToString("N"));
             HttpListener listener = new HttpListener();
-            int port = new TcpListenerProbe().Stop();
+            int port = ServerFixture.FreePort();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
             ThreadPool.QueueUserWorkItem(delegate

@@ -6,6 +6,7 @@ using NSRClientCore;
 using NSRClientForm;
 using NSRClientGlobal;
 using ServerCommunication;
+using TestSupport;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using Obrabex.Library.Common;
 using ServerCommunication;
+using TestSupport;
 using Xunit;
 
 namespace Server.Tests
@@ -15,12 +16,6 @@ namespace Server.Tests
     {
         // 替代服务器种子数据中的纳税人（有服务包、咨询次数有限）
         private const string SeedTaxpayer = "91110000000000001X";
-        private readonly ServerFixture _fixture;
-
-        public ServiceHelperTests(ServerFixture fixture)
-        {
-            _fixture = fixture;
-        }
 
         [Fact]
         public void DesEnvelopeRoundTrip()
@@ -75,7 +70,7 @@ namespace Server.Tests
             string phone = "139" + (DateTime.Now.Ticks % 100000000).ToString("D8");
             string username = "u" + phone, id = null, msg = null;
             Assert.True(ServiceHelper.GetWB5003Service(phone, ref id, ref msg), msg);
-            string code = File.ReadAllLines(Path.Combine(_fixture.Dir, "sms.txt")).Last(l => l.StartsWith(phone + "\t")).Split('\t')[1];
+            string code = ServerFixture.SmsCode(phone);
 
             // 错误验证码：失败并带回服务器的提示（不是 null）
             Assert.False(ServiceHelper.GetWB3001Service(username, "pw", phone, "", code + "9", id, ref msg));
