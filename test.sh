@@ -8,8 +8,17 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* bin/
 out=$(mktemp)
 # -noappdomain: Mono crashes (SIGSEGV) when the runner opens a second test assembly in a new AppDomain
 # 输出先写文件（不经管道）：测试留下的子进程不会挡住脚本结束
-timeout 2400 xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
+run_tests() {
+  timeout 2400 xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
+}
+run_tests
 rc=$?
+# Mono 在 Xvfb 下偶尔在 libpango 的字体代码里崩溃（运行器没打出汇总）：这时整轮重跑一次
+if ! grep -q "=== TEST EXECUTION SUMMARY ===" "$out"; then
+  cat "$out"; echo "test runner ended without a summary (rc=$rc): running the tests once more"
+  run_tests
+  rc=$?
+fi
 cat "$out"
 passed=0; failed=0
 while read -r line; do
