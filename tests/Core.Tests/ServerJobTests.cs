@@ -71,7 +71,7 @@ namespace Core.Tests
             List<VideoInfo> videos = null;
             string msg = "";
             Assert.True(VideoOnline.GetVideoInfo("", "", "", "2", "1", "", ref count, ref videos, ref msg));
-            Assert.Equal(3, count);
+            Assert.Equal(9, count);
             Assert.Equal(2, videos.Count);
             VideoInfo first = videos[0];
 

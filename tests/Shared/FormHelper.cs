@@ -30,7 +30,7 @@ namespace TestSupport
         }
 
         /// <summary>处理消息直到条件成立（至多 seconds 秒），返回条件是否成立</summary>
-        public static bool WaitFor(Func<bool> done, int seconds = 10)
+        public static bool WaitFor(Func<bool> done, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end)

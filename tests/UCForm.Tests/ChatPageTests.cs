@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using NSRClientGlobal;
 using NSRClientUCForm;
 using Xunit;
+using TestSupport;
 
 namespace UCForm.Tests
 {
@@ -29,18 +30,18 @@ namespace UCForm.Tests
                 using (Form host = Page.Host(page))
                 {
                     Assert.Equal("（您还剩 5 次财税顾问会话机会）", page.lbtip.Text);
-                    Page.Click(page, "btnCSKT_Click");
+                    FormHelper.Click(page, "btnCSKT_Click");
                     UCCSKT courses = Assert.IsType<UCCSKT>(workarea.Pages.Last());
-                    Page.Click(page, "btnZJRX_Click");
+                    FormHelper.Click(page, "btnZJRX_Click");
                     Assert.IsType<UCVIPInfo>(workarea.Pages.Last());
 
                     // 课堂页的“在线课堂”图片打开在线课堂页
-                    Page.Get<PictureBox>(courses, "pictureBox5").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(Page.Get<PictureBox>(courses, "pictureBox5"), new object[] { System.EventArgs.Empty });
+                    FormHelper.Get<PictureBox>(courses, "pictureBox5").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(FormHelper.Get<PictureBox>(courses, "pictureBox5"), new object[] { System.EventArgs.Empty });
                     Assert.Same(courses, Assert.IsType<UCZXKT>(workarea.Pages.Last()).Back());
 
                     ClientConstant.Expireflag = false;
-                    Page.Click(page, "btnCSKT_Click");
+                    FormHelper.Click(page, "btnCSKT_Click");
                     Assert.Contains("授权已经过期", dialogs.Shown.Single());
                     Assert.Equal(3, workarea.Pages.Count);
                 }
@@ -58,10 +59,10 @@ namespace UCForm.Tests
             using (UCVIP page = new UCVIP(null))
             using (Form host = Page.Host(page))
             {
-                Label days = Page.Get<Label>(page, "lblCPdays");
-                Assert.True(Page.Until(() => days.Text == "30天"), days.Text + dialogs.All);
-                Assert.True(Page.Get<System.Windows.Forms.Timer>(page, "btnTimer").Enabled);
-                Page.Until(() => false, 2);
+                Label days = FormHelper.Get<Label>(page, "lblCPdays");
+                Assert.True(FormHelper.WaitFor(() => days.Text == "30天"), days.Text + dialogs.All);
+                Assert.True(FormHelper.Get<System.Windows.Forms.Timer>(page, "btnTimer").Enabled);
+                FormHelper.WaitFor(() => false, 2);
                 Assert.Equal("30天", days.Text);
             }
         }

@@ -12,6 +12,7 @@ using NSRClientGlobal;
 using NSRClientUCForm;
 using Obrabex.Library.Company;
 using Xunit;
+using TestSupport;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -62,19 +63,19 @@ namespace UCForm.Tests
                 {
                     dialogs.Act[typeof(FrmCSReg)] = f =>
                     {
-                        Page.Get<TextBox>(f, "txtUserName").Text = "user1";
-                        Page.Get<TextBox>(f, "txtPsd").Text = "pw1";
-                        Page.Click(f, "btnOk_Click");
+                        FormHelper.Get<TextBox>(f, "txtUserName").Text = "user1";
+                        FormHelper.Get<TextBox>(f, "txtPsd").Text = "pw1";
+                        FormHelper.Click(f, "btnOk_Click");
                     };
                     // 没有保存的登录信息：先问，存下，再进入客户端目录以加密的登录串启动客户端
-                    Page.Click(page, "btnFw_Click");
-                    Assert.True(Page.Until(() => Environment.CurrentDirectory == dir), dialogs.All);
+                    FormHelper.Click(page, "btnFw_Click");
+                    Assert.True(FormHelper.WaitFor(() => Environment.CurrentDirectory == dir), dialogs.All);
                     int result = 0;
                     Assert.Equal("user1", NsrManage.LoadingNsrClientInfo(ref result, ClientConstant.NSRSBH)["username"]);
 
                     Environment.CurrentDirectory = cwd;
-                    Page.Click(page, "btnFw_Click");
-                    Assert.True(Page.Until(() => Environment.CurrentDirectory == dir), dialogs.All);
+                    FormHelper.Click(page, "btnFw_Click");
+                    Assert.True(FormHelper.WaitFor(() => Environment.CurrentDirectory == dir), dialogs.All);
                     Assert.StartsWith("FrmCSReg", dialogs.Shown.Single());
                 }
                 Assert.Equal(dir, ClientConstant.TaxSoftPath);
@@ -96,12 +97,12 @@ namespace UCForm.Tests
             using (Workarea workarea = new Workarea())
             using (Dialogs dialogs = new Dialogs())
             {
-                Page.Click(page, "picCSGJ_Click");
+                FormHelper.Click(page, "picCSGJ_Click");
                 UCCSGJ launcher = Assert.IsType<UCCSGJ>(workarea.Pages.Single());
                 Assert.Same(page, launcher.Back());
 
-                Page.Click(page, "picSJGJ_Click");
-                Page.Click(page, "cscj_Click");
+                FormHelper.Click(page, "picSJGJ_Click");
+                FormHelper.Click(page, "cscj_Click");
                 Assert.Contains("文件不存在！", dialogs.Shown[0]);
                 Assert.StartsWith("FrmTipPGJ", dialogs.Shown[1]);
             }
@@ -123,16 +124,16 @@ namespace UCForm.Tests
                 using (Form host = Page.Host(page))
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    Page.Click(page, "btnCLJC_Click");
+                    FormHelper.Click(page, "btnCLJC_Click");
                     Assert.Contains("当前按钮需要咨询开通", dialogs.Shown.Single());
                     Assert.False(File.Exists(marker));
 
                     ClientConstant.UserLevel = "2";
-                    Page.Click(page, "btnCLJC_Click");
-                    Assert.True(Page.Until(() => File.Exists(marker)));
+                    FormHelper.Click(page, "btnCLJC_Click");
+                    Assert.True(FormHelper.WaitFor(() => File.Exists(marker)));
 
                     // 没有的工具：问是否下载，答“否”则什么也不做
-                    Page.Click(page, "btnCSJC_Click");
+                    FormHelper.Click(page, "btnCSJC_Click");
                     Assert.Contains("数据库连接文件", dialogs.Shown.Last());
                     Assert.Equal(2, dialogs.Shown.Count);
                 }
@@ -158,7 +159,7 @@ namespace UCForm.Tests
                 using (Form host = Page.Host(page))
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    Page.Click(page, "tbLink_Click");
+                    FormHelper.Click(page, "tbLink_Click");
                     Assert.Contains("试用版无法开通VIP", dialogs.Shown.Single());
                 }
             }

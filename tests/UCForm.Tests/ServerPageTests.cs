@@ -12,6 +12,7 @@ using NSRClientForm;
 using NSRClientGlobal;
 using NSRClientUCForm;
 using Xunit;
+using TestSupport;
 
 namespace UCForm.Tests
 {
@@ -23,11 +24,8 @@ namespace UCForm.Tests
         // 替代服务器种子数据中的纳税人（两个服务包，最高等级 3）与另一个纳税人
         private const string SeedTaxpayer = "91110000000000001X";
         private const string OtherTaxpayer = "91110000000000002Y";
-        private readonly ServerFixture server;
-
         public ServerPageTests(ServerFixture server)
         {
-            this.server = server;
             ClientConstant.NSRSBH = SeedTaxpayer;
         }
 
@@ -39,14 +37,14 @@ namespace UCForm.Tests
             using (UCApp page = new UCApp())
             using (Form host = Page.Host(page))
             {
-                Page.Click(page, "btnFp_Click");
-                Assert.True(Page.Until(() => dialogs.Shown.Count == 1), dialogs.All);
-                Assert.True(Page.Until(() => !Page.Get<System.ComponentModel.BackgroundWorker>(page, "bgwNetCheck").IsBusy));
+                FormHelper.Click(page, "btnFp_Click");
+                Assert.True(FormHelper.WaitFor(() => dialogs.Shown.Count == 1), dialogs.All);
+                Assert.True(FormHelper.WaitFor(() => !FormHelper.Get<System.ComponentModel.BackgroundWorker>(page, "bgwNetCheck").IsBusy));
                 NetOptionIni.ServerAddress = "http://127.0.0.1:9/";
                 try
                 {
-                    Page.Click(page, "btnFp_Click");
-                    Assert.True(Page.Until(() => dialogs.Shown.Count == 2), dialogs.All);
+                    FormHelper.Click(page, "btnFp_Click");
+                    Assert.True(FormHelper.WaitFor(() => dialogs.Shown.Count == 2), dialogs.All);
                 }
                 finally
                 {
@@ -60,7 +58,7 @@ namespace UCForm.Tests
         public void FwWithoutAClientDownloadsTheInstallerIntoDatAndRejectsAPackageFailingItsCheck()
         {
             const string zip = "安e企山东导税征服务系统.zip";
-            string served = Path.Combine(server.Files, "down", zip);
+            string served = Path.Combine(ServerFixture.Dir, "TaxServerFiles", "down", zip);
             Directory.CreateDirectory(Path.GetDirectoryName(served));
             File.WriteAllBytes(served, new byte[300 * 1024]);
             string oldPath = SysInfoIni.TaxSoftPath;
@@ -72,7 +70,7 @@ namespace UCForm.Tests
                 using (Form host = Page.Host(page))
                 {
                     dialogs.Act[typeof(FrmDownloaderProcess)] = f => { };
-                    Page.Click(page, "btnFw_Click");
+                    FormHelper.Click(page, "btnFw_Click");
                     Assert.True(dialogs.Shown.Count == 3, dialogs.All);
                     Assert.Contains("系统未探测到申报客户端，是否安装？", dialogs.Shown[0]);
                     Assert.StartsWith("FrmDownloaderProcess", dialogs.Shown[1]);
@@ -96,21 +94,21 @@ namespace UCForm.Tests
             using (UCHYZX page = new UCHYZX(null))
             using (Form host = Page.Host(page))
             {
-                Assert.Equal("正常", Page.Get<Label>(page, "lbnsrzt").Text);
-                Assert.Equal("2099-12-31", Page.Get<Label>(page, "lbbjrq").Text);
+                Assert.Equal("正常", FormHelper.Get<Label>(page, "lbnsrzt").Text);
+                Assert.Equal("2099-12-31", FormHelper.Get<Label>(page, "lbbjrq").Text);
 
-                Page.Click(page, "UCHYZX_ZSWZ_Click");
+                FormHelper.Click(page, "UCHYZX_ZSWZ_Click");
                 UCWeb web = Assert.IsType<UCWeb>(workarea.Pages.Single());
                 Assert.Equal(WebLink.Package + "?lx=2", web.url);
                 Assert.Same(page, web.Back());
 
                 dialogs.Act[typeof(FrmChangeTax)] = f =>
                 {
-                    Page.Get<TextBox>(f, "txtNew").Text = OtherTaxpayer;
-                    Page.Click(f, "btnOk_Click");
+                    FormHelper.Get<TextBox>(f, "txtNew").Text = OtherTaxpayer;
+                    FormHelper.Click(f, "btnOk_Click");
                 };
-                Page.Click(page, "UCHYZX_btnPasswordResetmima_Click");
-                Assert.True(Page.Until(() => dialogs.Shown.Count == 2), dialogs.All);
+                FormHelper.Click(page, "UCHYZX_btnPasswordResetmima_Click");
+                Assert.True(FormHelper.WaitFor(() => dialogs.Shown.Count == 2), dialogs.All);
                 Assert.Contains("变更申请成功", dialogs.Shown[1]);
             }
             // 服务器把服务包移到了新识别号名下
@@ -135,10 +133,10 @@ namespace UCForm.Tests
                 using (Form host = Page.Host(page))
                 {
                     Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", main);
-                    Page.Click(page, "btnCheck_Click");
+                    FormHelper.Click(page, "btnCheck_Click");
                     Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", main + ";" + child);
                     CommonMethod.UkeyMethod.OpenUsbDiskEx_DLL('L');
-                    Page.Click(page, "btnCheck_Click");
+                    FormHelper.Click(page, "btnCheck_Click");
                     Assert.Equal(2, dialogs.Shown.Count);
                     Assert.Contains("没有找到UKey", dialogs.Shown[0]);
                     Assert.Contains("该U盘不是指定U盘", dialogs.Shown[1]);
@@ -146,7 +144,7 @@ namespace UCForm.Tests
                     // 已发放未绑定的 key：绑为当前 key 的子 key，登录成功
                     Environment.SetEnvironmentVariable("NSRCLIENT_UKEY_SERIAL", main + ";880000000009");
                     CommonMethod.UkeyMethod.OpenUsbDiskEx_DLL('L');
-                    Page.Click(page, "btnCheck_Click");
+                    FormHelper.Click(page, "btnCheck_Click");
                     Assert.Contains("登录成功", dialogs.Shown[2]);
                     DataTable keys = null;
                     Assert.True(ServerCommunication.ServiceHelper.GetUkeyNsrService("880000000009", ref keys, ref msg), msg);
@@ -172,31 +170,31 @@ namespace UCForm.Tests
             using (UCZXSP page = new UCZXSP(null))
             using (Form host = Page.Host(page))
             {
-                FlowLayoutPanel latest = Page.Get<FlowLayoutPanel>(page, "flowPanelHulianwangzixun");
+                FlowLayoutPanel latest = FormHelper.Get<FlowLayoutPanel>(page, "flowPanelHulianwangzixun");
                 // 加载线程查完四类视频后设定页面高度
-                Assert.True(Page.Until(() => Page.Get<int>(page, "totalheight") > 0 && page.Height == 168 + Page.Get<int>(page, "totalheight")), dialogs.All);
+                Assert.True(FormHelper.WaitFor(() => FormHelper.Get<int>(page, "totalheight") > 0 && page.Height == 168 + FormHelper.Get<int>(page, "totalheight")), dialogs.All);
                 Assert.Equal(Math.Min(6, total), latest.Controls.OfType<UCVideoInfo>().Count());
 
                 // “安全知识”有 7 个：第一页 6 个和翻页条，翻到第二页是余下的 1 个
-                FlowLayoutPanel safety = Page.Get<FlowLayoutPanel>(page, "flowPanelanquankechengzuo");
+                FlowLayoutPanel safety = FormHelper.Get<FlowLayoutPanel>(page, "flowPanelanquankechengzuo");
                 Assert.Equal(6, safety.Controls.OfType<UCVideoInfo>().Count());
                 LittlePageBar pager = Assert.IsType<LittlePageBar>(safety.Controls[safety.Controls.Count - 1]);
-                List<string> first = safety.Controls.OfType<UCVideoInfo>().Select(t => Page.Get<VideoInfo>(t, "video").VideoID).ToList();
+                List<string> first = safety.Controls.OfType<UCVideoInfo>().Select(t => FormHelper.Get<VideoInfo>(t, "video").VideoID).ToList();
                 pager.Controls.OfType<Button>().Single(b => b.Text == ">").PerformClick();
-                Assert.DoesNotContain(Page.Get<VideoInfo>(safety.Controls.OfType<UCVideoInfo>().Single(), "video").VideoID, first);
+                Assert.DoesNotContain(FormHelper.Get<VideoInfo>(safety.Controls.OfType<UCVideoInfo>().Single(), "video").VideoID, first);
                 Assert.Same(pager, safety.Controls[safety.Controls.Count - 1]);
                 Assert.Equal(2, pager.CurPage);
 
-                Page.Get<Control>(page, "textBoxExt1").Text = "财务";
-                Page.Click(page, "buttonExt5_Click");
+                FormHelper.Get<Control>(page, "textBoxExt1").Text = "财务";
+                FormHelper.Click(page, "buttonExt5_Click");
                 Assert.True(latest.Controls.OfType<UCVideoInfo>().Count() == 1, dialogs.All + string.Join(",", latest.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Text)));
                 UCVideoInfo tile = latest.Controls.OfType<UCVideoInfo>().Single();
                 Assert.Contains("财务", Page.Texts(tile));
 
-                VideoInfo video = Page.Get<VideoInfo>(tile, "video");
+                VideoInfo video = FormHelper.Get<VideoInfo>(tile, "video");
                 int before = int.Parse(video.VideoNum);
-                Page.Click(tile, "Video_Click");
-                Assert.Equal((before + 1).ToString(), Page.Get<Label>(tile, "lbCount").Text);
+                FormHelper.Click(tile, "Video_Click");
+                Assert.Equal((before + 1).ToString(), FormHelper.Get<Label>(tile, "lbCount").Text);
                 List<VideoInfo> found = new List<VideoInfo>();
                 VideoOnline.GetVideoInfo("", "", "", "6", "1", "财务", ref total, ref found, ref msg);
                 Assert.Equal((before + 1).ToString(), found.Single().VideoNum);
