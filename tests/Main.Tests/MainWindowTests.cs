@@ -62,6 +62,11 @@ namespace Main.Tests
         {
             // Shown 启动的通知线程是前台线程，程序里由关闭窗体时的 Environment.Exit 结束；测试中把它停掉，进程才能退出
             Get<System.Threading.Thread>("myThread").Abort();
+            // 它已交给界面线程的未读通知弹窗也一并处理掉，不留给后面的测试
+            Application.DoEvents();
+            foreach (FrmNotifyPopup popup in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<FrmNotifyPopup>(Application.OpenForms)))
+                popup.Close();
+            Form.Hide();
             Server.Dispose();
             File.Delete(ClientConstant.NsrRegFile);
         }
