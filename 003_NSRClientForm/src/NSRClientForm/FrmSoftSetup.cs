@@ -4,6 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Obrabex.Library.Control;
 using ClientIniHelper;
+using Obrabex.Library.IO;
 
 namespace NSRClientForm
 {
@@ -63,12 +64,7 @@ namespace NSRClientForm
             string source = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
             try
             {
-                foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
-                {
-                    string dest = Path.Combine(target, file.Substring(source.Length + 1));
-                    Directory.CreateDirectory(Path.GetDirectoryName(dest));
-                    File.Copy(file, dest, true);
-                }
+                ObrabexFile.CopyDirectoryContent(source, target, true);
             }
             catch (Exception ex)
             {
