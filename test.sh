@@ -14,7 +14,7 @@ run_tests() {
 run_tests
 rc=$?
 # Mono 在 Xvfb 下偶尔在 libpango 的字体代码里崩溃（运行器没打出汇总）：这时整轮重跑一次
-if ! grep -q "=== TEST EXECUTION SUMMARY ===" "$out"; then
+if ! grep -aq "=== TEST EXECUTION SUMMARY ===" "$out"; then
   cat "$out"; echo "test runner ended without a summary (rc=$rc): running the tests once more"
   run_tests
   rc=$?
@@ -25,7 +25,7 @@ while read -r line; do
   t=$(sed -nE 's/.*Total: +([0-9]+).*/\1/p' <<<"$line"); e=$(sed -nE 's/.*Errors: +([0-9]+).*/\1/p' <<<"$line")
   f=$(sed -nE 's/.*Failed: +([0-9]+).*/\1/p' <<<"$line"); s=$(sed -nE 's/.*Skipped: +([0-9]+).*/\1/p' <<<"$line")
   passed=$((passed + t - f - s)); failed=$((failed + f + e))
-done < <(grep -E "^\s+[A-Za-z.]+\s+Total: +[0-9]+" "$out")
+done < <(grep -aE "^\s+[A-Za-z.]+\s+Total: +[0-9]+" "$out")
 rm -f "$out"
 echo "$passed passed, $failed failed"
 [ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
