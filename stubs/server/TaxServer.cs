@@ -1,8 +1,8 @@
 // 替代税务服务器（stand-in for the tax-service server that ServerCommunication.ServerService and
 // Platform.PlatformHelper post to; the real one cannot be had）。
-// mono bin/TaxServer.exe <端口>：在 http://127.0.0.1:<端口>/ 上监听。
+// mono bin/TaxServer.exe <端口> [数据文件]：在 http://127.0.0.1:<端口>/ 上监听。
 // POST（任意路径）：表单字段 SEND_XML = BASE64(DES-CBC(UTF-8 请求xml))，密钥与向量都是 "CHANGEME"；
-// 按 business_id 分派，读请求参数，从内存数据（启动时读入旁边的 TaxServerData.xml）应答，应答同样加密。
+// 按 business_id 分派，读请求参数，从内存数据（启动时读入数据文件，缺省为旁边的 TaxServerData.xml）应答，应答同样加密。
 // GET：返回旁边 TaxServerFiles 文件夹里的文件（下载包、图片）。
 using System;
 using System.Collections.Generic;
@@ -97,7 +97,7 @@ namespace TaxServer
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8090;
-            Db.Load(Path.Combine(Dir, "TaxServerData.xml"));
+            Db.Load(args.Length > 1 ? args[1] : Path.Combine(Dir, "TaxServerData.xml"));
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();

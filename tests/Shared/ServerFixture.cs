@@ -1,4 +1,4 @@
-// 测试夹具（各测试项目共用）：在空闲端口启动替代服务器 bin/TaxServer.exe（stubs/server），并把 NetOptionIni.ServerAddress 指向它；
+// 测试夹具（各测试项目共用）：在空闲端口以付费的测试数据启动替代服务器 bin/TaxServer.exe（stubs/server），并把 NetOptionIni.ServerAddress 指向它；
 // 以及启动 bin 下其他替代程序（消息中间件、顾问）所用的端口与进程方法
 using System;
 using System.Diagnostics;
@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using IniHelper;
 
 namespace TestSupport
@@ -21,14 +22,36 @@ namespace TestSupport
         public static readonly string Dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
         private readonly Process _server;
         private readonly string _oldAddress;
+        private readonly string _paidData = Path.GetTempFileName();
 
         public ServerFixture()
         {
             int port = FreePort();
-            _server = StartProgram("TaxServer.exe", port.ToString(), Dir, false);
+            WritePaidData(_paidData);
+            _server = StartProgram("TaxServer.exe", port + " \"" + _paidData + "\"", Dir, false);
             WaitForListener(port);
             _oldAddress = NetOptionIni.ServerAddress;
             NetOptionIni.ServerAddress = "http://127.0.0.1:" + port + "/";
+        }
+
+        /// <summary>
+        /// 付费的测试数据（只在测试里）：出厂种子没有任何购买；这里第一户的服务包有效到 2099-12-31（其一为 VIP 包），
+        /// VIP 已开通、剩 30 天，专家咨询 5 次
+        /// </summary>
+        private static void WritePaidData(string path)
+        {
+            XmlDocument seed = new XmlDocument();
+            seed.Load(Path.Combine(Dir, "TaxServerData.xml"));
+            XmlElement first = (XmlElement)seed.SelectSingleNode("data/taxpayer[@TAXPAYER_ID='91110000000000001X']");
+            foreach (XmlElement pkg in first.SelectNodes("pkg"))
+            {
+                pkg.SetAttribute("PKG_EXPIRE_DATE", "2099-12-31");
+                pkg.SetAttribute("EXPIRE_FLAG", "0");
+            }
+            first.SetAttribute("VIPSTATE", "1");
+            first.SetAttribute("VIPTIME", "30");
+            first.SetAttribute("ZJCOUNT", "5");
+            seed.Save(path);
         }
 
         /// <summary>替代服务器发给该手机的最后一个短信验证码（它记在 bin/sms.txt）</summary>
@@ -78,6 +101,7 @@ namespace TestSupport
             if (!_server.HasExited)
                 _server.Kill();
             _server.WaitForExit();
+            File.Delete(_paidData);
         }
     }
 }
