@@ -56,7 +56,7 @@ namespace TaxServer
             { "serviceFW_TAXPAYER_VIPCODE.updateVipCode", UpdateVipCode },
             { "serviceFW_NOTIFY.selectFW_NOTIFY_SWJGDM_UKID_COUNT", p => Br(Esc(Attr("ukey", "UKEYID", V(p, "UKEYID"), "NOTIFY", "0"))) },
             { "serviceFW_TCJK_AZJH.azjh_TCJK", p => Ok("") },
-            { "serviceUP_PKG.selectUP_PKG", p => Ok("") },
+            { "serviceUP_PKG.selectUP_PKG", SelectUpPkg },
             // 系统参数、提示、视频
             { "serviceFW_SYSTEM_BASE.selectFW_SYSTEM_BASE", p => Br(El("CONTENT", Setting(V(p, "NAME")))) },
             { "serviceFW_OTHER_SESSION_SLEEP_TIME.selectFW_OTHER_SESSION_SLEEP_TIME", p => Br(El("CONTENT", Setting("SLEEP_TIME"))) },
@@ -475,6 +475,21 @@ namespace TaxServer
         {
             XmlElement t = Find("taxpayer", "TAXPAYER_ID", V(p, "NSRSBH"));
             return t == null ? Fail("未找到该纳税人") : Ok("<retList>" + El("qymc", t.GetAttribute("TAXPAYER_NAME")) + El("nsrzt", t.GetAttribute("NSRZT")) + El("ID", t.GetAttribute("DJXH")) + "</retList>");
+        }
+        #endregion
+
+        #region 升级
+        /// <summary>
+        /// 更新包：该产品比客户端版本新的各版本的包，每包一个 PKG_LIST（带其版本）；已是最新则没有
+        /// </summary>
+        private static string SelectUpPkg(XmlNode p)
+        {
+            string soft = V(p, "SOFTID");
+            Version local;
+            if (!Version.TryParse(V(p, "LOCAL_VERSION"), out local))
+                return Fail("版本号无法识别");
+            return Ok(string.Concat(All("version").Where(v => v.GetAttribute("SOFTID") == soft && Version.Parse(v.GetAttribute("VERSION")) > local)
+                .SelectMany(v => v.SelectNodes("pkg").Cast<XmlElement>().Select(k => Row("PKG_LIST", k, El("VERSION", v.GetAttribute("VERSION")))))));
         }
         #endregion
 

@@ -14,7 +14,7 @@ using Xunit;
 namespace Forms.Tests
 {
     /// <summary>
-    /// 对替代服务器工作的对话框：添加纳税人、UKEY绑定
+    /// 对替代服务器工作的对话框：添加纳税人、UKEY绑定、设置窗口的版本
     /// </summary>
     public class ServerDialogTests : IClassFixture<ServerFixture>, IDisposable
     {
@@ -105,6 +105,19 @@ namespace Forms.Tests
                 string msg = null;
                 Assert.True(ServiceHelper.GetUkeyNsrService(ukeyid, ref dt, ref msg), msg);
                 Assert.NotEmpty(dt.Select("NSRSBH='" + SeedTaxpayer + "'"));
+            }
+        }
+
+        [Fact]
+        public void SettingsShowTheServersNewerVersionBesideTheCurrentOne()
+        {
+            using (FrmSet form = new FrmSet())
+            using (TipCloser tips = new TipCloser())
+            {
+                form.Show();
+                Label newVersion = FormHelper.Get<Label>(form, "lblNewVersion");
+                Assert.True(FormHelper.WaitFor(() => newVersion.Text == "1.1"), newVersion.Text);
+                Assert.Equal("1.0.0", FormHelper.Get<Label>(form, "lblCurrentVersion").Text);
             }
         }
     }

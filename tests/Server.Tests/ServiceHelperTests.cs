@@ -109,11 +109,15 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void UpdateQueryAnswersNoPackages()
+        public void UpdateQueryListsThePackagesOfNewerVersionsOnly()
         {
             List<UpdateInfo> list = null;
             string msg = null;
             Assert.True(ServiceHelper.GetUpdateService("01", "1.0", ref list, ref msg), msg);
+            UpdateInfo pkg = Assert.Single(list);
+            Assert.Equal("1.1", pkg.Version);
+            Assert.True(File.Exists(Path.Combine(ServerFixture.Dir, "TaxServerFiles", pkg.Pkgpath + pkg.Pkgname)));
+            Assert.True(ServiceHelper.GetUpdateService("01", "1.1", ref list, ref msg), msg);
             Assert.Empty(list);
         }
 
