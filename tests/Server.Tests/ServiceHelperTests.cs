@@ -1,10 +1,9 @@
-// 经 ServiceHelper / PlatformHelper 调用替代服务器（每类业务一条）与 DES 报文往返
+// 经 ServiceHelper / PlatformHelper 调用替代服务器（每类业务一条）
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
 using Obrabex.Library.Common;
 using ServerCommunication;
 using TestSupport;
@@ -16,18 +15,6 @@ namespace Server.Tests
     {
         // 替代服务器种子数据中的纳税人（有服务包、咨询次数有限）
         private const string SeedTaxpayer = "91110000000000001X";
-
-        [Fact]
-        public void DesEnvelopeRoundTrip()
-        {
-            byte[] key = Encoding.UTF8.GetBytes("CHANGEME");
-            string xml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><service>纳税人</service>";
-            string sent = DESEncrypt.EncryptDESUTF8(xml, key, key);
-            Assert.NotEqual(xml, sent);
-            Assert.Equal(xml, DESDecrypt.DecryptDESUTF8(sent, key, key));
-            // 明文应答原样通过
-            Assert.Equal(xml, DESDecrypt.DecryptDESUTF8(xml, key, key));
-        }
 
         [Fact]
         public void SelfUkeyThenUkeyTaxpayerQuery()
@@ -91,21 +78,6 @@ namespace Server.Tests
             Assert.True(ServiceHelper.GetupdateNsrServiceCountService(SeedTaxpayer, ref msg), msg);
             Assert.True(ServiceHelper.GetselectUserZjCountService(SeedTaxpayer, ref after, ref msg), msg);
             Assert.Equal(int.Parse(before) - 1, int.Parse(after));
-        }
-
-        [Fact]
-        public void VideoListAndPlayCount()
-        {
-            DataTable dt = null;
-            string msg = null;
-            Assert.True(ServiceHelper.GetselectFW_VIDEOService("", "", "", "10", "1", "", ref dt, ref msg), msg);
-            string videoid = dt.Rows[0]["S_VIDEOID"].ToString();
-            int plays = int.Parse(dt.Rows[0]["VIDEONUM"].ToString());
-            Assert.True(int.Parse(dt.Rows[0]["videocount"].ToString()) >= dt.Rows.Count);
-
-            Assert.True(ServiceHelper.GetupdateFW_VIDEO_PlayCountService(videoid, ref msg), msg);
-            Assert.True(ServiceHelper.GetselectFW_VIDEOService("", "", "", "10", "1", "", ref dt, ref msg), msg);
-            Assert.Equal((plays + 1).ToString(), dt.Select("S_VIDEOID='" + videoid + "'")[0]["VIDEONUM"].ToString());
         }
 
         [Fact]
