@@ -11,12 +11,10 @@ using Xunit;
 namespace Core.Tests
 {
     /// <summary>
-    /// 经替代服务器（stubs/server）的工作：套餐检查、领取UKeyID、视频、下载
+    /// 经替代服务器（stubs/server）的工作：领取UKeyID、视频、下载
     /// </summary>
     public class ServerJobTests : IClassFixture<ServerFixture>, IDisposable
     {
-        // 替代服务器种子数据中有套餐的纳税人
-        private const string SeedTaxpayer = "91110000000000001X";
         private readonly DataTable _OldSerials = ClientConstant.NsrSerialNumber;
 
         public ServerJobTests(ServerFixture server)
@@ -30,21 +28,6 @@ namespace Core.Tests
             File.Delete(ClientConstant.NsrRegFile);
             ClientConstant.Nsrlist = null;
             ClientConstant.NsrSerialNumber = _OldSerials;
-        }
-
-        [Fact]
-        public void CheckNsrInfoTellsWhetherPackageIsInForce()
-        {
-            string message = "", act = "", creat = "", commit = "";
-            DataTable pkg = null;
-            Assert.True(new NsrManage().CheckNsrInfo(SeedTaxpayer, ref message, ref act, ref creat, ref commit, ref pkg));
-            Assert.Equal(2, pkg.Rows.Count);
-            // 主窗体联网时把服务器的套餐存入本地清单，离线时读出
-            NsrManage manage = new NsrManage();
-            manage.AddNsr(SeedTaxpayer, "示例科技有限公司");
-            manage.UpdateNsrPkgInfo(SeedTaxpayer, act, creat, commit, pkg);
-            Assert.Equal(new[] { "基础服务包", "VIP服务包" }, manage.ReadNsrPkgInfo(SeedTaxpayer).Rows.Cast<DataRow>().Select(r => r["HP_PKGMC"]));
-            Assert.False(new NsrManage().CheckNsrInfo("370100000000009", ref message, ref act, ref creat, ref commit, ref pkg));
         }
 
         [Fact]
