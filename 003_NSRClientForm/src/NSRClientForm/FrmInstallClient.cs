@@ -20,10 +20,10 @@ namespace NSRClientForm
 
         #region 控件
         private Panel panelTitle;
-        private Label lblTitle;
+        protected Label lblTitle;
         private ButtonExt btnClose;
         private Label lblPath;
-        private TextBox txtPath;
+        protected TextBox txtPath;
         private ButtonExt btnBrowse;
         private ButtonExt btnInstall;
         #endregion
@@ -53,7 +53,7 @@ namespace NSRClientForm
         /// <summary>
         /// 开始安装：目录不存在时创建
         /// </summary>
-        private void btnInstall_Click(object sender, EventArgs e)
+        protected virtual void btnInstall_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtPath.Text.Trim()))
             {
