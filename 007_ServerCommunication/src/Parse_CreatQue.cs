@@ -4,7 +4,8 @@ using System.Xml;
 namespace ServerCommunication
 {
     /// <summary>
-    /// 坐席服务队列：成功返回队列名QUEUENAME，失败返回MSG
+    /// 坐席服务队列：成功返回队列名QUEUENAME，失败返回MSG。
+    /// 同样读取应答的解析由它派生，只改成功时取的结果
     /// </summary>
     public class Parse_CreatQue : IParse
     {
@@ -19,19 +20,15 @@ namespace ServerCommunication
             set { pr = value; }
         }
 
-        public bool ParseXml(string backinfo)
+        public virtual bool ParseXml(string backinfo)
         {
-            XmlDocument xmlBack = new XmlDocument();
-            xmlBack.XmlResolver = null;
-            xmlBack.LoadXml(backinfo);
-            XmlElement root = xmlBack.DocumentElement;
-            XmlNode businessRerurn = root.SelectSingleNode("body/data/business_content/business_rerurn");
+            XmlNode businessRerurn = ReadRoot(backinfo).SelectSingleNode("body/data/business_content/business_rerurn");
             if (businessRerurn == null)
                 return false;
             String CODE = ParseHelper.GetElementValue(businessRerurn, "CODE");
-            if (CODE == "1" || CODE == "00000000")
+            if (IsSuccess(CODE))
             {
-                pr = ParseHelper.GetElementValue(businessRerurn, valueName);
+                pr = ReadValue(businessRerurn);
                 return true;
             }
             else
@@ -39,6 +36,33 @@ namespace ServerCommunication
                 pr = ParseHelper.GetElementValue(businessRerurn, "MSG");
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 载入应答报文，返回根元素
+        /// </summary>
+        protected static XmlElement ReadRoot(string backinfo)
+        {
+            XmlDocument xmlBack = new XmlDocument();
+            xmlBack.XmlResolver = null;
+            xmlBack.LoadXml(backinfo);
+            return xmlBack.DocumentElement;
+        }
+
+        /// <summary>
+        /// CODE是否表示成功
+        /// </summary>
+        protected virtual bool IsSuccess(string code)
+        {
+            return code == "1" || code == "00000000";
+        }
+
+        /// <summary>
+        /// 成功时的结果：valueName元素的值
+        /// </summary>
+        protected virtual object ReadValue(XmlNode businessRerurn)
+        {
+            return ParseHelper.GetElementValue(businessRerurn, valueName);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Xml;
 
 namespace ServerCommunication
@@ -6,34 +5,20 @@ namespace ServerCommunication
     /// <summary>
     /// WB2008服务申请：成功返回服务队列名QUEUENAME，失败返回ReturnMessage
     /// </summary>
-    public class Parse_WB2008 : IParse
+    public class Parse_WB2008 : Parse_CreatQue
     {
-        object pr;
-        public object ParseResult
+        public override bool ParseXml(string backinfo)
         {
-            get { return pr; }
-            set { pr = value; }
-        }
-
-        public bool ParseXml(string backinfo)
-        {
-            XmlDocument xmlBack = new XmlDocument();
-            xmlBack.XmlResolver = null;
-            xmlBack.LoadXml(backinfo);
-            XmlElement root = xmlBack.DocumentElement;
-            XmlNode content = root.SelectSingleNode("businessContent/subPackage/content");
-            XmlDocument doc2 = new XmlDocument();
-            doc2.XmlResolver = null;
-            doc2.LoadXml(content.InnerText.Replace("<![CDATA[", "").Replace("]]>", ""));
-            XmlElement root2 = doc2.DocumentElement;
+            XmlNode content = ReadRoot(backinfo).SelectSingleNode("businessContent/subPackage/content");
+            XmlElement root2 = ReadRoot(content.InnerText.Replace("<![CDATA[", "").Replace("]]>", ""));
             if (ParseHelper.GetElementValue(root2, "data/ReturnCode") == "00000000")
             {
-                pr = ParseHelper.GetElementValue(root2, "data/QUEUENAME");
+                ParseResult = ParseHelper.GetElementValue(root2, "data/QUEUENAME");
                 return true;
             }
             else
             {
-                pr = ParseHelper.GetElementValue(root2, "data/ReturnMessage");
+                ParseResult = ParseHelper.GetElementValue(root2, "data/ReturnMessage");
                 return false;
             }
         }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Xml;
 
@@ -7,41 +6,17 @@ namespace ServerCommunication
     /// <summary>
     /// 查询产品更新包：成功返回List&lt;UpdateInfo&gt;（每个PKG_LIST一项，无更新为空集合），失败返回MSG
     /// </summary>
-    public class Parse_WB3009 : IParse
+    public class Parse_WB3009 : Parse_CreatQue
     {
-        object pr;
-        public object ParseResult
+        protected override object ReadValue(XmlNode businessRerurn)
         {
-            get { return pr; }
-            set { pr = value; }
-        }
-
-        public bool ParseXml(string backinfo)
-        {
-            XmlDocument xmlBack = new XmlDocument();
-            xmlBack.XmlResolver = null;
-            xmlBack.LoadXml(backinfo);
-            XmlElement root = xmlBack.DocumentElement;
-            XmlNode businessRerurn = root.SelectSingleNode("body/data/business_content/business_rerurn");
-            if (businessRerurn == null)
-                return false;
-            String CODE = ParseHelper.GetElementValue(businessRerurn, "CODE");
-            if (CODE == "1" || CODE == "00000000")
+            List<UpdateInfo> updateinfo = new List<UpdateInfo>();
+            foreach (XmlNode pkg in businessRerurn.SelectNodes("PKG_LIST"))
             {
-                List<UpdateInfo> updateinfo = new List<UpdateInfo>();
-                foreach (XmlNode pkg in businessRerurn.SelectNodes("PKG_LIST"))
-                {
-                    updateinfo.Add(new UpdateInfo(ParseHelper.GetElementValue(pkg, "VERSION"), ParseHelper.GetElementValue(pkg, "PKG_PATH"),
-                        ParseHelper.GetElementValue(pkg, "PKG_NAME"), ParseHelper.GetElementValue(pkg, "FORCE")));
-                }
-                pr = updateinfo;
-                return true;
+                updateinfo.Add(new UpdateInfo(ParseHelper.GetElementValue(pkg, "VERSION"), ParseHelper.GetElementValue(pkg, "PKG_PATH"),
+                    ParseHelper.GetElementValue(pkg, "PKG_NAME"), ParseHelper.GetElementValue(pkg, "FORCE")));
             }
-            else
-            {
-                pr = ParseHelper.GetElementValue(businessRerurn, "MSG");
-                return false;
-            }
+            return updateinfo;
         }
     }
 }
