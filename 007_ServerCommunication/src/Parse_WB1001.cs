@@ -589,7 +589,6 @@ namespace ServerCommunication
                             picrow["postion"] = GetElementValue(piclist[j], "POSTION");
                             picrow["value"] = GetElementValue(piclist[j], "VALUE");
                             picrow["main_id"] = GetElementValue(piclist[j], "MAIN_ID");
-                            picrow["filesize"] = GetElementValue(piclist[j], "FILESIZE");
                             picdt.Rows.Add(picrow);
                         }
                     }
@@ -635,7 +634,6 @@ namespace ServerCommunication
             picdt.Columns.Add("postion");
             picdt.Columns.Add("value");
             picdt.Columns.Add("main_id");
-            picdt.Columns.Add("filesize");
             //消息记录（MessageLog）读取的列名
             picdt.Columns.Add("WZXLH", typeof(string), "main_id");
             picdt.Columns.Add("FWID", typeof(string), "sessionid");
