@@ -8,8 +8,10 @@ cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* bin/
 out=$(mktemp)
 # -noappdomain: Mono crashes (SIGSEGV) when the runner opens a second test assembly in a new AppDomain
 # 输出先写文件（不经管道）：测试留下的子进程不会挡住脚本结束
+# 崩溃时 Mono 不再调 gdb 打本机调用栈（那一步会挂住）；一轮至多 15 分钟（整轮约半分钟），挂住时照样重跑一次
+export MONO_DEBUG=no-gdb-backtrace
 run_tests() {
-  timeout 2400 xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
+  timeout 900 xvfb-run -a mono bin/xunit.console.exe bin/*.Tests.dll -noshadow -noappdomain -parallel none > "$out" 2>&1
 }
 run_tests
 rc=$?
