@@ -194,7 +194,15 @@ namespace Launcher {
             int currentId = Process.GetCurrentProcess().Id;
             for (int i = 0; i < processes.Length; i++)
             {
-                if (processes[i].ProcessName == currentName && processes[i].Id != currentId)
+                String name = null;
+                try
+                {
+                    name = processes[i].ProcessName;
+                }
+                catch
+                {
+                }
+                if (name == currentName && processes[i].Id != currentId)
                 {
                     FrmTip.Show(StringResolver.StringDecoder.eGImEC3vZe(388), StringResolver.StringDecoder.eGImEC3vZe(3048), TipType.Error);
                     Environment.Exit(0);
