@@ -4,12 +4,17 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using ControlLibrary.Controls;
+using IniHelper;
 using NSRClientForm;
 using NSRClientGlobal;
 using NSRClientIM;
+using Obrabex.Library.Common;
 using Obrabex.Library.Control.DataGridView;
+using Obrabex.Net.NetBase;
 using ServerCommunication;
 using SessionCall;
 using TCAssDal.SQLiteDal;
@@ -83,6 +88,27 @@ namespace Chat.Tests
                 adviser.Dispose();
                 throw;
             }
+        }
+
+        /// <summary>action 期间请求经本机一个转发监听送到替代服务器，返回它转过的请求报文（解密后）</summary>
+        private static string Relay(Action action)
+        {
+            string server = NetOptionIni.ServerAddress, relay = "http://127.0.0.1:" + ServerFixture.FreePort() + "/", body = null;
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add(relay);
+            listener.Start();
+            listener.BeginGetContext(ar =>
+            {
+                HttpListenerContext c = listener.EndGetContext(ar);
+                body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                HttpRequest.DoPost(server, Encoding.UTF8.GetBytes(body)).CopyTo(c.Response.OutputStream);
+                c.Response.Close();
+            }, null);
+            NetOptionIni.ServerAddress = relay;
+            try { action(); }
+            finally { NetOptionIni.ServerAddress = server; listener.Close(); }
+            byte[] key = Encoding.UTF8.GetBytes("CHANGEME");
+            return DESDecrypt.DecryptDESUTF8(WebUtility.UrlDecode(body.Substring("SEND_XML=".Length)), key, key);
         }
 
         private static string TempFile(string name)
@@ -212,8 +238,9 @@ namespace Chat.Tests
                 FormHelper.Click(win, "picSat_Click");
                 RateForm rate = FormHelper.Get<RateForm>(win, "rate");
                 Assert.True(rate.Visible);
-                ((Button)rate.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                string sent = Relay(((Button)rate.Controls.Find("btnSubmit", true)[0]).PerformClick);
                 Assert.Equal("评价成功，感谢您的评价！", rate.Controls.Find("lblResult", true)[0].Text);
+                Assert.Contains("<CREATE_ID>" + Taxpayer + "</CREATE_ID>", sent);
             }
         }
 

@@ -1232,6 +1232,7 @@ namespace NSRClientForm
 
         private void picSat_Click(object sender, EventArgs e)
         {
+            rate.nsrsbh = nsrsbh;
             rate.serviceid = clientFunctions.userid;
             rate.Location = new Point(this.Left + picSat.Left, this.Top + this.inputPanel.Top + this.mainPanel.Top - rate.Height);
             rate.Visible = !rate.Visible;

@@ -11,7 +11,10 @@ namespace SessionCall
     /// </summary>
     public class RateForm : Form
     {
-        private readonly string nsrsbh;
+        /// <summary>
+        /// 纳税人识别号，打开评价窗体时由会话窗口给出
+        /// </summary>
+        public string nsrsbh;
         private readonly string nsrmc;
         private readonly RadioButton[] rbScores;
         private readonly TextBox txtContent;
