@@ -250,7 +250,7 @@ namespace Chat.Tests
             using (AdviserProcess adviser = StartSession("问题"))
             {
                 adviser.Send("/close");
-                FormHelper.Pump(() => Output.Text.Contains("本次咨询已结束"), "顾问结束会话");
+                FormHelper.Pump(() => Output.Text.Contains("李顾问本次咨询已结束"), "顾问结束会话");
                 Assert.False(Im.isApply || Im.isStartSession);
             }
             using (AdviserProcess adviser = new AdviserProcess("adviser1"))

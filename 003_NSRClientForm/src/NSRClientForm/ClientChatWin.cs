@@ -1053,14 +1053,13 @@ namespace NSRClientForm
 
         private void ClientClose()
         {
-            NewClientPara();
-
             if (mqMsgs != null && mqMsgs.ContainsKey("EndSessionMessage"))
 
                 chatBSession.AppendRichText(clientFunctions.username + mqMsgs["EndSessionMessage"] + Environment.NewLine, chatBSession.Font, MessageCenter.Blackboard.Tipcolor);
             else
                 chatBSession.AppendRichText(clientFunctions.username + "已经下线，如需咨询请重新开启会话。" + Environment.NewLine, chatBSession.Font, MessageCenter.Blackboard.Tipcolor);
 
+            NewClientPara();
         }
 
 
@@ -1232,8 +1231,8 @@ namespace NSRClientForm
 
         private void picSat_Click(object sender, EventArgs e)
         {
-            rate.nsrsbh = nsrsbh;
             rate.serviceid = clientFunctions.userid;
+            rate.nsrsbh = nsrsbh;
             rate.Location = new Point(this.Left + picSat.Left, this.Top + this.inputPanel.Top + this.mainPanel.Top - rate.Height);
             rate.Visible = !rate.Visible;
         }
