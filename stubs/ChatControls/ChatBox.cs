@@ -2,7 +2,7 @@
 // 带格式文字与内嵌图片的 RichTextBox，并能取回连同图片在内的内容）、ChatBoxContent、
 // ChatBoxContextMenuMode。Mono 的 RichTextBox 不能内嵌 OLE 图片，这里每张图片在文字中占一个
 // 占位字符 ImagePlaceholder，图片按出现顺序另行保存；ChatBoxContent.ForeignImageDictionary
-// 以占位字符在 Text 中的位置为键。
+// 以占位字符在 Text 中的位置为键。追加的文字像原控件一样以 "\r" 换行（Mono 的 RichTextBox 只认 "\n"）。
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -96,7 +96,7 @@ namespace ControlLibrary.Controls
             this.Select(this.TextLength, 0);
             this.SelectionFont = font;
             this.SelectionColor = color;
-            this.SelectedText = text;
+            this.SelectedText = text.Replace("\r\n", "\n").Replace('\r', '\n');
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace ControlLibrary.Controls
             bool ro = this.ReadOnly;
             this.ReadOnly = false;
             this.Select(this.TextLength, 0);
-            this.SelectedText = text;
+            this.SelectedText = text.Replace("\r\n", "\n").Replace('\r', '\n');
             this.ReadOnly = ro;
         }
 

@@ -283,8 +283,8 @@ namespace Chat.Tests
                 DataGridViewEx services = FormHelper.Get<DataGridViewEx>(ml, "dgHisSvr");
                 ChatBox chat = FormHelper.Get<ChatBox>(ml, "txtChat");
                 Assert.Equal(new[] { "李顾问" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TITLE"].Value));
-                Assert.Contains("今天的发票问题", chat.Text);
-                Assert.Contains("ok invoice", chat.Text);
+                Assert.Contains("今天的发票问题", chat.Lines);
+                Assert.Contains("ok invoice", chat.Lines);
 
                 FormHelper.Get<TextBox>(ml, "txtKey").Text = "invoice";
                 FormHelper.Click(ml, "searchButton_Click");
