@@ -75,9 +75,9 @@ namespace Obrabex.Library.IO
         public static string IniFilePath
         {
             get {
-                // Built once from IniDirectory; for example, a startup folder of C:\App gives
-                // C:\App\SysInfo.dat, and later reads return the cached string.
-                if(_IniFilePath==string.Empty) _IniFilePath = IniDirectory + @"\SysInfo.dat";
+                // Built once from IniDirectory; for example, a startup folder of /app gives
+                // /app/SysInfo.dat, and later reads return the cached string.
+                if(_IniFilePath==string.Empty) _IniFilePath = IniDirectory + "/SysInfo.dat";
                 return _IniFilePath;
             }
         }

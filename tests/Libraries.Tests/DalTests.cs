@@ -3,6 +3,7 @@ using System.Data.Odbc;
 using System.IO;
 using Obrabex.Frame.SQLDal.BaseOperate;
 using Obrabex.Frame.SQLiteDal;
+using Obrabex.Library.IO;
 using Xunit;
 
 namespace Libraries.Tests
@@ -62,6 +63,21 @@ namespace Libraries.Tests
                 Assert.Equal(0, db.SelectAll("nsr").Rows.Count);
             }
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void ODBCBaseOperate_TakesTheDsnFromSysInfoDatInTheProgramFolder()
+        {
+            string ini = Path.Combine(IniHandle.IniDirectory, "SysInfo.dat");
+            File.WriteAllText(ini, "[DataBaseInfo]\r\nDriver=SQLite3\r\nDSN=NsrClientDb\r\n");
+            try
+            {
+                Assert.Contains("Dsn=NsrClientDb", new ODBCBaseOperate("sa", "pw").GetConnectionString());
+            }
+            finally
+            {
+                File.Delete(ini);
+            }
         }
     }
 }
