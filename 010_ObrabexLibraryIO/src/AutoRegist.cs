@@ -136,8 +136,7 @@ namespace Obrabex.Library.IO
         /// <summary>
         /// Makes sure ODBCINST.INI and its ODBC DRIVERS key exist. It then marks the driver as
         /// installed and points its Driver value at the library beside the executable, rewriting
-        /// both values on every call. HKLM software\odbc must already exist because IsRegistryExist
-        /// opens it.
+        /// both values on every call.
         /// </summary>
         private static void CheckODBCINSTINI()
         {
@@ -161,9 +160,8 @@ namespace Obrabex.Library.IO
         }
 
         /// <summary>
-        /// Creates each missing level in order, parent before child, because IsRegistryExist opens
-        /// the parent and needs it to be present. The per-user odbc.ini key is created, but nothing
-        /// in this class writes to it.
+        /// Creates each missing level in order, parent before child. The per-user odbc.ini key is
+        /// created, but nothing in this class writes to it.
         /// </summary>
         private static void CheckOdbcIni()
         {

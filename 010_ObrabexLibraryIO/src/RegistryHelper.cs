@@ -2,8 +2,8 @@
  * Thin wrappers over Microsoft.Win32.RegistryKey that take a root key and a subkey path relative
  * to it. Reads return a string or an array of names, and an absent value comes back as an empty
  * string. Writes create any missing keys along the path. Existence checks compare names, ignoring case,
- * within one level of subkeys. Apart from the write and create helpers, the methods expect the
- * subkey path to exist already.
+ * within one level of subkeys. Apart from the write and create helpers and the existence check, the
+ * methods expect the subkey path to exist already.
  */
 using Microsoft.Win32;
 namespace Obrabex.Library.IO
@@ -122,8 +122,11 @@ namespace Obrabex.Library.IO
             bool isFind = false;
             string[] arr;
             // Names are compared without regard to case, as the registry treats them. The key is
-            // opened with write access, so the caller needs write rights on subkey.
+            // opened with write access, so the caller needs write rights on subkey; a missing
+            // subkey answers false.
             RegistryKey myKey = root.OpenSubKey( subkey, true );
+            if ( myKey == null )
+                return isFind;
             arr = myKey.GetSubKeyNames();
 
             foreach ( string s in arr )

@@ -105,6 +105,9 @@ namespace UCForm.Tests
                 FormHelper.Click(page, "cscj_Click");
                 Assert.Contains("文件不存在！", dialogs.Shown[0]);
                 Assert.StartsWith("FrmTipPGJ", dialogs.Shown[1]);
+                // 没装的 EKEY 工具（注册表里没有它的键）：提示去下载
+                FormHelper.Click(page, "pictureXttb_Click");
+                Assert.Contains("请到易票联官网上下载Ekey组合工具！", dialogs.Shown[2]);
             }
         }
 
