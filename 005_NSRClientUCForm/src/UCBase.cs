@@ -8,10 +8,11 @@ namespace NSRClientUCForm
     public class UCBase : UserControl
     {
         /// <summary>
-        /// 构造函数
+        /// 构造函数：大小同主界面的内容区，子类可另设
         /// </summary>
         public UCBase()
         {
+            this.Size = new System.Drawing.Size(336, 436);
         }
     }
 }

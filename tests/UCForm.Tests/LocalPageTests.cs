@@ -112,6 +112,13 @@ namespace UCForm.Tests
         }
 
         [Fact]
+        public void PageWithoutASizeOfItsOwnFillsTheWorkareaSoItsTilesCanBeClicked()
+        {
+            using (UCApp page = new UCApp())
+                Assert.True(page.ClientRectangle.Contains(FormHelper.Get<Control>(page, "flpLeft").Bounds));
+        }
+
+        [Fact]
         public void GatedToolNeedsTheLevelThenStartsFromTheToolFolder()
         {
             const string key = @"Software\NSR2010\CSGJ\CSGJ\GCB";
