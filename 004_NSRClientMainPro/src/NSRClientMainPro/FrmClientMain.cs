@@ -1376,6 +1376,7 @@ namespace NSRClientMainPro
             // 
             // panContent
             // 
+            this.panContent.AutoScroll = true;
             this.panContent.BackColor = Color.WhiteSmoke;
             this.panContent.Dock = DockStyle.Fill;
             this.panContent.Location = new Point(32, 0);
