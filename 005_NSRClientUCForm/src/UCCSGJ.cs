@@ -297,7 +297,11 @@ namespace NSRClientUCForm
                 ServerCommunication.ServiceHelper.GetserviceFW_TCJK_AZJHService(NSRClientGlobal.ClientConstant.NSRSBH, fileName.Replace(".exe", ""), ref url);
                 tmpLpFileName = fileName;
                 System.Diagnostics.Process p = System.Diagnostics.Process.Start(newRFile);
-                p.Disposed += P_Disposed;
+                if (p != null)
+                {
+                    p.EnableRaisingEvents = true;
+                    p.Exited += P_Disposed;
+                }
 
             }
             else
