@@ -215,7 +215,7 @@ namespace NSRClientUCForm
         {
             if (FrmTipForYesNo.Show("温馨提示", "您现在访问的网站不是工商的网站！", TipType.Info) == DialogResult.Yes)
             {
-                System.Diagnostics.Process.Start(@"http://203.0.113.10:6060");
+                System.Diagnostics.Process.Start(ClientIniHelper.WebLink.Chandao);
             }
         }
 
@@ -228,7 +228,7 @@ namespace NSRClientUCForm
         {
             if (FrmTipForYesNo.Show("温馨提示", "您现在访问的网站不是工商的网站！", TipType.Info) == DialogResult.Yes)
             {
-                FrmFPCheck frmFPCheck = new FrmFPCheck("203.0.113.10", "8081");
+                FrmFPCheck frmFPCheck = new FrmFPCheck(ClientIniHelper.WebLink.FpcyHost, ClientIniHelper.WebLink.FpcyPort);
                 frmFPCheck.Show(this.FindForm());
             }
         }
@@ -240,7 +240,7 @@ namespace NSRClientUCForm
         /// <param name="e">事件参数</param>
         void picHuCha_Click(object sender, EventArgs e)
         {
-            Process.Start(@"http://203.0.113.20:7078");
+            Process.Start(ClientIniHelper.WebLink.Gshc);
         }
         
         #endregion

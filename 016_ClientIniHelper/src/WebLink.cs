@@ -121,6 +121,46 @@ namespace ClientIniHelper
         {
             get { return _Ini.Read("WebLink", "Zsgw"); }
         }
+
+        /// <summary>
+        /// 信息采集页，后接查询参数
+        /// </summary>
+        public static string Xxcj
+        {
+            get { return _Ini.Read("WebLink", "Xxcj"); }
+        }
+
+        /// <summary>
+        /// 禅道网站
+        /// </summary>
+        public static string Chandao
+        {
+            get { return _Ini.Read("WebLink", "Chandao"); }
+        }
+
+        /// <summary>
+        /// 发票查验平台主机
+        /// </summary>
+        public static string FpcyHost
+        {
+            get { return _Ini.Read("WebLink", "FpcyHost"); }
+        }
+
+        /// <summary>
+        /// 发票查验平台端口
+        /// </summary>
+        public static string FpcyPort
+        {
+            get { return _Ini.Read("WebLink", "FpcyPort"); }
+        }
+
+        /// <summary>
+        /// 工商互查网站
+        /// </summary>
+        public static string Gshc
+        {
+            get { return _Ini.Read("WebLink", "Gshc"); }
+        }
         #endregion
     }
 }

@@ -622,7 +622,7 @@ namespace NSRClientMainPro
 
         private void infoCollection_Click(object o, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://221.216.106.130:9008/hlwfw/indexnew!fuwu?isClient=1");
+            System.Diagnostics.Process.Start(ClientIniHelper.WebLink.Xxcj + "?isClient=1");
         }
 
         private void btnMessage_Click(object o, EventArgs e)
