@@ -1,7 +1,8 @@
 // 示例程序（issue 11）：打开命令行上指定的、程序中无人打开的对话框，只做宿主的那部分：
 // 载入本地纳税人清单（账号中心：没有时先添加，以第一个为当前纳税人）、为登记序号选择给出序号表、承载找回密码的两步。
-//   mono bin/OpenDialog.exe FrmLogin | ClientRegisterWin | FindPassword | FrmUserCentre | FrmRiskScan | FrmSoftCheck
+//   mono bin/OpenDialog.exe FrmLogin （或 ClientRegisterWin、FindPassword、FrmUserCentre、FrmRiskScan、FrmSoftCheck）
 //   mono bin/OpenDialog.exe FrmDJXHSelect 登记序号1 登记序号2 …   （确定后在标准输出打印所选序号）
+//   mono bin/OpenDialog.exe FrmVipTip 会员等级   （G 为金卡，其余为普通）
 using System;
 using System.Data;
 using System.Drawing;
@@ -11,6 +12,7 @@ using NSRClientCore;
 using NSRClientForm;
 using NSRClientForm.FindPassword;
 using NSRClientGlobal;
+using NSRClientUCForm;
 using RiskScan;
 
 namespace OpenDialog
@@ -47,6 +49,9 @@ namespace OpenDialog
                 case "FrmSoftCheck":
                     Application.Run(new FrmSoftCheck());
                     break;
+                case "FrmVipTip":
+                    Application.Run(new FrmVipTip(args.Length > 1 ? args[1] : null));
+                    break;
                 case "FrmDJXHSelect":
                     DataTable djxh = new DataTable();
                     djxh.Columns.Add("DJXH");
@@ -59,7 +64,7 @@ namespace OpenDialog
                     }
                     break;
                 default:
-                    Console.Error.WriteLine("OpenDialog.exe FrmLogin|ClientRegisterWin|FindPassword|FrmUserCentre|FrmRiskScan|FrmSoftCheck|FrmDJXHSelect [登记序号…]");
+                    Console.Error.WriteLine("OpenDialog.exe FrmLogin|ClientRegisterWin|FindPassword|FrmUserCentre|FrmRiskScan|FrmSoftCheck|FrmVipTip [等级]|FrmDJXHSelect [登记序号…]");
                     return 1;
             }
             return 0;
