@@ -100,6 +100,7 @@ namespace TaxServer
             Db.Load(Path.Combine(Dir, "TaxServerData.xml"));
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Prefixes.Add("http://localhost:" + port + "/");
             listener.Start();
             Console.WriteLine("TaxServer listening on http://127.0.0.1:" + port + "/");
             // 每个请求一个线程池线程（下载慢读时不挡住别的请求），数据访问在 lock(Db) 内
