@@ -2,7 +2,7 @@
  * Recursive folder helpers built on System.IO. CleanDirectory empties a folder but keeps it, and
  * DeleteDriectory removes a folder after deleting everything inside it. The copy methods walk a
  * source tree depth first and create each destination folder before copying its files into it.
- * Copy paths are joined with a backslash, so they assume Windows separators. A missing folder is
+ * Copy paths are joined with '/', which Windows accepts too. A missing folder is
  * handled quietly: clean and delete do nothing, and CheckAndCreatDir creates it.
  */
 using System;

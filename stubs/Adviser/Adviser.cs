@@ -1,6 +1,6 @@
 // 替代品（stand-in）：税务顾问（坐席）端。原来的坐席程序不在此；这个命令行小程序用替代服务器的
 // 坐席服务（登录 WB2001、取等待排队 WB2010、接入 WB2009、结束 WB2005）和消息中间件的队列，
-// 让人或测试应答正在排队的纳税人。消息格式见 notes/protocol.md。
+// 让人或测试应答正在排队的纳税人。消息格式见 README 的“Stand-ins in `stubs/`”一节（stubs/MQClient、stubs/MQBroker）。
 // 用法：mono bin/Adviser.exe <账号> <密码>   （服务器与中间件地址取自 bin/NetOption.ini）
 // 会话中每分钟发一次心跳（HEART）。
 // 输入：一行文字=发送聊天；/file 路径；/remote yes|no；/remoteclose；/heart；/close；/quit（输入结束也退出）

@@ -1,6 +1,6 @@
 // 替代品（stand-in）：消息队列客户端库。原程序通过 NetOptionIni.MQAddress（tcp://主机:端口）
-// 连接的消息中间件及其客户端库在此不可得；本库按 stubs/MQBroker 的行协议（见 README 与
-// notes/protocol.md）向指定队列发送消息、监听队列并把收到的消息交给调用方。
+// 连接的消息中间件及其客户端库在此不可得；本库按 stubs/MQBroker 的行协议（见 README 的
+// “Stand-ins in `stubs/`”一节）向指定队列发送消息、监听队列并把收到的消息交给调用方。
 using System;
 using System.IO;
 using System.Net.Sockets;
