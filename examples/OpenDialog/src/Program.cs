@@ -3,6 +3,7 @@
 //   mono bin/OpenDialog.exe FrmLogin （或 ClientRegisterWin、FindPassword、FrmUserCentre、FrmRiskScan、FrmSoftCheck）
 //   mono bin/OpenDialog.exe FrmDJXHSelect 登记序号1 登记序号2 …   （确定后在标准输出打印所选序号）
 //   mono bin/OpenDialog.exe FrmVipTip 会员等级   （G 为金卡，其余为普通）
+//   mono bin/OpenDialog.exe FrmSet   （设置与程序升级：主窗口打开它，这里启动在主窗口之前就停下）
 using System;
 using System.Data;
 using System.Drawing;
@@ -49,6 +50,9 @@ namespace OpenDialog
                 case "FrmSoftCheck":
                     Application.Run(new FrmSoftCheck());
                     break;
+                case "FrmSet":
+                    Application.Run(new FrmSet());
+                    break;
                 case "FrmVipTip":
                     Application.Run(new FrmVipTip(args.Length > 1 ? args[1] : null));
                     break;
@@ -64,7 +68,7 @@ namespace OpenDialog
                     }
                     break;
                 default:
-                    Console.Error.WriteLine("OpenDialog.exe FrmLogin|ClientRegisterWin|FindPassword|FrmUserCentre|FrmRiskScan|FrmSoftCheck|FrmVipTip [等级]|FrmDJXHSelect [登记序号…]");
+                    Console.Error.WriteLine("OpenDialog.exe FrmLogin|ClientRegisterWin|FindPassword|FrmUserCentre|FrmRiskScan|FrmSoftCheck|FrmSet|FrmVipTip [等级]|FrmDJXHSelect [登记序号…]");
                     return 1;
             }
             return 0;
