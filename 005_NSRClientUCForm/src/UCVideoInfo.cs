@@ -91,7 +91,7 @@ namespace NSRClientUCForm
             this.lbName.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.lbName.Location = new Point(0, 112);
             this.lbName.Name = "lbName";
-            this.lbName.Size = new Size(140, 36);
+            this.lbName.Size = new Size(140, 32);
             this.lbName.Click += new EventHandler(this.Video_Click);
             // 
             // lbCount
@@ -99,7 +99,7 @@ namespace NSRClientUCForm
             this.lbCount.Font = new Font("微软雅黑", 8F, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.lbCount.ForeColor = Color.DarkGray;
             this.lbCount.ImageAlign = ContentAlignment.MiddleLeft;
-            this.lbCount.Location = new Point(0, 150);
+            this.lbCount.Location = new Point(0, 144);
             this.lbCount.Name = "lbCount";
             this.lbCount.Size = new Size(140, 18);
             this.lbCount.TextAlign = ContentAlignment.MiddleRight;
@@ -110,7 +110,7 @@ namespace NSRClientUCForm
             this.Controls.Add(this.lbName);
             this.Controls.Add(this.lbCount);
             this.Name = "UCVideoInfo";
-            this.Size = new Size(140, 170);
+            this.Size = new Size(140, 162);
             ((System.ComponentModel.ISupportInitialize)(this.picVideo)).EndInit();
             this.ResumeLayout(false);
         }

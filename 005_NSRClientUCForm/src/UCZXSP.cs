@@ -130,13 +130,13 @@ namespace NSRClientUCForm
                 {
                     MethodInvoker methodInvoker = delegate
                     {
-                        this.Height = 168 + totalheight;
+                        this.Height = flowPanelanquankechengzuo.Bottom;
                     };
                     this.Invoke(methodInvoker);//当一个控件的InvokeRequired属性值为真时，用Invoke方法
                 }
                 else
                 {
-                    this.Height = 168 + totalheight;
+                    this.Height = flowPanelanquankechengzuo.Bottom;
                 }
             }
             catch (Exception ex)
@@ -605,13 +605,13 @@ namespace NSRClientUCForm
                 {
                     MethodInvoker methodInvoker = delegate
                     {
-                        this.Height = 168 + totalheight;
+                        this.Height = flowPanelanquankechengzuo.Bottom;
                     };
                     this.Invoke(methodInvoker);//当一个控件的InvokeRequired属性值为真时，用Invoke方法
                 }
                 else
                 {
-                    this.Height = 168 + totalheight;
+                    this.Height = flowPanelanquankechengzuo.Bottom;
                 }
             }
             catch (Exception ex)

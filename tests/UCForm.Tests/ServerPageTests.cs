@@ -171,14 +171,15 @@ namespace UCForm.Tests
             using (Form host = Page.Host(page))
             {
                 FlowLayoutPanel latest = FormHelper.Get<FlowLayoutPanel>(page, "flowPanelHulianwangzixun");
-                // 加载线程查完四类视频后设定页面高度
-                Assert.True(FormHelper.WaitFor(() => FormHelper.Get<int>(page, "totalheight") > 0 && page.Height == 168 + FormHelper.Get<int>(page, "totalheight")), dialogs.All);
+                // 加载线程查完四类视频后，页面高到最后一栏（“安全知识”）的底，工作区滚动可及
+                FlowLayoutPanel safety = FormHelper.Get<FlowLayoutPanel>(page, "flowPanelanquankechengzuo");
+                Assert.True(FormHelper.WaitFor(() => FormHelper.Get<int>(page, "totalheight") > 0 && page.Height == safety.Bottom), dialogs.All);
                 Assert.Equal(Math.Min(6, total), latest.Controls.OfType<UCVideoInfo>().Count());
 
                 // “安全知识”有 7 个：第一页 6 个和翻页条，翻到第二页是余下的 1 个
-                FlowLayoutPanel safety = FormHelper.Get<FlowLayoutPanel>(page, "flowPanelanquankechengzuo");
                 Assert.Equal(6, safety.Controls.OfType<UCVideoInfo>().Count());
                 LittlePageBar pager = Assert.IsType<LittlePageBar>(safety.Controls[safety.Controls.Count - 1]);
+                Assert.True(safety.ClientRectangle.Contains(pager.Bounds), "翻页条在栏内：" + pager.Bounds);
                 List<string> first = safety.Controls.OfType<UCVideoInfo>().Select(t => FormHelper.Get<VideoInfo>(t, "video").VideoID).ToList();
                 pager.Controls.OfType<Button>().Single(b => b.Text == ">").PerformClick();
                 Assert.DoesNotContain(FormHelper.Get<VideoInfo>(safety.Controls.OfType<UCVideoInfo>().Single(), "video").VideoID, first);
