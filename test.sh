@@ -18,6 +18,8 @@ rc=$?
 # Mono 在 Xvfb 下偶尔在 libpango 的字体代码里崩溃（运行器没打出汇总）：这时整轮重跑一次
 if ! grep -aq "=== TEST EXECUTION SUMMARY ===" "$out"; then
   cat "$out"; echo "test runner ended without a summary (rc=$rc): running the tests once more"
+  # 崩溃的一轮留下的替代程序（夹具以 bin/ 的绝对路径启动的服务器、中间件、顾问）先结束
+  pkill -f "$PWD/bin/(TaxServer|MQBroker|Adviser).exe"
   run_tests
   rc=$?
 fi
