@@ -149,9 +149,12 @@ namespace Account.Tests
                 host.Controls.Add(step);
                 host.Show();
                 step.txtUserName.Text = "demo";
+                ClientConstant.Cellphone = string.Empty;
                 FormHelper.Get<TextBox>(step, "txtValidCode").Text = "?";
                 FormHelper.Click(step, "btnNext_Click");
                 Assert.Equal(0, next);
+                // a wrong code looks up no account
+                Assert.Equal(string.Empty, ClientConstant.Cellphone);
                 FormHelper.Get<TextBox>(step, "txtValidCode").Text = FormHelper.Get<CommonMethod.ValidCode>(step, "validCode").CheckCode.ToLower();
                 FormHelper.Click(step, "btnNext_Click");
                 Assert.Equal(1, next);

@@ -51,6 +51,13 @@ namespace NSRClientForm.FindPassword
             else
             {
                 this.lblAccountMessage.Visible = false;
+                if (this.txtValidCode.Text.Trim().ToUpper() != this.validCode.CheckCode.ToUpper())
+                {
+                    this.lblAccountMessage.Text = BsaAgW8mJ56Lomr27E.MDvramgiCnfXUM5rM0.l2C8auWD9p(7202);
+                    this.lblAccountMessage.Visible = true;
+                    this.pboxValidCode.Image = System.Drawing.Image.FromStream(this.validCode.CreateCheckCodeImage());
+                    return;
+                }
                 string text = "";
                 string text2 = "";
                 string email = "";
@@ -76,6 +83,7 @@ namespace NSRClientForm.FindPassword
                         this.lblAccountMessage.Visible = true;
                     }
                 }
+                this.pboxValidCode.Image = System.Drawing.Image.FromStream(this.validCode.CreateCheckCodeImage());
             }
         }
 
