@@ -173,6 +173,11 @@ namespace NSRClientForm
         {
             if (frm != null)
             {
+                if (frm.form != null)
+                {
+                    frm.form.SizeChanged -= new EventHandler(sizeChanged);
+                    frm.form.Move -= new EventHandler(sizeChanged);
+                }
                 frm.Close();
                 frm.Dispose();
                 frm = null;
@@ -190,12 +195,17 @@ namespace NSRClientForm
                 Rectangle rect = new Rectangle(new Point(451, 254), new Size(118, 57));
 
 
-                GraphicsPath p = new GraphicsPath();
-                p.AddEllipse(rect);
-                Region region = new Region(frm.ClientRectangle);
-                frm.ctlPoint = new Point(rect.X, rect.Y);
-                region.Exclude(new Region(p));
-                frm.Region = region;
+                using (GraphicsPath p = new GraphicsPath())
+                {
+                    p.AddEllipse(rect);
+                    Region region = new Region(frm.ClientRectangle);
+                    frm.ctlPoint = new Point(rect.X, rect.Y);
+                    using (Region pathRegion = new Region(p))
+                    {
+                        region.Exclude(pathRegion);
+                    }
+                    frm.Region = region;
+                }
                 return;
             }
         }
@@ -256,6 +266,8 @@ namespace NSRClientForm
             form.SizeChanged -= new EventHandler(sizeChanged);
             form.Move -= new EventHandler(sizeChanged);
 
+            if (frm == this)
+                frm = null;
             Close();
             Dispose();
         }
