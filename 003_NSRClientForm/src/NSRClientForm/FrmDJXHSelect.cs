@@ -121,7 +121,20 @@ namespace NSRClientForm
             {
                 components.Dispose();
             }
+            Image[] images = disposing ? new Image[] {
+                this.BackgroundImage,
+                this.btn_close.NormalImage, this.btn_close.MoveImage, this.btn_close.DownImage,
+                this.btn_min.NormalImage, this.btn_min.MoveImage, this.btn_min.DownImage,
+                this.btn_submit.NormalImage, this.btn_submit.MoveImage, this.btn_submit.DownImage } : null;
             base.Dispose(disposing);
+            if (images != null)
+            {
+                foreach (Image img in images)
+                {
+                    if (img != null)
+                        img.Dispose();
+                }
+            }
         }
 
         private void InitializeComponent()
