@@ -97,8 +97,8 @@ namespace NSRClientForm
             string path = RegistrySet.GetLocalPath();
             if (string.IsNullOrEmpty(path) || !System.IO.File.Exists(path + "/" + ClientConstant.MainFileName))
             {
-                FrmSoftSetup form = new FrmSoftSetup(run_checkbox.Checked);    //安装程序
-                form.ShowDialog(this);
+                using (FrmSoftSetup form = new FrmSoftSetup(run_checkbox.Checked))    //安装程序
+                    form.ShowDialog(this);
             }
             else
             {
