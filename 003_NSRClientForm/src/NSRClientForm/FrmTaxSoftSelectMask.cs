@@ -113,6 +113,11 @@ namespace NSRClientForm
         {
             if (_instance != null)
             {
+                if (_instance._Parentform != null)
+                {
+                    _instance._Parentform.SizeChanged -= new EventHandler(_instance_SizeChanged);
+                    _instance._Parentform.Move -= new EventHandler(_instance_SizeChanged);
+                }
                 _instance.Close();
                 _instance.Dispose();
                 _instance = null;
@@ -133,7 +138,9 @@ namespace NSRClientForm
                 insertPath.AddEllipse(circle);
                 Region region = new Region(_instance.ClientRectangle);
                 _instance._point = new Point(circle.X, circle.Y);
-                region.Exclude(new Region(insertPath));
+                using (Region hole = new Region(insertPath))
+                    region.Exclude(hole);
+                insertPath.Dispose();
                 _instance.Region = region;
             }
         }
@@ -213,6 +220,8 @@ namespace NSRClientForm
             this.Visible = false;
             _Parentform.SizeChanged -= new EventHandler(_instance_SizeChanged);
             _Parentform.Move -= new EventHandler(_instance_SizeChanged);
+            if (_instance == this)
+                _instance = null;
             this.Close();
             this.Dispose();
         }
