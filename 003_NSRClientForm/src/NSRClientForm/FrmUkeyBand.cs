@@ -53,6 +53,10 @@ namespace NSRClientForm
                         {
                             txt_nsrmc.Text = firstRows[0]["qymc"].ToString();
                         }
+                        else
+                        {
+                            txt_nsrmc.Text = dt.Rows[0]["qymc"].ToString();
+                        }
                     }
                     catch (System.Exception)
                     {
