@@ -71,6 +71,11 @@ namespace NSRClientForm
             {
                 components.Dispose();
             }
+            if (disposing && selectlist != null)
+            {
+                selectlist.Dispose();
+                selectlist = null;
+            }
             base.Dispose(disposing);
         }
 
