@@ -144,7 +144,7 @@ namespace NSRClientUCForm
 
         void chatWin_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (chatWin.isUpdateServiceNum)
+            if (((ClientChatWin)sender).isUpdateServiceNum)
             {
                //需要更新服务次数
                 if (iserviceNum > 0)
@@ -194,9 +194,11 @@ string.Format("?sbh={0}&nsrmc={1}&fhdqdm={2}", ClientConstant.NSRSBH, System.Web
 
         private void panel1_Paint(object sender, PaintEventArgs e)
         {
-            Pen p = new Pen(SystemColors.ControlDark);//实例化Pen类
-            p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;//指定绘制虚线为点线
-            e.Graphics.DrawLine(p, 0, 0, 0,panel1.Height);//绘制纵向虚线
+            using (Pen p = new Pen(SystemColors.ControlDark))//实例化Pen类
+            {
+                p.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;//指定绘制虚线为点线
+                e.Graphics.DrawLine(p, 0, 0, 0,panel1.Height);//绘制纵向虚线
+            }
         }
 
         private void btnZJRX_Click(object sender, EventArgs e)
@@ -228,6 +230,10 @@ string.Format("?sbh={0}&nsrmc={1}&fhdqdm={2}", ClientConstant.NSRSBH, System.Web
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                NSRClientGlobal.MessageProcess.ChangeNsrEvent -= new EventHandler(MessageProcess_ChangeNsrEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
