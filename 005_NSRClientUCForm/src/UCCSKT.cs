@@ -156,7 +156,7 @@ private void buttonExt2_Click(object e, System.EventArgs o)
         {
             MethodInvoker openLink = delegate
             {
-                Process.Start((ClientIniHelper.WebLink.Zbkt));
+                using (Process.Start((ClientIniHelper.WebLink.Zbkt))) { }
             };
             openLink.BeginInvoke(null, null);
         }
@@ -167,7 +167,7 @@ private void buttonExt1_Click(object e, System.EventArgs o)
             MethodInvoker openLink = delegate
 
             {
-                    Process.Start(ClientIniHelper.WebLink.Xxbm);
+                    using (Process.Start(ClientIniHelper.WebLink.Xxbm)) { }
             };
             openLink.BeginInvoke(null, null);
         }
