@@ -80,6 +80,7 @@ namespace NSRClientUCForm
             if (File.Exists(ekeyCombPath))
             {
                 System.Diagnostics.Process.Start(ekeyCombPath);
+                MoveCurrentCtrl(btnEKEY);
             }
             else
             {
@@ -187,6 +188,7 @@ namespace NSRClientUCForm
             {
                 FrmTipPGJ form = new FrmTipPGJ();
                 form.ShowDialog();
+                form.Dispose();
             }
         }
 
