@@ -43,6 +43,7 @@ namespace ServerCommunication
                     memStream.Position = 0;
                     byte[] byteArray = new byte[memStream.Length];
                     memStream.Read(byteArray, 0, byteArray.Length);
+                    memStream.Position = 0;
                     imageList[i] = System.Drawing.Image.FromStream(memStream);
                 }
                 pr = imageList;
