@@ -21,16 +21,20 @@ namespace Obrabex.Library.Common
 
                 // 创建内存流以接收加密的数据。 
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, cryptoProvider.CreateEncryptor(key, iv), CryptoStreamMode.Write);
-                // 把所有加密数据写入加密流。
-                cs.Write(inputByteArray, 0, inputByteArray.Length);
-                cs.FlushFinalBlock();
-                // Convert the encrypted stream to a printable string.
-                return Convert.ToBase64String(ms.ToArray());
+                using (cryptoProvider)
+                using (ICryptoTransform transform = cryptoProvider.CreateEncryptor(key, iv))
+                using (CryptoStream cs = new CryptoStream(ms, transform, CryptoStreamMode.Write))
+                {
+                    // 把所有加密数据写入加密流。
+                    cs.Write(inputByteArray, 0, inputByteArray.Length);
+                    cs.FlushFinalBlock();
+                    // Convert the encrypted stream to a printable string.
+                    return Convert.ToBase64String(ms.ToArray());
+                }
             }
             catch
             {
-                return encryptString;
+                throw;
             }
 
         }
@@ -45,16 +49,20 @@ namespace Obrabex.Library.Common
 
                 // 创建内存流以接收加密的数据。 
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, cryptoProvider.CreateEncryptor(key, iv), CryptoStreamMode.Write);
-                // 把所有加密数据写入加密流。
-                cs.Write(inputByteArray, 0, inputByteArray.Length);
-                cs.FlushFinalBlock();
-                // Convert the encrypted stream to a printable string.
-                return Convert.ToBase64String(ms.ToArray());
+                using (cryptoProvider)
+                using (ICryptoTransform transform = cryptoProvider.CreateEncryptor(key, iv))
+                using (CryptoStream cs = new CryptoStream(ms, transform, CryptoStreamMode.Write))
+                {
+                    // 把所有加密数据写入加密流。
+                    cs.Write(inputByteArray, 0, inputByteArray.Length);
+                    cs.FlushFinalBlock();
+                    // Convert the encrypted stream to a printable string.
+                    return Convert.ToBase64String(ms.ToArray());
+                }
             }
             catch
             {
-                return encryptString;
+                throw;
             }
 
         }
@@ -69,16 +77,20 @@ namespace Obrabex.Library.Common
 
                 // 创建内存流以接收加密的数据。 
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, cryptoProvider.CreateEncryptor(Key, IV), CryptoStreamMode.Write);
-                // 把所有加密数据写入加密流。
-                cs.Write(inputByteArray, 0, inputByteArray.Length);
-                cs.FlushFinalBlock();
-                // Convert the encrypted stream to a printable string.
-                return Convert.ToBase64String(ms.ToArray());
+                using (cryptoProvider)
+                using (ICryptoTransform transform = cryptoProvider.CreateEncryptor(Key, IV))
+                using (CryptoStream cs = new CryptoStream(ms, transform, CryptoStreamMode.Write))
+                {
+                    // 把所有加密数据写入加密流。
+                    cs.Write(inputByteArray, 0, inputByteArray.Length);
+                    cs.FlushFinalBlock();
+                    // Convert the encrypted stream to a printable string.
+                    return Convert.ToBase64String(ms.ToArray());
+                }
             }
             catch
             {
-                return encryptString;
+                throw;
             }
 
         }
@@ -93,16 +105,20 @@ namespace Obrabex.Library.Common
 
                 // 创建内存流以接收加密的数据。 
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, cryptoProvider.CreateEncryptor(Key, NullIV), CryptoStreamMode.Write);
-                // 把所有加密数据写入加密流。
-                cs.Write(inputByteArray, 0, inputByteArray.Length);
-                cs.FlushFinalBlock();
-                // Convert the encrypted stream to a printable string.
-                return Convert.ToBase64String(ms.ToArray());
+                using (cryptoProvider)
+                using (ICryptoTransform transform = cryptoProvider.CreateEncryptor(Key, NullIV))
+                using (CryptoStream cs = new CryptoStream(ms, transform, CryptoStreamMode.Write))
+                {
+                    // 把所有加密数据写入加密流。
+                    cs.Write(inputByteArray, 0, inputByteArray.Length);
+                    cs.FlushFinalBlock();
+                    // Convert the encrypted stream to a printable string.
+                    return Convert.ToBase64String(ms.ToArray());
+                }
             }
             catch
             {
-                return encryptString;
+                throw;
             }
         }
 
@@ -116,16 +132,20 @@ namespace Obrabex.Library.Common
 
                 // 创建内存流以接收加密的数据。 
                 MemoryStream ms = new MemoryStream();
-                CryptoStream cs = new CryptoStream(ms, cryptoProvider.CreateEncryptor(key, NullIV), CryptoStreamMode.Write);
-                // 把所有加密数据写入加密流。
-                cs.Write(inputByteArray, 0, inputByteArray.Length);
-                cs.FlushFinalBlock();
-                // Convert the encrypted stream to a printable string.
-                return Convert.ToBase64String(ms.ToArray());
+                using (cryptoProvider)
+                using (ICryptoTransform transform = cryptoProvider.CreateEncryptor(key, NullIV))
+                using (CryptoStream cs = new CryptoStream(ms, transform, CryptoStreamMode.Write))
+                {
+                    // 把所有加密数据写入加密流。
+                    cs.Write(inputByteArray, 0, inputByteArray.Length);
+                    cs.FlushFinalBlock();
+                    // Convert the encrypted stream to a printable string.
+                    return Convert.ToBase64String(ms.ToArray());
+                }
             }
             catch
             {
-                return encryptString;
+                throw;
             }
         }
 
@@ -153,7 +173,7 @@ namespace Obrabex.Library.Common
             }
             catch
             {
-                return buffer;
+                throw;
             }
 
         }
@@ -182,7 +202,7 @@ namespace Obrabex.Library.Common
             }
             catch
             {
-                return buffer;
+                throw;
             }
 
         }
@@ -211,7 +231,7 @@ namespace Obrabex.Library.Common
             }
             catch
             {
-                return buffer;
+                throw;
             }
         }
 
@@ -239,7 +259,7 @@ namespace Obrabex.Library.Common
             }
             catch
             {
-                return buffer;
+                throw;
             }
         }
     }
