@@ -179,11 +179,17 @@ namespace Obrabex.Library.Common
             get
             {
                 string info = "";
-                ManagementClass cimobject = new ManagementClass("Win32_Processor");
-                ManagementObjectCollection moc = cimobject.GetInstances();
-                foreach (ManagementObject mo in moc)
+                using (ManagementClass cimobject = new ManagementClass("Win32_Processor"))
+                using (ManagementObjectCollection moc = cimobject.GetInstances())
                 {
-                    info = mo.Properties["ProcessorId"].Value.ToString();
+                    foreach (ManagementObject mo in moc)
+                    {
+                        using (mo)
+                        {
+                            object value = mo.Properties["ProcessorId"].Value;
+                            info = value != null ? value.ToString() : "";
+                        }
+                    }
                 }
                 return info;
             }
