@@ -39,9 +39,11 @@ namespace Obrabex.Library.Common
         public static string HashFile(string fileName, string algName, string unicodeString)
         {
             if (!File.Exists(fileName)) return string.Empty;
-            FileStream file = new FileStream(fileName, FileMode.Open,FileAccess.Read);
-            byte[] fileData = HashData(file, algName);
-            file.Close();
+            byte[] fileData;
+            using (FileStream file = new FileStream(fileName, FileMode.Open,FileAccess.Read))
+            {
+                fileData = HashData(file, algName);
+            }
             return ByteArrayToHexString(fileData, unicodeString);
         }
         
