@@ -226,7 +226,7 @@ namespace Obrabex.Library.IO
                         //如果是字节数组,则将其转换为字符串
                         if ( orgionTable.Columns[j].DataType == typeof( Byte[] ) )
                         {
-                            lineText.Append( Convert.ToBase64String( orgionTable.Rows[i].ItemArray[j] as byte[] ) + "\t" );
+                            lineText.Append( ( orgionTable.Rows[i].ItemArray[j] is byte[] ? Convert.ToBase64String( (byte[])orgionTable.Rows[i].ItemArray[j] ) : string.Empty ) + "\t" );
                         }
                         else
                             lineText.Append( orgionTable.Rows[i].ItemArray[j].ToString() + "\t" );  //间隔为"\t";
@@ -462,6 +462,7 @@ namespace Obrabex.Library.IO
             catch ( Exception )
             {
                 System.Console.WriteLine( "error" );
+                throw;
             }
             finally
             {
@@ -503,7 +504,7 @@ namespace Obrabex.Library.IO
             for ( int i = 0; i < sheets.GetRow( 0 ).LastCellNum; i++ ) 
             {
                 ////创建这列
-                Excel_DataTable.Columns.Add( row.GetCell( i ).ToString() );
+                Excel_DataTable.Columns.Add( row.GetCell( i ) == null ? string.Empty : row.GetCell( i ).ToString() );
             }
 
             while ( rows.MoveNext() )
