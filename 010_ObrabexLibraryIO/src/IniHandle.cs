@@ -185,12 +185,19 @@ namespace Obrabex.Library.IO
         public static string ReadIniItemValueByDecry(string paSection, string paItem, string paFilePath)
         {
             string Result = string.Empty;
-            StringBuilder tContent = new StringBuilder(256);
+            int tSize = 256;
+            StringBuilder tContent = new StringBuilder(tSize);
             if (!File.Exists(paFilePath))
             {
                 CreateIniFile(paFilePath);
             }
-            if (GetPrivateProfileString(paSection, paItem, string.Empty, tContent, 256, paFilePath) > 0)
+            int tLen;
+            while ((tLen = GetPrivateProfileString(paSection, paItem, string.Empty, tContent, tSize, paFilePath)) == tSize - 1)
+            {
+                tSize *= 2;
+                tContent = new StringBuilder(tSize);
+            }
+            if (tLen > 0)
             {
                 Result = tContent.ToString();
             }
@@ -303,7 +310,8 @@ namespace Obrabex.Library.IO
         public static string ReadIniItemValueByDecry(string paSection, string paItem)
         {
             string Result = string.Empty;
-            StringBuilder tContent = new StringBuilder(256);
+            int tSize = 256;
+            StringBuilder tContent = new StringBuilder(tSize);
             if (!Directory.Exists(IniDirectory))
             {
                 Directory.CreateDirectory(IniDirectory);
@@ -312,8 +320,13 @@ namespace Obrabex.Library.IO
             {
                 CreateIniFile();
             }
-            // The 255-character limit applies to the encrypted text, before decryption.
-            if (GetPrivateProfileString(paSection, paItem, string.Empty, tContent, 256, IniFilePath) > 0)
+            int tLen;
+            while ((tLen = GetPrivateProfileString(paSection, paItem, string.Empty, tContent, tSize, IniFilePath)) == tSize - 1)
+            {
+                tSize *= 2;
+                tContent = new StringBuilder(tSize);
+            }
+            if (tLen > 0)
             {
                 Result = tContent.ToString();
             }           

@@ -36,6 +36,10 @@ namespace Libraries.Tests
             Assert.True(IniHandle.WriteIniItemValueByEncry("NetOption", "ProxyPwd", "secret", ini));
             Assert.NotEqual("secret", IniHandle.ReadIniItemValue("NetOption", "ProxyPwd", ini));
             Assert.Equal("secret", IniHandle.ReadIniItemValueByDecry("NetOption", "ProxyPwd", ini));
+            // 190 characters encrypt to 256, more than the first read's buffer holds
+            string longPwd = new string('x', 190);
+            Assert.True(IniHandle.WriteIniItemValueByEncry("NetOption", "ProxyPwd", longPwd, ini));
+            Assert.Equal(longPwd, IniHandle.ReadIniItemValueByDecry("NetOption", "ProxyPwd", ini));
             Directory.Delete(dir, true);
         }
 
