@@ -23,7 +23,7 @@ namespace Obrabex.Library.IO
                     // The entry is named after the source file alone, without its folders, and
                     // Save runs inside this block because it reads the stream, which must still be
                     // open.
-                    using (FileStream fs = File.Open(fileName, FileMode.OpenOrCreate))
+                    using (FileStream fs = File.Open(fileName, FileMode.Open))
                     {
                         ZP.AddEntry(Path.GetFileName(fileName), fs);
                         ZP.Save();
