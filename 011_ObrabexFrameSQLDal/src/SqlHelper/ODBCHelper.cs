@@ -48,12 +48,18 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             using (OdbcDataAdapter mda = new OdbcDataAdapter(cmd))
             {
                 System.Data.DataSet ds = new System.Data.DataSet();
-                mda.Fill(ds);
-                // Detaching the parameters lets the caller add the same OdbcParameter objects to
-                // another command, since a parameter can belong to only one parameter collection
-                // at a time.
-                cmd.Parameters.Clear();
-                ReturnConState(initialState, connection);
+                try
+                {
+                    mda.Fill(ds);
+                }
+                finally
+                {
+                    // Detaching the parameters lets the caller add the same OdbcParameter objects to
+                    // another command, since a parameter can belong to only one parameter collection
+                    // at a time.
+                    cmd.Parameters.Clear();
+                    ReturnConState(initialState, connection);
+                }
                 return ds;
             }
 
@@ -121,6 +127,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch (Exception ex)
             {
+                ReturnConState(initialState, connection);
                 throw ex;
             }
         }
@@ -128,21 +135,21 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
         {
             using (OdbcConnection connection = new OdbcConnection(connectionstring))
             {
-                return ExecuteDataSetWithTran(connection, tran, commandType, commandText, commandParameters);
+                return ExecuteDataSetWithTran(tran != null ? tran.Connection : connection, tran, commandType, commandText, commandParameters);
             }
         }
         public static System.Data.DataSet ExecuteDataSetWithTran(string connectionstring, OdbcTransaction tran, System.Data.CommandType commandType, string commandText)
         {
             using (OdbcConnection connection = new OdbcConnection(connectionstring))
             {
-                return ExecuteDataSetWithTran(connection, tran, commandType, commandText);
+                return ExecuteDataSetWithTran(tran != null ? tran.Connection : connection, tran, commandType, commandText);
             }
         }
         public static System.Data.DataSet ExecuteDataSetWithTran(string connectionstring, OdbcTransaction tran, string spName, params OdbcParameter[] commandParameters)
         {
             using (OdbcConnection connection = new OdbcConnection(connectionstring))
             {
-                return ExecuteDataSetWithTran(connection, tran, spName, commandParameters);
+                return ExecuteDataSetWithTran(tran != null ? tran.Connection : connection, tran, spName, commandParameters);
             }
         }
         /// <summary>
@@ -168,10 +175,16 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             {
                 System.Data.ConnectionState initialStatre = connection.State;
                 PrepareCommand(cmd, null, connection, cmdType, cmdText, commandParameters);
-                int val = cmd.ExecuteNonQuery();
-                cmd.Parameters.Clear();
-                ReturnConState(initialStatre, connection);
-                return val;
+                try
+                {
+                    int val = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+                finally
+                {
+                    ReturnConState(initialStatre, connection);
+                }
               
             }
         }
@@ -188,7 +201,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
                
                 using (OdbcCommand cmd = new OdbcCommand())
                 {
-                    PrepareCommand(cmd, tran, connection, commandType, commandText, commandParameters);
+                    PrepareCommand(cmd, tran, tran != null ? tran.Connection : connection, commandType, commandText, commandParameters);
                     var retVal = cmd.ExecuteNonQuery();
                     cmd.Parameters.Clear();
                     tran.Commit();
@@ -206,11 +219,17 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             {
                 System.Data.ConnectionState initialState = connection.State;
                 PrepareCommand(cmd, tran, connection, commandType, commandText, commandParameters);
-                int val = cmd.ExecuteNonQuery();
-               
-                cmd.Parameters.Clear();
-                ReturnConState(initialState, connection);
-                return val;
+                try
+                {
+                    int val = cmd.ExecuteNonQuery();
+                   
+                    cmd.Parameters.Clear();
+                    return val;
+                }
+                finally
+                {
+                    ReturnConState(initialState, connection);
+                }
             }
         }
         /// <summary>
@@ -234,10 +253,16 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             {
                 System.Data.ConnectionState initialState = connection.State;
                 PrepareCommand(cmd, null, connection, commandType, commandText, commandParameters);
-                object obj = cmd.ExecuteScalar();
-                cmd.Parameters.Clear();
-                ReturnConState(initialState, connection);
-                return obj;
+                try
+                {
+                    object obj = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return obj;
+                }
+                finally
+                {
+                    ReturnConState(initialState, connection);
+                }
             }
         }
         public static object ExecuteScalar(string connectionstring, System.Data.CommandType commandType, string commandText)
@@ -455,7 +480,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
                 // Parameters are detached before the reader is handed back so the same
                 // OdbcParameter objects can be added elsewhere.
                 myCmd.Parameters.Clear();
-                ReturnConState(initialState, connection);
+                if (initialState != System.Data.ConnectionState.Closed) ReturnConState(initialState, connection);
                 return myReader;
             }
             catch
@@ -481,7 +506,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
                 PrepareCommand(myCmd, null, connection, commandType, commandText, null);
                 OdbcDataReader myReader = myCmd.ExecuteReader(System.Data.CommandBehavior.CloseConnection);
                 myCmd.Parameters.Clear();
-                ReturnConState(initialState, connection);
+                if (initialState != System.Data.ConnectionState.Closed) ReturnConState(initialState, connection);
                 return myReader;
             }
             catch
@@ -499,10 +524,8 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
         /// <returns>OdbcDataReader</returns>
         public static OdbcDataReader ExecuteReader(string connectionstring, System.Data.CommandType commandType, string commandText, params OdbcParameter[] commandParameters)
         {
-            using (OdbcConnection connection = new OdbcConnection(connectionstring))
-            {
-                return ExecuteReader(connection, commandType, commandText, commandParameters);
-            }
+            OdbcConnection connection = new OdbcConnection(connectionstring);
+            return ExecuteReader(connection, commandType, commandText, commandParameters);
         }
         public static OdbcDataReader ExecuteReader(string connectionstring, System.Data.CommandType commandType, string commandText)
         {
@@ -552,10 +575,10 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
-                // No transaction here: statements that already ran stay applied, yet any failure
-                // discards the running total and returns 0 instead of throwing.
+                // No transaction here: statements that already ran stay applied, and the failure is
+                // passed on to the caller.
                 ReturnConState(initialState, connection);
-                return 0;
+                throw;
             }
 
         }
@@ -611,9 +634,9 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             catch
             {
                 // Same failure rule as the overload without parameters: earlier statements stay
-                // applied and the result is 0.
+                // applied and the exception is passed on.
                 ReturnConState(initialState, connection);
-                return 0;
+                throw;
             }
 
         }
@@ -649,7 +672,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
 
             // Runs all non-blank statements in one transaction: either every statement is
             // committed and the summed row count is returned, or the first failure rolls all of
-            // them back and 0 is returned.
+            // them back and is passed on.
             int pint = 0;
 
             System.Data.ConnectionState initialState = connection.State;
@@ -684,11 +707,11 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
                 }
                 catch
                 {
-                    // Rollback undoes every statement already run in this batch; the exception is
-                    // not rethrown, so callers see only 0.
+                    // Rollback undoes every statement already run in this batch before the exception
+                    // is passed on.
                     transaction.Rollback();
                     ReturnConState(initialState, connection);
-                    return 0;
+                    throw;
                 }
             }
         }
@@ -741,10 +764,10 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             catch
             {
                 // Any failure, including a null array inside paramlist, rolls back the whole batch
-                // and yields 0.
+                // and is passed on.
                 transaction.Rollback();
                 ReturnConState(initialState, connection);
-                return 0;
+                throw;
             }
         }
 
