@@ -53,14 +53,20 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             DataSet ds = new DataSet();
             // Fill adds one DataTable per result set the command returns, named Table, Table1 and
             // so on.
-            da.Fill(ds);
-            // Clearing detaches the caller's parameter objects from this command, because an
-            // OleDbParameter can belong to only one parameter collection at a time and could not
-            // otherwise be passed to another command.
-            cmd.Parameters.Clear();
-            // Example: a closed connection was opened by PrepareCommand and is closed again here,
-            // while one that was already open is left open.
-            ReturnConState(startState, connection);
+            try
+            {
+                da.Fill(ds);
+            }
+            finally
+            {
+                // Clearing detaches the caller's parameter objects from this command, because an
+                // OleDbParameter can belong to only one parameter collection at a time and could not
+                // otherwise be passed to another command.
+                cmd.Parameters.Clear();
+                // Example: a closed connection was opened by PrepareCommand and is closed again here,
+                // while one that was already open is left open.
+                ReturnConState(startState, connection);
+            }
             return ds;
         }
 
@@ -148,6 +154,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
                 // Any failure in Fill or Commit rolls the transaction back before the exception is
                 // passed on to the caller.
                 tran.Rollback();
+                ReturnConState(startState, connection);
                 throw e;
             }
 
@@ -222,9 +229,16 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
              // PrepareCommand opens the connection if needed; the row count comes from the
              // provider's report for the statement.
              PrepareCommand(cmd, connection, cmdType, cmdText, commandParameters);
-            int val = cmd.ExecuteNonQuery();
-            cmd.Parameters.Clear();
-            ReturnConState(startStatre, connection);
+            int val;
+            try
+            {
+                val = cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cmd.Parameters.Clear();
+                ReturnConState(startStatre, connection);
+            }
             return val;
         }
 
@@ -318,10 +332,16 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             OleDbCommand cmd = new OleDbCommand();
             ConnectionState startStatre = connection.State;
             PrepareCommand(cmd, connection, commandType, commandText, commandParameters);
-            object val = cmd.ExecuteScalar();
-            cmd.Parameters.Clear();
-
-            ReturnConState(startStatre, connection);
+            object val;
+            try
+            {
+                val = cmd.ExecuteScalar();
+            }
+            finally
+            {
+                cmd.Parameters.Clear();
+                ReturnConState(startStatre, connection);
+            }
             return val;
         }
 
@@ -347,10 +367,10 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
 
         public static OleDbDataAdapter ExecuteAdapter(string connectionstring, CommandType commandType, string commandText, params OleDbParameter[] commandParameters)
         {
-            using (OleDbConnection conn = new OleDbConnection(connectionstring))
-            {
-                return ExecuteAdapter(conn, commandType, commandText, commandParameters);
-            }
+            // Not disposed here, because the returned adapter still needs the connection; Fill
+            // opens and closes it.
+            OleDbConnection conn = new OleDbConnection(connectionstring);
+            return ExecuteAdapter(conn, commandType, commandText, commandParameters);
        }
 
         /// <summary>
@@ -489,8 +509,8 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
         /// <returns></returns>
         public static OleDbDataReader ExecuteReader(OleDbConnection connection, CommandType commandType, string commandText, params OleDbParameter[] commandParameters)
         {
-            // The reader keeps the connection busy, so this method does not restore the connection
-            // state; the connection stays open until the reader is closed.
+            // The reader keeps the connection busy, so on success this method does not restore the
+            // connection state; the connection stays open until the reader is closed.
             OleDbCommand cmd = new OleDbCommand();
             ConnectionState startStatre = connection.State;
             try
@@ -507,6 +527,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
+                ReturnConState(startStatre, connection);
                 throw;
             }
         }
@@ -527,6 +548,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
+                ReturnConState(startStatre, connection);
                 throw;
             }
      }
@@ -593,10 +615,9 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             catch
             {
                 // With no transaction, statements that ran before the failing one stay applied.
-                // The exception is swallowed and 0 is returned, so callers see a failure only as a
-                // count of 0.
+                // The exception is passed on to the caller.
                 ReturnConState(startStatre, connection);
-                return 0;
+                throw;
             }
 
         }
@@ -655,8 +676,9 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
+                cmd.Parameters.Clear();
                 ReturnConState(startStatre, connection);
-                return 0;
+                throw;
             }
 
         }
@@ -722,11 +744,10 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
-                // Rollback undoes every statement already run. The returned 0 looks the same as a
-                // committed script that changed no rows.
+                // Rollback undoes every statement already run before the exception is passed on.
                 tran.Rollback();
                 ReturnConState(startStatre, connection);
-                return 0;
+                throw;
             }
         }
 
@@ -780,11 +801,10 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
-                // Rollback and state restore happen before 0 is returned; the exception is not
-                // passed on.
+                // Rollback and state restore happen before the exception is passed on.
                 tran.Rollback();
                 ReturnConState(startStatre, connection);
-                return 0;
+                throw;
             }
         }
 
