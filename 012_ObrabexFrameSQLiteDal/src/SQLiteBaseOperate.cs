@@ -155,7 +155,7 @@ namespace Obrabex.Frame.SQLiteDal
         /// <param name="password">数据库密码</param>
         public void ChangePassword(string password)
         {
-            this.connection.ChangePassword(password);
+            this.Connection.ChangePassword(password);
         }
 
         #region .GetConnectionString拼连接串
@@ -212,7 +212,7 @@ namespace Obrabex.Frame.SQLiteDal
         /// </summary>  
         public DataTable GetTables()
         {
-            return connection.GetSchema("TABLES");
+            return this.Connection.GetSchema("TABLES");
         }
         #endregion
 
@@ -841,6 +841,7 @@ namespace Obrabex.Frame.SQLiteDal
             {
                 this.trans.Commit();
                 this.trans.Dispose();
+                this.trans = null;
             }
         }
 
@@ -853,6 +854,7 @@ namespace Obrabex.Frame.SQLiteDal
             {
                 this.trans.Rollback();
                 this.trans.Dispose();
+                this.trans = null;
             }
         }
         #endregion 事物

@@ -31,6 +31,9 @@ namespace Libraries.Tests
                 db.DeleteDataByWhereWithTran("chatlog", new Dictionary<string, string> { { "id", "1" } });
                 db.Commit();
                 Assert.Equal("y", db.SelectSingle("chatlog", "body", "", null));
+                // after the commit a WithTran call runs on its own
+                Assert.Equal(1, db.InsertWithTran("chatlog", new Dictionary<string, string> { { "id", "4" }, { "body", "z" } }));
+                Assert.Equal(1, db.DeleteDataByWhere("chatlog", "id = 4"));
                 Assert.Equal(1, db.DeleteDataByWhere("chatlog", "id = 3"));
                 Assert.Equal(0, db.SelectAll("chatlog").Rows.Count);
             }
