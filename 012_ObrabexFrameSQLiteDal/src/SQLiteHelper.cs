@@ -138,19 +138,25 @@ namespace Obrabex.Frame.SQLiteDal
                 // The state is captured before PrepareCommand, because PrepareCommand opens a
                 // closed connection and the original state would otherwise be lost.
                 ConnectionState bConnState = connection.State;
-                PrepareCommand(cmd, null, connection, commandType, commandText, commandParams);
-                SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
-                using (sda)
+                try
                 {
-                    DataSet ds = new DataSet();
-                    // Fill adds one DataTable per result set the SQL returns, named Table, Table1
-                    // and so on in order.
-                    sda.Fill(ds);
-                    // Emptying the collection stops the command from keeping the caller's
-                    // parameter objects once it is done with them.
-                    cmd.Parameters.Clear();
+                    PrepareCommand(cmd, null, connection, commandType, commandText, commandParams);
+                    SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
+                    using (sda)
+                    {
+                        DataSet ds = new DataSet();
+                        // Fill adds one DataTable per result set the SQL returns, named Table, Table1
+                        // and so on in order.
+                        sda.Fill(ds);
+                        // Emptying the collection stops the command from keeping the caller's
+                        // parameter objects once it is done with them.
+                        cmd.Parameters.Clear();
+                        return ds;
+                    }
+                }
+                finally
+                {
                     ReturnConnectState(bConnState, connection);
-                    return ds;
                 }
             }
         }
@@ -174,11 +180,17 @@ namespace Obrabex.Frame.SQLiteDal
             using (SQLiteCommand cmd = new SQLiteCommand())
             {
                 ConnectionState bConnState = connection.State;
-                PrepareCommand(cmd, null, connection, commandType, commandText, commandParams);
-                int ret = cmd.ExecuteNonQuery();
-                cmd.Parameters.Clear();
-                ReturnConnectState(bConnState, connection);
-                return ret;
+                try
+                {
+                    PrepareCommand(cmd, null, connection, commandType, commandText, commandParams);
+                    int ret = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return ret;
+                }
+                finally
+                {
+                    ReturnConnectState(bConnState, connection);
+                }
             }
         }
 
@@ -219,11 +231,17 @@ namespace Obrabex.Frame.SQLiteDal
                 // The transaction is bound to the command only when trans is non-null; with null
                 // this behaves like ExecuteNonQuery. Committing or rolling back trans is left to
                 // the caller.
-                PrepareCommand(cmd, trans, connection, commandType, commandText, commandParams);
-                int ret = cmd.ExecuteNonQuery();
-                cmd.Parameters.Clear();
-                ReturnConnectState(bConnState, connection);
-                return ret;
+                try
+                {
+                    PrepareCommand(cmd, trans, connection, commandType, commandText, commandParams);
+                    int ret = cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                    return ret;
+                }
+                finally
+                {
+                    ReturnConnectState(bConnState, connection);
+                }
             }
         }
 
@@ -242,7 +260,7 @@ namespace Obrabex.Frame.SQLiteDal
             // This builds its own connection from the string and passes trans through unchanged.
             using (SQLiteConnection connection = new SQLiteConnection(connectionString))
             {
-                return ExecuteNonQueryWithTran(connection, trans, commandType, commandText, commandParams);
+                return ExecuteNonQueryWithTran(trans != null ? trans.Connection : connection, trans, commandType, commandText, commandParams);
             }
         } 
         #endregion
@@ -262,14 +280,20 @@ namespace Obrabex.Frame.SQLiteDal
             using (SQLiteCommand cmd = new SQLiteCommand())
             {
                 ConnectionState bConnState = connection.State;
-                PrepareCommand(cmd, null, connection, commandType, commandText, commandParams);
-                // ExecuteScalar yields the first column of the first row. With no rows it returns
-                // null, and a SQL NULL value comes back as DBNull.Value, so callers need to check
-                // for both.
-                object retVal = cmd.ExecuteScalar();
-                cmd.Parameters.Clear();
-                ReturnConnectState(bConnState, connection);
-                return retVal;
+                try
+                {
+                    PrepareCommand(cmd, null, connection, commandType, commandText, commandParams);
+                    // ExecuteScalar yields the first column of the first row. With no rows it returns
+                    // null, and a SQL NULL value comes back as DBNull.Value, so callers need to check
+                    // for both.
+                    object retVal = cmd.ExecuteScalar();
+                    cmd.Parameters.Clear();
+                    return retVal;
+                }
+                finally
+                {
+                    ReturnConnectState(bConnState, connection);
+                }
             }
         }
         /// <summary>
@@ -453,9 +477,7 @@ namespace Obrabex.Frame.SQLiteDal
         public static int ExecuteCommandWithTran(SQLiteConnection connection, List<string> sqlstringList)
         {
             // All non-blank statements run inside one transaction. Either all are committed and
-            // the summed count is returned, or any exception rolls them all back and 0 is returned
-            // without rethrowing, so 0 stands both for failure and for a batch that changed
-            // nothing.
+            // the summed count is returned, or any exception rolls them all back and is passed on.
             int returnValue = 0;
             ConnectionState bConnState = connection.State;
             bool bNeedOpen = connection.State == ConnectionState.Open;
@@ -464,8 +486,8 @@ namespace Obrabex.Frame.SQLiteDal
 
             SQLiteTransaction tx = connection.BeginTransaction();
             using (tx)
+            using (SQLiteCommand cmd = connection.CreateCommand())
             {
-                SQLiteCommand cmd = connection.CreateCommand();
                 cmd.Transaction = tx;
                 cmd.CommandType = CommandType.Text;
                 try
@@ -487,9 +509,9 @@ namespace Obrabex.Frame.SQLiteDal
                 }
                 catch
                 {
-                    ReturnConnectState(bConnState, connection);
                     tx.Rollback();
-                    return 0;
+                    ReturnConnectState(bConnState, connection);
+                    throw;
                 }
             }
         }
@@ -542,11 +564,16 @@ namespace Obrabex.Frame.SQLiteDal
             }
             catch
             {
-                // Rollback undoes every statement already run in this batch; the exception is
-                // swallowed and 0 is returned.
+                // Rollback undoes every statement already run in this batch before the exception is
+                // passed on.
                 tx.Rollback();
                 ReturnConnectState(bConnState, connection);
-                return 0;
+                throw;
+            }
+            finally
+            {
+                cmd.Dispose();
+                tx.Dispose();
             }
         }
 
