@@ -454,6 +454,7 @@ namespace Obrabex.Frame.SQLDal.BaseOperate
             {
                 this.tran.Commit();
                 this.tran.Dispose();
+                this.tran = null;
             }
         }
         public void Rollback()
@@ -462,6 +463,7 @@ namespace Obrabex.Frame.SQLDal.BaseOperate
             {
                 this.tran.Rollback();
                 this.tran.Dispose();
+                this.tran = null;
             }
         }
         #endregion
