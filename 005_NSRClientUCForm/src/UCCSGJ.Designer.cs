@@ -12,6 +12,10 @@ namespace NSRClientUCForm
       /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
       protected override void Dispose(bool disposing)
       {
+         if (disposing)
+         {
+            NSRClientGlobal.MessageProcess.ChangeNsrEvent -= new System.EventHandler(this.ChangeNsr);
+         }
          if (disposing && (components != null))
          {
             components.Dispose();

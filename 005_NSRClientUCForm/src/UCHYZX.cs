@@ -416,6 +416,10 @@ namespace NSRClientUCForm
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                NSRClientGlobal.MessageProcess.ChangeNsrEvent -= new EventHandler(MessageProcess_ChangeNsrEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
