@@ -1,6 +1,6 @@
 // 替身：代替混淆器改名后的进度条控件 l5lcwqce3wT9UDYKEo.gxWBVwW5JqaXip4jFd（FrmDownloaderProcess.Designer.cs 用它）。
 // 原控件不可得，这里是一个普通进度条，只带调用处用到的成员（Maximum、Value，均继承自 ProgressBar）。
-// 调用处保持原样；见 shared/PLAN.md "Hidden strings and hidden names"。
+// 调用处保持原样。
 
 namespace l5lcwqce3wT9UDYKEo
 {

@@ -1,6 +1,6 @@
 // 替身：代替混淆器在程序里留下的运行时（隐藏字符串的解码器与初始化调用）。
 // 不解码任何字符串：解码器把给它的编号原样以十进制文本返回（290 返回 "290"），初始化调用什么也不做。
-// 调用处保持原样；见 shared/PLAN.md "Hidden strings and hidden names"。
+// 调用处保持原样。
 
 namespace StringResolver
 {

@@ -17,7 +17,7 @@ using Xunit;
 namespace Account.Tests
 {
     /// <summary>
-    /// 账号与工具对话框（issue 11）：各自的事件处理方法，对替代服务器
+    /// 账号与工具对话框：各自的事件处理方法，对替代服务器
     /// </summary>
     public class AccountTests : IClassFixture<ServerFixture>, IDisposable
     {

@@ -1,4 +1,4 @@
-// 示例程序（issue 11）：打开命令行上指定的、程序中无人打开的对话框，只做宿主的那部分：
+// 示例程序：打开命令行上指定的、程序中无人打开的对话框，只做宿主的那部分：
 // 载入本地纳税人清单（账号中心：没有时先添加，以第一个为当前纳税人）、为登记序号选择给出序号表、承载找回密码的两步。
 //   mono bin/OpenDialog.exe FrmLogin （或 ClientRegisterWin、FindPassword、FrmUserCentre、FrmRiskScan、FrmSoftCheck）
 //   mono bin/OpenDialog.exe FrmDJXHSelect 登记序号1 登记序号2 …   （确定后在标准输出打印所选序号）
