@@ -58,15 +58,15 @@ namespace NSRClientForm.FindPassword
                     this.pboxValidCode.Image = System.Drawing.Image.FromStream(this.validCode.CreateCheckCodeImage());
                     return;
                 }
-                string text = "";
-                string text2 = "";
+                string userid = "";
+                string cellphone = "";
                 string email = "";
-                string text3 = "";
-                if (ServiceHelper.GetWB5007Service(this.txtUserName.Text.Trim(), ref text, ref text2, ref email, ref text3))
+                string message = "";
+                if (ServiceHelper.GetWB5007Service(this.txtUserName.Text.Trim(), ref userid, ref cellphone, ref email, ref message))
                 {
-                    ClientConstant.Cellphone = text2;
+                    ClientConstant.Cellphone = cellphone;
                     ClientConstant.Email = email;
-                    ClientConstant.UkeySerialNumber = text;
+                    ClientConstant.UkeySerialNumber = userid;
                     if (string.IsNullOrEmpty(ClientConstant.Cellphone) && string.IsNullOrEmpty(ClientConstant.Email))
                     {
                         this.lblAccountMessage.Text = BsaAgW8mJ56Lomr27E.MDvramgiCnfXUM5rM0.l2C8auWD9p(7126);
