@@ -574,26 +574,26 @@ namespace NSRClientForm
             {
                 if (ServiceHelper.GetUpdateService("01", mainid, ref updatefileList, ref _message))
                 {
-                    string text = string.Empty;
+                    string newVersion = string.Empty;
                     if (updatefileList != null && updatefileList.Count > 0)
                     {
-                        text = updatefileList[0].Version;
+                        newVersion = updatefileList[0].Version;
                     }
                     else
                     {
-                        text = mainid;
+                        newVersion = mainid;
                     }
                     if (this.InvokeRequired)
                     {
                         MethodInvoker method = delegate
                         {
-                            this.lblNewVersion.Text = text;
+                            this.lblNewVersion.Text = newVersion;
                         };
                         base.Invoke(method);
                     }
                     else
                     {
-                        this.lblNewVersion.Text = text;
+                        this.lblNewVersion.Text = newVersion;
                     }
                 }
             };
@@ -623,18 +623,12 @@ namespace NSRClientForm
         {
             MethodInvoker methodInvoker = delegate
             {
-                string text = this.txtMqServer.Text;
                 char[] separator = new char[]
                 {
                     ':'
                 };
-                string ip = text.Split(separator)[0];
-                string text2 = this.txtMqServer.Text;
-                separator = new char[]
-                {
-                    ':'
-                };
-                if (this.ConnectionTest(ip, text2.Split(separator)[1]))
+                string ip = this.txtMqServer.Text.Split(separator)[0];
+                if (this.ConnectionTest(ip, this.txtMqServer.Text.Split(separator)[1]))
                 {
                     base.Invoke(new MethodInvoker(() => FrmTip.Show("提示", "连接成功", TipType.None)));
                 }
@@ -650,18 +644,12 @@ namespace NSRClientForm
         {
             MethodInvoker methodInvoker = delegate
             {
-                string text = this.txtServerAddress.Text;
                 char[] separator = new char[]
                 {
                     ':'
                 };
-                string ip = text.Split(separator)[0];
-                string text2 = this.txtServerAddress.Text;
-                separator = new char[]
-                {
-                    ':'
-                };
-                if (this.ConnectionTest(ip, text2.Split(separator)[1]))
+                string ip = this.txtServerAddress.Text.Split(separator)[0];
+                if (this.ConnectionTest(ip, this.txtServerAddress.Text.Split(separator)[1]))
                 {
                     base.Invoke(new MethodInvoker(() => FrmTip.Show("提示", "连接成功", TipType.None)));
                 }
@@ -749,11 +737,10 @@ namespace NSRClientForm
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(SysConstant.DirectoryCurrent + "Config/Main.xml");
             mainid = xmlDocument.GetElementsByTagName("mainid")[0].InnerText;
-            string mainid2 = mainid;
-            string text = "";
-            string text2 = "";
+            string newVersion = "";
+            string message = "";
             List<UpdateInfo> updatefileList = null;
-            if (ServiceHelper.GetUpdateService("01", mainid2, ref updatefileList, ref text2))
+            if (ServiceHelper.GetUpdateService("01", mainid, ref updatefileList, ref message))
             {
                 if (updatefileList != null && updatefileList.Count > 0)
                 {
@@ -762,20 +749,20 @@ namespace NSRClientForm
                     {
                         Directory.Delete(path, true);
                     }
-                    text = updatefileList[0].Version;
-                    string text3 = "";
-                    string text4 = "";
-                    bool flag = false;
+                    newVersion = updatefileList[0].Version;
+                    string pkgPaths = "";
+                    string pkgNames = "";
+                    bool force = false;
                     foreach (UpdateInfo current in updatefileList)
                     {
-                        text3 = text3 + current.Pkgpath + current.Pkgname + "&";
-                        text4 = text4 + current.Pkgname + "&";
+                        pkgPaths = pkgPaths + current.Pkgpath + current.Pkgname + "&";
+                        pkgNames = pkgNames + current.Pkgname + "&";
                         if (current.Force == "1")
                         {
-                            flag = true;
+                            force = true;
                         }
                     }
-                    if (flag)
+                    if (force)
                     {
                         Process process = new Process();
                         string fileName = SysConstant.DirectoryCurrent + "NSRUpdate.exe";
@@ -783,14 +770,14 @@ namespace NSRClientForm
                         {
                             QuoteArgument(SysConstant.DirectoryCurrent + ClientConstant.MainFileName),
                             " ",
-                            QuoteArgument(text),
+                            QuoteArgument(newVersion),
                             " ",
-                            QuoteArgument(text4.Trim(new char[]
+                            QuoteArgument(pkgNames.Trim(new char[]
                             {
                                 '&'
                             })),
                             " ",
-                            QuoteArgument(text3.Trim(new char[]
+                            QuoteArgument(pkgPaths.Trim(new char[]
                             {
                                 '&'
                             }))
@@ -807,14 +794,14 @@ namespace NSRClientForm
                         {
                             QuoteArgument(SysConstant.DirectoryCurrent + ClientConstant.MainFileName),
                             " ",
-                            QuoteArgument(text),
+                            QuoteArgument(newVersion),
                             " ",
-                            QuoteArgument(text4.Trim(new char[]
+                            QuoteArgument(pkgNames.Trim(new char[]
                             {
                                 '&'
                             })),
                             " ",
-                            QuoteArgument(text3.Trim(new char[]
+                            QuoteArgument(pkgPaths.Trim(new char[]
                             {
                                 '&'
                             }))
