@@ -74,9 +74,7 @@ namespace NSRClientForm
 			string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
 			// 程序目录所在的盘（Windows 为盘符，Linux 为最长匹配的挂载点）
 			DriveInfo dr = DriveInfo.GetDrives().Where(d => baseDirectory.StartsWith(d.RootDirectory.FullName, StringComparison.OrdinalIgnoreCase)).OrderByDescending(d => d.RootDirectory.FullName.Length).First();
-			bool flag = false;
-			flag = this.CheckDrive(dr);
-			if (flag)
+			if (this.CheckDrive(dr))
 			{
 				object[] parameters2 = new object[]
 				{
@@ -116,12 +114,10 @@ namespace NSRClientForm
 			bool result;
 			try
 			{
-				int num = 0;
-				bool flag = int.TryParse(this.downloadLimitNumber, out num);
-				if (flag)
+				int limitKB = 0;
+				if (int.TryParse(this.downloadLimitNumber, out limitKB))
 				{
-					bool flag2 = dr.AvailableFreeSpace >= (long)num * 1024L;
-					if (flag2)
+					if (dr.AvailableFreeSpace >= limitKB * 1024L)
 					{
 						result = true;
 						return result;
@@ -142,12 +138,11 @@ namespace NSRClientForm
 			bool result;
 			try
 			{
-				string text = AppDomain.CurrentDomain.BaseDirectory + "\\download";
-				if (Directory.Exists(text))
+				string path = AppDomain.CurrentDomain.BaseDirectory + "\\download";
+				if (Directory.Exists(path))
 				{
-					Directory.Delete(text, true);
-					bool flag = Directory.Exists(text);
-					if (flag)
+					Directory.Delete(path, true);
+					if (Directory.Exists(path))
 					{
 						result = false;
 						return result;
@@ -155,21 +150,19 @@ namespace NSRClientForm
 				}
 				else
 				{
-					Directory.CreateDirectory(text);
-					bool flag2 = !Directory.Exists(text);
-					if (flag2)
+					Directory.CreateDirectory(path);
+					if (!Directory.Exists(path))
 					{
 						result = false;
 						return result;
 					}
-					Directory.Delete(text, true);
+					Directory.Delete(path, true);
 				}
-				text = AppDomain.CurrentDomain.BaseDirectory + "\\bakdown.tmp";
-				if (File.Exists(text))
+				path = AppDomain.CurrentDomain.BaseDirectory + "\\bakdown.tmp";
+				if (File.Exists(path))
 				{
-					File.Delete(text);
-					bool flag3 = File.Exists(text);
-					if (flag3)
+					File.Delete(path);
+					if (File.Exists(path))
 					{
 						result = false;
 						return result;
@@ -177,14 +170,13 @@ namespace NSRClientForm
 				}
 				else
 				{
-					File.Create(text).Close();
-					bool flag4 = !File.Exists(text);
-					if (flag4)
+					File.Create(path).Close();
+					if (!File.Exists(path))
 					{
 						result = false;
 						return result;
 					}
-					File.Delete(text);
+					File.Delete(path);
 				}
 				result = true;
 			}
