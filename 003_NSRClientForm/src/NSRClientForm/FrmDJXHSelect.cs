@@ -82,7 +82,7 @@ namespace NSRClientForm
         /// </summary> 
         /// <param name="sender"></param> 
         /// <param name="e"></param> 
-        private void panel4_MouseDown(object sender, MouseEventArgs e) 
+        private void FrmDJXHSelect_MouseMove(object sender, MouseEventArgs e) 
         { 
             FormMethod.MoveForm(this.Handle); 
         } 
@@ -318,7 +318,7 @@ namespace NSRClientForm
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "选择登记序号";
-            this.MouseMove += new MouseEventHandler(this.panel4_MouseDown);
+            this.MouseMove += new MouseEventHandler(this.FrmDJXHSelect_MouseMove);
             this.panel_head.ResumeLayout(false);
             this.panel_head.PerformLayout();
             this.ResumeLayout(false);
