@@ -205,7 +205,7 @@ namespace NSRClientUCForm
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.flowLayoutPanel1);
             this.Name = "UCCSGJ";
-            this.Load += new System.EventHandler(this.UCSBST_2_2_Load);
+            this.Load += new System.EventHandler(this.UCCSGJ_Load);
             this.flowLayoutPanel1.ResumeLayout(false);
             this.ResumeLayout(false);
 

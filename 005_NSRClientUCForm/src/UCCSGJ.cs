@@ -27,7 +27,7 @@ namespace NSRClientUCForm
         /// </summary>
         /// <param name="sender">sender:Object</param>
         /// <param name="e">e:EventArgs</param>
-        private void UCSBST_2_2_Load(object sender, EventArgs e)
+        private void UCCSGJ_Load(object sender, EventArgs e)
         {
             NSRClientGlobal.MessageProcess.ChangeNsrEvent += new EventHandler(this.ChangeNsr);
             LoadPurview();//加載權限
