@@ -309,9 +309,6 @@ namespace Obrabex.Library.IO
 
         public static string ReadIniItemValueByDecry(string paSection, string paItem)
         {
-            string Result = string.Empty;
-            int tSize = 256;
-            StringBuilder tContent = new StringBuilder(tSize);
             if (!Directory.Exists(IniDirectory))
             {
                 Directory.CreateDirectory(IniDirectory);
@@ -320,17 +317,7 @@ namespace Obrabex.Library.IO
             {
                 CreateIniFile();
             }
-            int tLen;
-            while ((tLen = GetPrivateProfileString(paSection, paItem, string.Empty, tContent, tSize, IniFilePath)) == tSize - 1)
-            {
-                tSize *= 2;
-                tContent = new StringBuilder(tSize);
-            }
-            if (tLen > 0)
-            {
-                Result = tContent.ToString();
-            }           
-            return DESDecrypt.DecryptDES(Result);
+            return ReadIniItemValueByDecry(paSection, paItem, IniFilePath);
         }
 
         /// <summary>
