@@ -147,6 +147,34 @@ namespace Forms.Tests
                     }
                 }
                 Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "pkg.zip")));
+
+                // 下载中关掉对话框：下载线程随之结束，程序不因它崩溃
+                ManualResetEvent stalled = new ManualResetEvent(false);
+                ThreadPool.QueueUserWorkItem(delegate
+                {
+                    HttpListenerContext ctx = listener.GetContext();
+                    ctx.Response.ContentLength64 = content.Length;
+                    ctx.Response.OutputStream.Write(content, 0, 150 * 1024);
+                    ctx.Response.OutputStream.Flush();
+                    stalled.WaitOne(20000);
+                    ctx.Response.Abort();
+                });
+                Thread thread;
+                using (Downloader down = new Downloader())
+                {
+                    down.Init("http://127.0.0.1:" + port + "/big.zip", dir);
+                    using (FrmDownloaderProcess form = new FrmDownloaderProcess(down))
+                    using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        closer.Tick += delegate { if (down.CurrentSize > 0) form.Close(); };
+                        closer.Start();
+                        Assert.Equal(DialogResult.Cancel, form.ShowDialog());
+                        thread = FormHelper.Get<Thread>(form, "downloadThread");
+                    }
+                }
+                stalled.Set();
+                Assert.True(thread.Join(10000), "下载线程未结束");
+                Assert.False(File.Exists(Path.Combine(dir, "big.zip")));
             }
             finally
             {

@@ -46,33 +46,40 @@ namespace NSRClientForm
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DownloadThread(object obj)
 		{
-			object[] parameters = new object[]
+			try
 			{
-				100, 
-				0
-			};
-			while (!this.downloader.IsFinished)
-			{
-				this.downloader.Download();
-				this.stopwatch.Stop();
-				parameters[1] = (int)this.downloader.CurrentProgress;
-				if (!this.downloader.IsFinished)
+				object[] parameters = new object[]
 				{
-					base.Invoke(new FrmDownloaderProcess.UpdateProgressHandler(this.UpdateProgress), parameters);
-					this.stopwatch.Reset();
-					this.stopwatch.Start();
+					100, 
+					0
+				};
+				while (!this.downloader.IsFinished)
+				{
+					this.downloader.Download();
+					this.stopwatch.Stop();
+					parameters[1] = (int)this.downloader.CurrentProgress;
+					if (!this.downloader.IsFinished)
+					{
+						base.Invoke(new FrmDownloaderProcess.UpdateProgressHandler(this.UpdateProgress), parameters);
+						this.stopwatch.Reset();
+						this.stopwatch.Start();
+					}
 				}
+				if (this.downloader.IsFinished)
+				{
+					parameters[1] = 100;
+					this.stopwatch.Stop();
+					base.Invoke(new FrmDownloaderProcess.UpdateProgressHandler(this.UpdateProgress), parameters);
+				}
+				Thread.Sleep(500);
+				this.downloader.Dispose();
+				Thread.Sleep(100);
+				base.Invoke(new MethodInvoker(delegate { this.DialogResult = DialogResult.OK; }));
 			}
-			if (this.downloader.IsFinished)
+			catch (Exception) when (!base.Visible)
 			{
-				parameters[1] = 100;
-				this.stopwatch.Stop();
-				base.Invoke(new FrmDownloaderProcess.UpdateProgressHandler(this.UpdateProgress), parameters);
+				// 用户已关掉对话框：调用方随即释放下载器，下载线程就此结束
 			}
-			Thread.Sleep(500);
-			this.downloader.Dispose();
-			Thread.Sleep(100);
-			base.Invoke(new MethodInvoker(delegate { this.DialogResult = DialogResult.OK; }));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
