@@ -135,7 +135,8 @@ namespace NSRClientUCForm
         private void btnFp_Click(object sender, EventArgs e)
         {
             SetSelectBtn(btnFp);
-            bgwNetCheck.RunWorkerAsync();
+            if (!bgwNetCheck.IsBusy)
+                bgwNetCheck.RunWorkerAsync();
         }
 
         /// <summary>

@@ -38,6 +38,8 @@ namespace UCForm.Tests
             using (Form host = Page.Host(page))
             {
                 FormHelper.Click(page, "btnFp_Click");
+                // 检查未完时再点：不另起一次
+                FormHelper.Click(page, "btnFp_Click");
                 Assert.True(FormHelper.WaitFor(() => dialogs.Shown.Count == 1), dialogs.All);
                 Assert.True(FormHelper.WaitFor(() => !FormHelper.Get<System.ComponentModel.BackgroundWorker>(page, "bgwNetCheck").IsBusy));
                 NetOptionIni.ServerAddress = "http://127.0.0.1:9/";
