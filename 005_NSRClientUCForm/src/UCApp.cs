@@ -341,9 +341,10 @@ namespace NSRClientUCForm
                 Thread th = new Thread(RunClient);
                 th.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 FormLoading.EndLoading();
+                FrmTip.Show(SysConstant.ProTitle, "" + ex.Message, ex.StackTrace, TipType.Error);
             }
         }
 

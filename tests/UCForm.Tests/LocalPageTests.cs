@@ -77,6 +77,13 @@ namespace UCForm.Tests
                     FormHelper.Click(page, "btnFw_Click");
                     Assert.True(FormHelper.WaitFor(() => Environment.CurrentDirectory == dir), dialogs.All);
                     Assert.StartsWith("FrmCSReg", dialogs.Shown.Single());
+
+                    // 读不出版本：报错，而不是点了没反应
+                    File.WriteAllText(plain, "[VERSION]\r\n未知");
+                    CompanyDLL.DESEncryptFile(plain, dir + SoftArg.ClientName);
+                    FormHelper.Click(page, "btnFw_Click");
+                    Assert.True(FormHelper.WaitFor(() => dialogs.Shown.Count == 2), dialogs.All);
+                    Assert.StartsWith("FrmTip", dialogs.Shown[1]);
                 }
                 Assert.Equal(dir, ClientConstant.TaxSoftPath);
                 Assert.True(File.Exists(dir + "/Microsoft.Threading.Tasks.Extensions.dll"));
