@@ -75,7 +75,8 @@ namespace Launcher {
                             FrmTip.Show(StringResolver.StringDecoder.eGImEC3vZe(388), StringResolver.StringDecoder.eGImEC3vZe(2940) + ex.Message, ex.StackTrace, TipType.Warning);
                         }
                     }
-                    Directory.Delete(updateDirectory, true);
+                    if (Directory.GetFiles(updateDirectory).Length == 0)
+                        Directory.Delete(updateDirectory, true);
                 }
             }
 
