@@ -162,7 +162,22 @@ namespace NSRClientUCForm
                 count2 = count;
                 if (count == 0)
                 {
-                    //没数据时，应该显示提示
+                    //没数据时，换下旧的视频和分页控件，显示提示
+                    MethodInvoker showTip = delegate
+                    {
+                        Label lab = new Label();
+                        lab.Text = "当前没有视频信息";
+                        lab.Font = new Font("微软雅黑", 8);
+                        lab.ForeColor = Color.DarkGray;
+                        lab.Margin = new Padding(16, 0, 0, 0);
+                        pnl.Controls.Clear();
+                        pnl.Controls.Add(lab);
+                        pnl.Height = 60;
+                    };
+                    if (this.InvokeRequired)
+                        this.Invoke(showTip);
+                    else
+                        showTip();
                     totalheight += 60;
                     return;
                 }

@@ -193,6 +193,8 @@ namespace UCForm.Tests
                 Assert.True(latest.Controls.OfType<UCVideoInfo>().Count() == 1, dialogs.All + string.Join(",", latest.Controls.Cast<Control>().Select(c => c.GetType().Name + ":" + c.Text)));
                 UCVideoInfo tile = latest.Controls.OfType<UCVideoInfo>().Single();
                 Assert.Contains("财务", Page.Texts(tile));
+                // 没有搜到的一栏不留上次的视频
+                Assert.Empty(safety.Controls.OfType<UCVideoInfo>());
 
                 VideoInfo video = FormHelper.Get<VideoInfo>(tile, "video");
                 int before = int.Parse(video.VideoNum);
