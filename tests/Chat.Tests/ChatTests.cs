@@ -290,6 +290,8 @@ namespace Chat.Tests
                 FormHelper.Click(ml, "searchButton_Click");
                 Assert.Contains("ok invoice", chat.Text);
                 Assert.DoesNotContain("今天的发票问题", chat.Text);
+                FormHelper.Click(ml, "dgHisSvr_Click");
+                Assert.Contains("今天的发票问题", chat.Lines);
 
                 FormHelper.Get<ComboBox>(ml, "cb_date").SelectedIndex = 2;
                 Assert.Equal(new[] { "赵顾问", "李顾问" }, services.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TITLE"].Value));

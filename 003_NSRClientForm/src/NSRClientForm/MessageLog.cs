@@ -100,6 +100,7 @@ namespace NSRClientForm
      private void cb_date2_SelectedIndexChanged(object sender, EventArgs e)
         {
             GetHisSev();
+            lastfwid = "";
             LoadHisMsg();
         }
 
@@ -198,6 +199,7 @@ namespace NSRClientForm
         private void searchButton_Click(object sender, EventArgs e)
         {
                 txtChat.Text = string.Empty;
+                lastfwid = "";
                 string[] str = GetTime();
                 if (dgHisSvr == null || dgHisSvr.Rows.Count == 0 || dgHisSvr.SelectedRows.Count==0) return;
                 DataTable dt = mlm.dal.SearchChatLog("", nsrsbh, "", dgHisSvr.SelectedRows[0].Cells["LSH"].Value.ToString(), "", str[0], str[1], txtKey.Text.Trim());
