@@ -57,6 +57,11 @@ namespace Libraries.Tests
                 db.InsertWithTran("nsr", new Dictionary<string, string> { { "nsrsbh", "110102" }, { "nsrmc", "x" } });
                 db.Rollback();
                 Assert.Equal(1, db.SelectAll("nsr").Rows.Count);
+                // 事务中的存储过程（SQLite 没有存储过程，驱动照原文执行）随回滚撤销
+                db.Begin();
+                db.ProcedureOperateNonQueryWithTran("delete from nsr");
+                db.Rollback();
+                Assert.Equal(1, db.SelectAll("nsr").Rows.Count);
                 db.Begin();
                 db.InsertWithTran("nsr", "nsrsbh, nsrmc", "?, ?", new[] { new OdbcParameter("a", "110103"), new OdbcParameter("b", "丙") });
                 db.SingleCommandWithTran("delete from nsr where nsrsbh = ?", new[] { new OdbcParameter("a", "110101") });

@@ -420,11 +420,11 @@ namespace Obrabex.Frame.SQLDal.BaseOperate
 
         public void ProcedureOperateNonQueryWithTran(string spname)
         {
-            ODBCHelper.ExecuteNonQuery(this.ConnectionString, CommandType.StoredProcedure, spname);
+            ODBCHelper.ExecuteNonQueryWithTran(this.Connection, this.tran, CommandType.StoredProcedure, spname, (OdbcParameter[])null);
         }
         public void ProcedureOperateNonQueryWithTran(string spname, OdbcParameter[] field)
         {
-            ODBCHelper.ExecuteNonQuery(this.ConnectionString, CommandType.StoredProcedure, spname, field);
+            ODBCHelper.ExecuteNonQueryWithTran(this.Connection, this.tran, CommandType.StoredProcedure, spname, field);
         }
         #endregion
         #endregion
