@@ -19,10 +19,9 @@ namespace Obrabex.Library.IO
         public static string GetRegistryData( RegistryKey root, string subkey, string name )
         {
             object registData = "";
-            // The key is opened writable although it is only read, so reading also needs write
-            // access. A missing key or value yields an empty string, and non-string values come
-            // back through ToString.
-            RegistryKey myKey = root.OpenSubKey( subkey, true );
+            // The key is opened for reading only. A missing key or value yields an empty string,
+            // and non-string values come back through ToString.
+            RegistryKey myKey = root.OpenSubKey( subkey );
 
             if ( myKey != null )
             {
@@ -122,9 +121,8 @@ namespace Obrabex.Library.IO
             bool isFind = false;
             string[] arr;
             // Names are compared without regard to case, as the registry treats them. The key is
-            // opened with write access, so the caller needs write rights on subkey; a missing
-            // subkey answers false.
-            RegistryKey myKey = root.OpenSubKey( subkey, true );
+            // opened for reading only; a missing subkey answers false.
+            RegistryKey myKey = root.OpenSubKey( subkey );
             if ( myKey == null )
                 return isFind;
             arr = myKey.GetSubKeyNames();
