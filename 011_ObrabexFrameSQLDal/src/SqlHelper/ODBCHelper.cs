@@ -525,7 +525,15 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
         public static OdbcDataReader ExecuteReader(string connectionstring, System.Data.CommandType commandType, string commandText, params OdbcParameter[] commandParameters)
         {
             OdbcConnection connection = new OdbcConnection(connectionstring);
-            return ExecuteReader(connection, commandType, commandText, commandParameters);
+            try
+            {
+                return ExecuteReader(connection, commandType, commandText, commandParameters);
+            }
+            catch
+            {
+                connection.Dispose();
+                throw;
+            }
         }
         public static OdbcDataReader ExecuteReader(string connectionstring, System.Data.CommandType commandType, string commandText)
         {

@@ -558,9 +558,17 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
            
                 // This connection is not wrapped in using because the returned reader must stay
                 // open; it closes when the caller closes the reader, through
-                // CommandBehavior.CloseConnection.
+                // CommandBehavior.CloseConnection. When the query fails it is disposed here.
                 OleDbConnection conn = new OleDbConnection(connectionstring);
-                return ExecuteReader(conn, commandType, commandText, commandParameters);
+                try
+                {
+                    return ExecuteReader(conn, commandType, commandText, commandParameters);
+                }
+                catch
+                {
+                    conn.Dispose();
+                    throw;
+                }
            
         }
 
