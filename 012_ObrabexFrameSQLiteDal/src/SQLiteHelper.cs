@@ -257,7 +257,8 @@ namespace Obrabex.Frame.SQLiteDal
         public static int ExecuteNonQueryWithTran(string connectionString, SQLiteTransaction trans, CommandType commandType
             , string commandText, params SQLiteParameter[] commandParams)
         {
-            // This builds its own connection from the string and passes trans through unchanged.
+            // With trans the statement runs on the transaction's connection; without one, on a
+            // connection built from the string.
             using (SQLiteConnection connection = new SQLiteConnection(connectionString))
             {
                 return ExecuteNonQueryWithTran(trans != null ? trans.Connection : connection, trans, commandType, commandText, commandParams);
