@@ -485,6 +485,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
+                ReturnConState(initialState, connection);
                 throw;
             }
         }
@@ -511,6 +512,7 @@ namespace Obrabex.Frame.SQLDal.SqlHelper
             }
             catch
             {
+                ReturnConState(initialState, connection);
                 throw;
             }
         }
